@@ -1,0 +1,105 @@
+-- Database of the e-office program: tables, stored procedures and seed rows.
+-- Load with: mysql -u root < db/schema.sql (drops and recreates database mhdoc).
+
+DROP DATABASE IF EXISTS mhdoc;
+CREATE DATABASE mhdoc CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+USE mhdoc;
+
+CREATE USER IF NOT EXISTS 'mhdoc'@'localhost' IDENTIFIED BY 'mhdoc';
+CREATE USER IF NOT EXISTS 'mhdoc'@'127.0.0.1' IDENTIFIED BY 'mhdoc';
+GRANT ALL PRIVILEGES ON mhdoc.* TO 'mhdoc'@'localhost';
+GRANT ALL PRIVILEGES ON mhdoc.* TO 'mhdoc'@'127.0.0.1';
+
+-- ---------------------------------------------------------------------------------------------
+-- Settings, log, offices and staff
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE mstbl (
+    TBCOD  VARCHAR(10)  NOT NULL,
+    TBKEY  VARCHAR(20)  NOT NULL,
+    TBTXT0 VARCHAR(100) NOT NULL DEFAULT '',
+    TBTXT1 VARCHAR(500) NOT NULL DEFAULT '',
+    TBNUM0 INT          NOT NULL DEFAULT 0,
+    PRIMARY KEY (TBCOD, TBKEY, TBTXT0)
+);
+
+CREATE TABLE app_log (
+    log_id    BIGINT AUTO_INCREMENT PRIMARY KEY,
+    tanggal   DATETIME     NOT NULL,
+    user_id   INT          NULL,
+    opd_id    INT          NULL,
+    event     VARCHAR(50)  NULL,
+    ket_event VARCHAR(100) NULL,
+    result    VARCHAR(20)  NULL,
+    detail    TEXT         NULL
+);
+
+CREATE TABLE msopd (
+    opd_id        INT AUTO_INCREMENT PRIMARY KEY,
+    nama_singkat  VARCHAR(50)  NOT NULL,
+    nama_lengkap  VARCHAR(200) NOT NULL UNIQUE,
+    email         VARCHAR(100) NULL,
+    jenis_opd     CHAR(1)      NOT NULL DEFAULT '0',
+    gps_lat       DOUBLE       NULL,
+    gps_lng       DOUBLE       NULL,
+    map_kelurahan INT          NULL
+);
+
+CREATE TABLE pegawai (
+    user_id      INT AUTO_INCREMENT PRIMARY KEY,
+    nik          VARCHAR(30)  NOT NULL UNIQUE,
+    nip          VARCHAR(30)  NULL,
+    nama_lengkap VARCHAR(150) NOT NULL,
+    opd_id       INT          NOT NULL,
+    grup         VARCHAR(2)   NOT NULL,
+    jabatan      VARCHAR(150) NULL,
+    email        VARCHAR(100) NULL,
+    opd_admin    CHAR(1)      NULL,
+    plt_grup     VARCHAR(2)   NULL,
+    plt_opd      INT          NULL,
+    pwd_hash     VARBINARY(255) NULL,
+    pwd_salt     VARBINARY(255) NULL,
+    flg          CHAR(1)      NOT NULL DEFAULT 'A',
+    CONSTRAINT fk_pegawai_opd FOREIGN KEY (opd_id) REFERENCES msopd (opd_id)
+);
+
+DELIMITER //
+
+-- Profile of an active pegawai by login (NIK); the client reads the columns by position.
+CREATE PROCEDURE sp_login(IN p_login VARCHAR(30))
+BEGIN
+    SELECT p.user_id, p.nik, p.nip, p.nama_lengkap, p.opd_id, o.nama_singkat, o.nama_lengkap,
+           p.grup, p.jabatan, p.email, p.plt_grup, p.plt_opd, p.opd_admin
+      FROM pegawai p
+      JOIN msopd o ON o.opd_id = p.opd_id
+     WHERE p.nik = p_login AND p.flg = 'A';
+END //
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Seed rows. Both users sign in with password 12345 (HMAC-SHA512 keyed with the salt).
+-- ---------------------------------------------------------------------------------------------
+
+INSERT INTO mstbl (TBCOD, TBKEY, TBTXT0, TBTXT1, TBNUM0) VALUES
+    ('APP', 'APIURL', 'MHDOC', '127.0.0.1:5080', 0),
+    ('APP', 'APIURL', 'BERITA', '127.0.0.1:5080', 0),
+    ('APP', 'APIURL', 'BERITACOVER', '127.0.0.1:5080', 0),
+    ('APP', 'APIURL', 'ESIGN', '127.0.0.1:5080', 0),
+    ('APP', 'SIGNUSR', '6D:8?', '6D:8?`ab', 0),
+    ('APP', 'DATA', 'SORT', '1', 0),
+    ('APP', 'DATA', 'PERIODE', '', 30);
+
+INSERT INTO msopd (opd_id, nama_singkat, nama_lengkap, email, jenis_opd) VALUES
+    (1, 'DISKOMINFO', 'DINAS KOMUNIKASI DAN INFORMATIKA', 'kominfo@pemda.test', '0');
+
+INSERT INTO pegawai (user_id, nik, nip, nama_lengkap, opd_id, grup, jabatan, email, opd_admin, pwd_hash, pwd_salt, flg) VALUES
+    (1, 'admin', NULL, 'Administrator Sistem', 1, '0', 'ADMIN', 'admin@pemda.test', '1',
+     UNHEX('2B548B2BF2E68DC4F747688A6DC3CAAA0401E84E954C2FDC4644A44C93F7730710434C9369295902F86B91583F55D39966D16C4D032121AF20731E56BF693969'),
+     UNHEX('954F844ADF4D1D226B5853627EC715A15372CD34AF5BC05B3F7CDE6951C032FA234190E65A1350821BBCF25C221EFCCF626FA039B118F5CDE948953A6C79E77FCE98A1A94DFAE78530DBD7D8DCCC849024C452F559AA92900AE420C4BD0DB6667E41086DD016899A7A41760FBEFFB04670C636BA78562D88A95D7B1282346C6B'),
+     'A'),
+    (2, '3271010101800001', '198001012005011001', 'Budi Santoso', 1, '6', 'SEKRETARIS DINAS', 'budi@pemda.test', '1',
+     UNHEX('CB72DD99E3B88C718F924D74015E14D04AD68797BF0DB48A5FC39520960213574F0B4AC64851B8F06F843CFAFADEF637CD9F708A043F0BBFAF3747E96302DF6B'),
+     UNHEX('D41BFCBA2BF621250EB13B3BAD98AF9B66E0283605E11B3D099471FA9229EA48F44A3967ECEA56F8A56930EA9A975A67E69718B3DCA843D901EED1A36D60993F1CDB5FAA73BB479182A3032C20868576CEA8370DECE6677632F7B70628E12E1746C1565ED0EA6A29C14C7B337300828EAC9198A5474BC023125261BCC7A42D7C'),
+     'A');
+

@@ -1,0 +1,84 @@
+namespace id.go.torlator.mhdoc.Views.Admin
+{
+    partial class MainAdmin
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengaturanData = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuPengaturan });
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // MenuPengaturan
+            // 
+            this.MenuPengaturan.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.MenuUbahPassword, this.MenuPengaturanApi, this.MenuPengaturanData, this.menuSeparator1, this.MenuKeluar });
+            this.MenuPengaturan.Name = "MenuPengaturan";
+            this.MenuPengaturan.Text = "Pengaturan";
+            // 
+            // MenuUbahPassword
+            // 
+            this.MenuUbahPassword.Name = "MenuUbahPassword";
+            this.MenuUbahPassword.Text = "Ubah Password";
+            this.MenuUbahPassword.Click += new System.EventHandler(this.MenuUbahPassword_Click);
+            // 
+            // MenuPengaturanApi
+            // 
+            this.MenuPengaturanApi.Name = "MenuPengaturanApi";
+            this.MenuPengaturanApi.Text = "Pengaturan API";
+            this.MenuPengaturanApi.Click += new System.EventHandler(this.MenuPengaturanApi_Click);
+            // 
+            // MenuPengaturanData
+            // 
+            this.MenuPengaturanData.Name = "MenuPengaturanData";
+            this.MenuPengaturanData.Text = "Pengaturan Data";
+            this.MenuPengaturanData.Click += new System.EventHandler(this.MenuPengaturanData_Click);
+            // 
+            // MenuKeluar
+            // 
+            this.MenuKeluar.Name = "MenuKeluar";
+            this.MenuKeluar.Text = "Keluar";
+            this.MenuKeluar.Click += new System.EventHandler(this.MenuKeluar_Click);
+            // 
+            // MainAdmin
+            // 
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "MainAdmin";
+            this.Text = "e-Office - Administrator";
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
+        private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengaturanData;
+        private System.Windows.Forms.ToolStripSeparator menuSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem MenuKeluar;
+    }
+}

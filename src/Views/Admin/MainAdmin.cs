@@ -1,0 +1,37 @@
+using System;
+using id.go.torlator.mhdoc.Views.Common;
+using id.go.torlator.mhdoc.Views.Core;
+
+namespace id.go.torlator.mhdoc.Views.Admin
+{
+    /// <summary>
+    /// Main window of the system administrator (grup "0").
+    /// </summary>
+    public sealed partial class MainAdmin : MainWindow
+    {
+        public MainAdmin()
+        {
+            InitializeComponent();
+        }
+
+        private void MenuUbahPassword_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new UbahPassword());
+        }
+
+        private void MenuPengaturanApi_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new PengaturanApi());
+        }
+
+        private void MenuPengaturanData_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new PengaturanData());
+        }
+
+        private void MenuKeluar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
