@@ -103,3 +103,67 @@ INSERT INTO pegawai (user_id, nik, nip, nama_lengkap, opd_id, grup, jabatan, ema
      UNHEX('D41BFCBA2BF621250EB13B3BAD98AF9B66E0283605E11B3D099471FA9229EA48F44A3967ECEA56F8A56930EA9A975A67E69718B3DCA843D901EED1A36D60993F1CDB5FAA73BB479182A3032C20868576CEA8370DECE6677632F7B70628E12E1746C1565ED0EA6A29C14C7B337300828EAC9198A5474BC023125261BCC7A42D7C'),
      'A');
 
+-- ---------------------------------------------------------------------------------------------
+-- Documents: letter templates and sign settings (issue #4)
+-- ---------------------------------------------------------------------------------------------
+
+-- qr_flg '1' stamps the QR; x/y are points from the page's left and bottom edges, size the QR's side.
+CREATE TABLE IF NOT EXISTS template_surat (
+    template_id     INT AUTO_INCREMENT PRIMARY KEY,
+    opd_id          INT          NOT NULL,
+    jenis_disposisi CHAR(1)      NOT NULL DEFAULT '0',
+    nama_format     VARCHAR(200) NOT NULL,
+    nama_file       VARCHAR(100) NULL,
+    qr_flg          CHAR(1)      NOT NULL DEFAULT '0',
+    qr_page         SMALLINT     NOT NULL DEFAULT 0,
+    qr_xaxis        SMALLINT     NOT NULL DEFAULT 0,
+    qr_yaxis        SMALLINT     NOT NULL DEFAULT 0,
+    qr_size         SMALLINT     NOT NULL DEFAULT 100,
+    share_flg       CHAR(1)      NOT NULL DEFAULT '0',
+    ket             VARCHAR(500) NULL,
+    user_id         INT          NOT NULL DEFAULT 0,
+    flg             CHAR(1)      NOT NULL DEFAULT 'A'
+);
+
+-- sign_id is a grup code or a user_id (by the template's jenis_disposisi); the QR goes on the first
+-- page whose text holds the sign_tag of the template's active (sign_flg '1') row.
+CREATE TABLE IF NOT EXISTS template_surat_sign (
+    tsign_id     INT AUTO_INCREMENT PRIMARY KEY,
+    template_id  INT          NOT NULL,
+    sign_id      INT          NOT NULL,
+    sign_flg     CHAR(1)      NOT NULL DEFAULT '1',
+    sign_visible CHAR(1)      NOT NULL DEFAULT '1',
+    sign_tag     VARCHAR(100) NOT NULL,
+    sign_width   SMALLINT     NOT NULL DEFAULT 0,
+    sign_height  SMALLINT     NOT NULL DEFAULT 0,
+    sign_page    SMALLINT     NOT NULL DEFAULT 0,
+    sign_xaxis   SMALLINT     NOT NULL DEFAULT 0,
+    sign_yaxis   SMALLINT     NOT NULL DEFAULT 0,
+    UNIQUE KEY uq_template_sign (template_id, sign_id)
+);
+
+-- Sign and QR layout per letter type for documents without a template (kenpa, 'SP').
+CREATE TABLE IF NOT EXISTS sign_settings (
+    jenis       CHAR(2)  NOT NULL PRIMARY KEY,
+    sign_page   SMALLINT NOT NULL DEFAULT 0,
+    sign_xaxis  SMALLINT NOT NULL DEFAULT 0,
+    sign_yaxis  SMALLINT NOT NULL DEFAULT 0,
+    qr_page     SMALLINT NOT NULL DEFAULT 0,
+    qr_xaxis    SMALLINT NOT NULL DEFAULT 0,
+    qr_yaxis    SMALLINT NOT NULL DEFAULT 0,
+    qr_size     SMALLINT NOT NULL DEFAULT 100,
+    sign_width  SMALLINT NOT NULL DEFAULT 0,
+    sign_height SMALLINT NOT NULL DEFAULT 0
+);
+
+INSERT IGNORE INTO sign_settings VALUES ('SP', 0, 350, 60, 0, 40, 40, 80, 150, 75);
+
+DROP PROCEDURE IF EXISTS sp_get_sign_settings;
+DELIMITER //
+-- No row, no QR. DocumentHelper reads columns 4 to 6 (qr x, y, size) by position.
+CREATE PROCEDURE sp_get_sign_settings(IN p_jenis VARCHAR(2), IN p_surat_id INT)
+BEGIN
+    SELECT sign_page, sign_xaxis, sign_yaxis, qr_page, qr_xaxis, qr_yaxis, qr_size, sign_width, sign_height
+      FROM sign_settings WHERE jenis = p_jenis;
+END //
+DELIMITER ;

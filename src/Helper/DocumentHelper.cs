@@ -151,7 +151,7 @@ namespace id.go.torlator.mhdoc.Helper
                 
                 // The filled document is written back over the copy, and the copy is then reopened
                 // from disk for conversion.
-                using (var docxStream = new FileStream(docxFile, FileMode.OpenOrCreate, FileAccess.Write))
+                using (var docxStream = new FileStream(docxFile, FileMode.Create, FileAccess.Write))
                 {
                     document.Save(docxStream, FormatType.Docx);
                 }
