@@ -104,6 +104,167 @@ INSERT INTO pegawai (user_id, nik, nip, nama_lengkap, opd_id, grup, jabatan, ema
      'A');
 
 -- ---------------------------------------------------------------------------------------------
+-- Offices and staff: OPD, pegawai, acting posts, mutation, leave (issue #3)
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE mutasi_pegawai (
+    mutasi_id   INT AUTO_INCREMENT PRIMARY KEY,
+    jenis_mutasi TINYINT     NOT NULL,
+    user_id     INT          NOT NULL,
+    opd_awal    INT          NOT NULL,
+    opd_tujuan  INT          NULL,
+    grup_tujuan VARCHAR(2)   NULL,
+    jabatan     VARCHAR(150) NULL,
+    ket         VARCHAR(500) NULL,
+    tanggal     DATETIME     NOT NULL
+);
+
+CREATE TABLE cuti_pegawai (
+    cuti_id         INT AUTO_INCREMENT PRIMARY KEY,
+    user_id         INT          NOT NULL,
+    tanggal_start   DATE         NOT NULL,
+    tanggal_selesai DATE         NOT NULL,
+    alasan          VARCHAR(500) NOT NULL,
+    flg             CHAR(1)      NOT NULL DEFAULT '0'
+);
+
+DELIMITER //
+
+-- Combo sources, (display, value): '1' pegawai of OPD p_id, '3' OPD of jenis p_id,
+-- '5' the kecamatan a kelurahan maps to.
+CREATE PROCEDURE sp_list_combobox(IN p_jenis VARCHAR(2), IN p_id INT, IN p_string VARCHAR(200))
+BEGIN
+    IF p_jenis = '1' THEN
+        SELECT nama_lengkap, user_id FROM pegawai WHERE opd_id = p_id AND flg = 'A' ORDER BY nama_lengkap;
+    ELSEIF p_jenis = '3' THEN
+        SELECT nama_lengkap, opd_id FROM msopd WHERE jenis_opd = p_id ORDER BY nama_lengkap;
+    ELSEIF p_jenis = '5' THEN
+        SELECT nama_lengkap, opd_id FROM msopd WHERE nama_lengkap LIKE 'KECAMATAN%' ORDER BY nama_lengkap;
+    END IF;
+END //
+
+CREATE PROCEDURE sp_list_opd()
+BEGIN
+    SELECT o.opd_id, o.nama_lengkap AS 'Nama OPD', o.nama_singkat AS 'Nama Singkat',
+           IFNULL(o.email, '') AS 'Email', IF(o.jenis_opd = '1', 'KELURAHAN', 'DINAS') AS 'Jenis',
+           (SELECT COUNT(*) FROM pegawai p WHERE p.opd_id = o.opd_id) AS 'Jumlah Pegawai',
+           o.gps_lat, o.gps_lng
+      FROM msopd o
+     ORDER BY o.nama_lengkap;
+END //
+
+-- Returns 1 when the name is taken by another OPD, 2 when saved.
+CREATE PROCEDURE sp_save_opd(IN p_exec CHAR(1), IN p_opd_id INT, IN p_jenis CHAR(1), IN p_nama_short VARCHAR(50),
+    IN p_nama_full VARCHAR(200), IN p_gps_lat DOUBLE, IN p_gps_lng DOUBLE, IN p_email VARCHAR(100), IN p_mapkel INT)
+BEGIN
+    IF EXISTS (SELECT 1 FROM msopd WHERE nama_lengkap = p_nama_full AND (p_exec = 'N' OR opd_id <> p_opd_id)) THEN
+        SELECT 1;
+    ELSEIF p_exec = 'N' THEN
+        INSERT INTO msopd (nama_singkat, nama_lengkap, email, jenis_opd, gps_lat, gps_lng, map_kelurahan)
+        VALUES (p_nama_short, p_nama_full, p_email, p_jenis, p_gps_lat, p_gps_lng, p_mapkel);
+        SELECT 2;
+    ELSE
+        UPDATE msopd SET nama_singkat = p_nama_short, nama_lengkap = p_nama_full, email = p_email, jenis_opd = p_jenis,
+               gps_lat = p_gps_lat, gps_lng = p_gps_lng, map_kelurahan = p_mapkel
+         WHERE opd_id = p_opd_id;
+        SELECT 2;
+    END IF;
+END //
+
+-- The administrator sees every pegawai, anyone else the pegawai of his own OPD; flg 'N' marks a
+-- registration waiting for verification.
+CREATE PROCEDURE sp_list_pegawai(IN p_user_id INT)
+BEGIN
+    SELECT p.user_id, p.nik AS 'N.I.K', IFNULL(p.nip, '') AS 'N.I.P', p.nama_lengkap AS 'Nama Lengkap',
+           IFNULL(p.jabatan, '') AS 'Jabatan', o.nama_lengkap AS 'Nama OPD', IFNULL(p.email, '') AS 'Email',
+           CASE p.flg WHEN 'A' THEN 'AKTIF' WHEN 'N' THEN 'BELUM VERIFIKASI' ELSE 'NON AKTIF' END AS 'Status',
+           p.grup, o.jenis_opd, p.flg
+      FROM pegawai p
+      JOIN msopd o ON o.opd_id = p.opd_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE u.grup = '0' OR p.opd_id = u.opd_id
+     ORDER BY p.nama_lengkap;
+END //
+
+-- Returns 1 when the NIK is taken by another pegawai, 2 when saved; the password is set only for a
+-- new pegawai.
+CREATE PROCEDURE sp_save_pegawai(IN p_exec CHAR(1), IN p_user_id INT, IN p_nik VARCHAR(30), IN p_nip VARCHAR(30),
+    IN p_nama VARCHAR(150), IN p_opd_id INT, IN p_grup INT, IN p_jabatan VARCHAR(150), IN p_email VARCHAR(100),
+    IN p_admin_opd CHAR(1), IN p_pwd_hash VARBINARY(255), IN p_pwd_salt VARBINARY(255))
+BEGIN
+    IF EXISTS (SELECT 1 FROM pegawai WHERE nik = p_nik AND (p_exec = 'N' OR user_id <> p_user_id)) THEN
+        SELECT 1;
+    ELSEIF p_exec = 'N' THEN
+        INSERT INTO pegawai (nik, nip, nama_lengkap, opd_id, grup, jabatan, email, opd_admin, pwd_hash, pwd_salt, flg)
+        VALUES (p_nik, p_nip, p_nama, p_opd_id, p_grup, p_jabatan, p_email, p_admin_opd, p_pwd_hash, p_pwd_salt, 'A');
+        SELECT 2;
+    ELSE
+        UPDATE pegawai SET nik = p_nik, nip = p_nip, nama_lengkap = p_nama, opd_id = p_opd_id, grup = p_grup,
+               jabatan = p_jabatan, email = p_email, opd_admin = p_admin_opd
+         WHERE user_id = p_user_id;
+        SELECT 2;
+    END IF;
+END //
+
+CREATE PROCEDURE sp_combo_pegawai_by_grup(IN p_grup_id VARCHAR(2), IN p_opd_id INT)
+BEGIN
+    SELECT nama_lengkap, user_id FROM pegawai
+     WHERE grup = p_grup_id AND flg = 'A' AND (opd_id = p_opd_id OR p_grup_id IN ('10', '11', '12'))
+     ORDER BY nama_lengkap;
+END //
+
+CREATE PROCEDURE sp_list_mutasi_pegawai()
+BEGIN
+    SELECT m.mutasi_id, DATE_FORMAT(m.tanggal, '%Y-%m-%d %H:%i') AS 'Tanggal', p.nik AS 'N.I.K',
+           p.nama_lengkap AS 'Nama Pegawai',
+           ELT(m.jenis_mutasi, 'MUTASI', 'PENSIUN', 'BERHENTI', 'DIBERHENTIKAN') AS 'Jenis Mutasi',
+           a.nama_lengkap AS 'OPD Awal', IFNULL(t.nama_lengkap, '') AS 'OPD Tujuan',
+           IFNULL(m.jabatan, '') AS 'Jabatan', IFNULL(m.ket, '') AS 'Keterangan'
+      FROM mutasi_pegawai m
+      JOIN pegawai p ON p.user_id = m.user_id
+      JOIN msopd a ON a.opd_id = m.opd_awal
+      LEFT JOIN msopd t ON t.opd_id = m.opd_tujuan
+     ORDER BY m.tanggal DESC, m.mutasi_id DESC;
+END //
+
+-- A mutation (1) moves the pegawai to the new OPD, grup and post; retirement and the other kinds
+-- (2-4) make him inactive.
+CREATE PROCEDURE sp_save_mutasi_pegawai(IN p_jenis_mutasi INT, IN p_user_id INT, IN p_opd_awal INT, IN p_opd_tujuan INT,
+    IN p_grup_tujuan VARCHAR(2), IN p_jabatan VARCHAR(150), IN p_ket VARCHAR(500))
+BEGIN
+    INSERT INTO mutasi_pegawai (jenis_mutasi, user_id, opd_awal, opd_tujuan, grup_tujuan, jabatan, ket, tanggal)
+    VALUES (p_jenis_mutasi, p_user_id, p_opd_awal, p_opd_tujuan, p_grup_tujuan, p_jabatan, p_ket, NOW());
+    IF p_jenis_mutasi = 1 THEN
+        UPDATE pegawai SET opd_id = p_opd_tujuan, grup = IFNULL(p_grup_tujuan, grup), jabatan = IFNULL(p_jabatan, jabatan)
+         WHERE user_id = p_user_id;
+    ELSE
+        UPDATE pegawai SET flg = 'X' WHERE user_id = p_user_id;
+    END IF;
+END //
+
+-- Leaves of the pegawai of the caller's OPD.
+CREATE PROCEDURE sp_list_cuti_pegawai(IN p_user_id INT)
+BEGIN
+    SELECT c.cuti_id, p.nama_lengkap AS 'Nama Pegawai', DATE_FORMAT(c.tanggal_start, '%Y-%m-%d') AS 'Tanggal Mulai',
+           DATE_FORMAT(c.tanggal_selesai, '%Y-%m-%d') AS 'Tanggal Selesai', c.alasan AS 'Alasan'
+      FROM cuti_pegawai c
+      JOIN pegawai p ON p.user_id = c.user_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE p.opd_id = u.opd_id
+     ORDER BY c.tanggal_start DESC;
+END //
+
+DELIMITER ;
+
+INSERT INTO msopd (opd_id, nama_singkat, nama_lengkap, email, jenis_opd) VALUES
+    (2, 'KEC-UTARA', 'KECAMATAN UTARA', 'utara@pemda.test', '0'),
+    (3, 'KEL-MEKAR', 'KELURAHAN MEKARSARI', 'mekarsari@pemda.test', '1');
+
+-- A self-registered employee waiting for verification (registered with password 12345).
+INSERT INTO pegawai (user_id, nik, nama_lengkap, opd_id, grup, email, pwd_hash, pwd_salt, flg)
+SELECT 3, '3271010202900002', 'Siti Rahma', 1, '4', 'siti@pemda.test', pwd_hash, pwd_salt, 'N' FROM pegawai WHERE user_id = 2;
+
+-- ---------------------------------------------------------------------------------------------
 -- Documents: letter templates and sign settings (issue #4)
 -- ---------------------------------------------------------------------------------------------
 

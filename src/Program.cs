@@ -19,6 +19,13 @@ namespace id.go.torlator.mhdoc
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error no screen catches (e.g. no viewer for an exported file) is logged and shown
+            // instead of ending the program.
+            Application.ThreadException += (sender, e) =>
+            {
+                DebugHelper.ErrorLog("APP", "UNHANDLED", "Program", "Main", e.Exception, true);
+                new NotifHelper().MsgBoxError(e.Exception.Message, "");
+            };
 
             new PengaturanController().CekUpdate();
 

@@ -11,18 +11,10 @@ namespace id.go.torlator.mhdoc.Tests
 {
     public class AuthTests
     {
-        private static bool SignIn(string nik, string password)
-        {
-            using (var form = new Form())
-            {
-                return Ui.Wait(new AuthController().Login(nik, password, form));
-            }
-        }
-
         [Fact]
         public void Admin_signs_in_and_gets_the_admin_window_with_his_name()
         {
-            Assert.True(SignIn("admin", "12345"));
+            Assert.True(Session.SignIn("admin", "12345"));
             Assert.Equal("0", Globals.UserGrup);
             Assert.False(string.IsNullOrEmpty(Globals.ApiToken));
             using (var main = new MainAdmin())
@@ -34,7 +26,7 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Opd_user_signs_in_and_gets_the_opd_window()
         {
-            Assert.True(SignIn("3271010101800001", "12345"));
+            Assert.True(Session.SignIn("3271010101800001", "12345"));
             Assert.Equal("6", Globals.UserGrup);
             Assert.Equal(1, Globals.UserOpdId);
             using (var main = new MainOpd())
@@ -47,8 +39,8 @@ namespace id.go.torlator.mhdoc.Tests
         public void Wrong_password_is_refused_and_logged_as_a_failed_login()
         {
             var before = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM app_log WHERE event = 'LOGIN' AND result = 'FAILED' AND user_id = 0"));
-            Assert.False(SignIn("admin", "salah"));
-            Assert.False(SignIn("tidak-ada", "12345"));
+            Assert.False(Session.SignIn("admin", "salah"));
+            Assert.False(Session.SignIn("tidak-ada", "12345"));
             var after = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM app_log WHERE event = 'LOGIN' AND result = 'FAILED' AND user_id = 0"));
             Assert.Equal(before + 2, after);
         }
@@ -81,20 +73,20 @@ namespace id.go.torlator.mhdoc.Tests
         public void Changed_password_works_at_next_sign_in_and_the_old_one_no_longer_does()
         {
             Db.AddPegawai("ganti01", "lama123");
-            Assert.True(SignIn("ganti01", "lama123"));
+            Assert.True(Session.SignIn("ganti01", "lama123"));
             using (new MessageBoxes())
             {
                 Assert.True(Ui.Wait(new AuthController().GantiPassword("lama123", "baru456")));
             }
-            Assert.True(SignIn("ganti01", "baru456"));
-            Assert.False(SignIn("ganti01", "lama123"));
+            Assert.True(Session.SignIn("ganti01", "baru456"));
+            Assert.False(Session.SignIn("ganti01", "lama123"));
         }
 
         [Fact]
         public void Change_password_refuses_a_wrong_old_password_and_a_mismatched_confirmation()
         {
             Db.AddPegawai("ganti02", "lama123");
-            Assert.True(SignIn("ganti02", "lama123"));
+            Assert.True(Session.SignIn("ganti02", "lama123"));
             using (var boxes = new MessageBoxes())
             {
                 Assert.False(Ui.Wait(new AuthController().GantiPassword("keliru", "baru456")));
@@ -111,7 +103,7 @@ namespace id.go.torlator.mhdoc.Tests
                 }
                 Assert.Equal(new[] { "Password lama anda masih salah.", "Password baru dan Konfirmasi belum cocok." }, boxes.Texts);
             }
-            Assert.True(SignIn("ganti02", "lama123"));
+            Assert.True(Session.SignIn("ganti02", "lama123"));
         }
 
         [Fact]
@@ -122,7 +114,7 @@ namespace id.go.torlator.mhdoc.Tests
             try
             {
                 var before = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM app_log WHERE event = 'LOGIN' AND result = 'ERROR'"));
-                Assert.False(SignIn("admin", "12345"));
+                Assert.False(Session.SignIn("admin", "12345"));
                 Assert.Equal(before + 1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM app_log WHERE event = 'LOGIN' AND result = 'ERROR'")));
             }
             finally

@@ -112,12 +112,26 @@ namespace id.go.torlator.mhdoc.Tests
         }
     }
 
+    internal static class Session
+    {
+        /// <summary>Signs in through AuthController as the login window does.</summary>
+        public static bool SignIn(string nik, string password)
+        {
+            using (var form = new Form())
+            {
+                return Ui.Wait(new id.go.torlator.mhdoc.Controllers.AuthController().Login(nik, password, form));
+            }
+        }
+    }
+
     internal static class Ui
     {
         /// <summary>A control a form keeps in a private field, by its designer name.</summary>
         public static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            var type = form.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>

@@ -169,7 +169,7 @@ namespace Syncfusion.Pdf.Graphics
         {
             lock (Paths)
             {
-                if (!(GlobalFontSettings.FontResolver is FontFile)) GlobalFontSettings.FontResolver = new FontFile();
+                if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new FontFile();
             }
         }
 

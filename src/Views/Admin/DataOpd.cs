@@ -167,6 +167,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
             _gpsLng = DataGridHelper.GetCellValue<double>(DataGGC, "gps_lng");
             _namaOpd = DataGridHelper.GetCellValue<string>(DataGGC, "Nama OPD");
             _totPegawai = DataGridHelper.GetCellValueString(DataGGC, "Jumlah Pegawai");
+            ButtonUbah.Enabled = _idData != null;
+            ButtonHapus.Enabled = _idData != null;
             // A coordinate of exactly zero counts as missing, so the map item stays disabled
             // unless both values are non-zero.
             TsmPeta.Enabled = _gpsLat != 0 && _gpsLng != 0;

@@ -178,6 +178,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
             TsmHapusFace.Enabled = _idData != null;
             TsmInputPlt.Enabled = _idData != null;
+            TsmVerifikasi.Enabled = _idData != null;
             TsmResetPassword.Enabled = _idData != null;
         }
 
@@ -212,6 +213,17 @@ namespace id.go.torlator.mhdoc.Views.Admin
         {
             if (_idData == null) return;
             new InputPltPegawai { IdData = _idData.Value }.ShowDialog();
+        }
+
+        private void TsmVerifikasi_Click(object sender, EventArgs e)
+        {
+            if (_idData == null) return;
+            var form = new VerifikasiPegawai { IdData = _idData.Value, NamaPegawai = _namaPegawai };
+            form.ShowDialog(this);
+            if (!form.IsDataSaved) return;
+
+            ResetForm();
+            _controller.GetDataPegawai(DataGGC, this);
         }
 
         private void TsmHapusFace_Click(object sender, EventArgs e)
@@ -317,6 +329,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private ToolStripMenuItem TsmHapusFace;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem TsmInputPlt;
+        private ToolStripMenuItem TsmVerifikasi;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem TsmResetPassword;
 
@@ -346,6 +359,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ButtonTutup = new Guna2Button();
             cmsMenu = new ContextMenuStrip(components);
             TsmInputPlt = new ToolStripMenuItem();
+            TsmVerifikasi = new ToolStripMenuItem();
             toolStripSeparator2 = new ToolStripSeparator();
             TsmHapusFace = new ToolStripMenuItem();
             toolStripSeparator1 = new ToolStripSeparator();
@@ -602,6 +616,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             cmsMenu.Items.AddRange(new ToolStripItem[]
             {
                 TsmInputPlt,
+                TsmVerifikasi,
                 toolStripSeparator2,
                 TsmHapusFace,
                 TsmResetPassword,
@@ -621,6 +636,14 @@ namespace id.go.torlator.mhdoc.Views.Admin
             TsmInputPlt.Size = new Size(188, 30);
             TsmInputPlt.Text = "PLT...";
             TsmInputPlt.Click += TsmInputPlt_Click;
+            // 
+            // TsmVerifikasi
+            // 
+            TsmVerifikasi.Enabled = false;
+            TsmVerifikasi.Name = "TsmVerifikasi";
+            TsmVerifikasi.Size = new Size(188, 30);
+            TsmVerifikasi.Text = "Verifikasi Pegawai...";
+            TsmVerifikasi.Click += TsmVerifikasi_Click;
             // 
             // toolStripSeparator2
             // 

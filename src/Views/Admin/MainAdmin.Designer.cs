@@ -16,6 +16,10 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDataOpd = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDataPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMutasiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
@@ -27,8 +31,33 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuPengaturan });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuPengaturan });
             this.menuStrip1.Name = "menuStrip1";
+            // 
+            // MenuData
+            // 
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai });
+            this.MenuData.Name = "MenuData";
+            this.MenuData.Text = "Data";
+            // 
+            // MenuDataOpd
+            // 
+            this.MenuDataOpd.Name = "MenuDataOpd";
+            this.MenuDataOpd.Text = "Data OPD";
+            this.MenuDataOpd.Click += new System.EventHandler(this.MenuDataOpd_Click);
+            // 
+            // MenuDataPegawai
+            // 
+            this.MenuDataPegawai.Name = "MenuDataPegawai";
+            this.MenuDataPegawai.Text = "Data Pegawai";
+            this.MenuDataPegawai.Click += new System.EventHandler(this.MenuDataPegawai_Click);
+            // 
+            // MenuMutasiPegawai
+            // 
+            this.MenuMutasiPegawai.Name = "MenuMutasiPegawai";
+            this.MenuMutasiPegawai.Text = "Mutasi Pegawai";
+            this.MenuMutasiPegawai.Click += new System.EventHandler(this.MenuMutasiPegawai_Click);
             // 
             // MenuPengaturan
             // 
@@ -74,6 +103,10 @@ namespace id.go.torlator.mhdoc.Views.Admin
         }
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MenuData;
+        private System.Windows.Forms.ToolStripMenuItem MenuDataOpd;
+        private System.Windows.Forms.ToolStripMenuItem MenuDataPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;

@@ -14,6 +14,21 @@ namespace id.go.torlator.mhdoc.Views.Admin
             InitializeComponent();
         }
 
+        private void MenuDataOpd_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataOpd());
+        }
+
+        private void MenuDataPegawai_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataPegawai());
+        }
+
+        private void MenuMutasiPegawai_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataMutasiPegawai());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());

@@ -16,6 +16,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -25,8 +27,20 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuAkun });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuAkun });
             this.menuStrip1.Name = "menuStrip1";
+            // 
+            // MenuData
+            // 
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai });
+            this.MenuData.Name = "MenuData";
+            this.MenuData.Text = "Data";
+            // 
+            // MenuCutiPegawai
+            // 
+            this.MenuCutiPegawai.Name = "MenuCutiPegawai";
+            this.MenuCutiPegawai.Text = "Cuti Pegawai";
+            this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
             // 
             // MenuAkun
             // 
@@ -60,6 +74,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         }
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem MenuData;
+        private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

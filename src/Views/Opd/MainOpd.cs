@@ -1,6 +1,7 @@
 using System;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
+using id.go.torlator.mhdoc.Views.Opd.Pegawai;
 
 namespace id.go.torlator.mhdoc.Views.Opd
 {
@@ -12,6 +13,11 @@ namespace id.go.torlator.mhdoc.Views.Opd
         public MainOpd()
         {
             InitializeComponent();
+        }
+
+        private void MenuCutiPegawai_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataCutiPegawai());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
