@@ -17,14 +17,7 @@ namespace id.go.torlator.mhdoc.Helper
         /// </summary>
         public string[] LoadApiInfo(string name)
         {
-            const string sql = "SELECT TBTXT1 FROM mstbl WHERE TBCOD = 'APP' AND TBKEY = 'APIURL' AND TBTXT0 = @p_name";
-            using (var conn = GetDbConnection())
-            using (var cmd = new MySqlCommand(sql, conn) { CommandType = CommandType.Text })
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@p_name", name);
-                return new[] { Convert.ToString(cmd.ExecuteScalar()) };
-            }
+            return new[] { Convert.ToString(Scalar("SELECT TBTXT1 FROM mstbl WHERE TBCOD = 'APP' AND TBKEY = 'APIURL' AND TBTXT0 = @p_key", name)) };
         }
 
         /// <summary>
@@ -32,49 +25,37 @@ namespace id.go.torlator.mhdoc.Helper
         /// </summary>
         public dynamic GetDataFromTableSql(string sql)
         {
-            using (var conn = GetDbConnection())
-            using (var cmd = new MySqlCommand(sql, conn) { CommandType = CommandType.Text })
-            {
-                conn.Open();
-                var value = cmd.ExecuteScalar();
-                return value == DBNull.Value ? null : value;
-            }
+            var value = Scalar(sql);
+            return value == DBNull.Value ? null : value;
         }
 
         public string GetDataFromTable(string column, string table, string keyColumn, object keyValue)
         {
-            var sql = $"SELECT {column} FROM {table} WHERE {keyColumn} = @p_key";
-            using (var conn = GetDbConnection())
-            using (var cmd = new MySqlCommand(sql, conn) { CommandType = CommandType.Text })
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@p_key", keyValue);
-                var value = cmd.ExecuteScalar();
-                return value == null || value == DBNull.Value ? null : value.ToString();
-            }
+            var value = Scalar($"SELECT {column} FROM {table} WHERE {keyColumn} = @p_key", keyValue);
+            return value == null || value == DBNull.Value ? null : value.ToString();
         }
 
         public int GetRowCount(string keyColumn, string table, int keyValue)
         {
-            var sql = $"SELECT COUNT(*) FROM {table} WHERE {keyColumn} = @p_key";
-            using (var conn = GetDbConnection())
-            using (var cmd = new MySqlCommand(sql, conn) { CommandType = CommandType.Text })
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@p_key", keyValue);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
+            return Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM {table} WHERE {keyColumn} = @p_key", keyValue));
         }
 
         public bool CheckDataExist(string idColumn, string table, string nameColumn, string value)
         {
-            var sql = $"SELECT {idColumn} FROM {table} WHERE {nameColumn} = @p_value LIMIT 1";
+            return Scalar($"SELECT {idColumn} FROM {table} WHERE {nameColumn} = @p_key LIMIT 1", value) != null;
+        }
+
+        /// <summary>
+        /// ExecuteScalar of sql on its own connection; the optional key is bound to @p_key.
+        /// </summary>
+        private object Scalar(string sql, params object[] key)
+        {
             using (var conn = GetDbConnection())
             using (var cmd = new MySqlCommand(sql, conn) { CommandType = CommandType.Text })
             {
                 conn.Open();
-                cmd.Parameters.AddWithValue("@p_value", value);
-                return cmd.ExecuteScalar() != null;
+                if (key.Length > 0) cmd.Parameters.AddWithValue("@p_key", key[0]);
+                return cmd.ExecuteScalar();
             }
         }
 

@@ -97,8 +97,8 @@ namespace MhdocApi
         private void Login(Request request)
         {
             var body = request.Json();
-            var nik = (string)body.GetValue("nik", StringComparison.OrdinalIgnoreCase);
-            var password = (string)body.GetValue("password", StringComparison.OrdinalIgnoreCase) ?? "";
+            var nik = (string)Value(body, "nik");
+            var password = (string)Value(body, "password") ?? "";
 
             using (var conn = Open())
             using (var cmd = new MySqlCommand("SELECT pwd_hash, pwd_salt FROM pegawai WHERE nik = @nik AND flg = 'A'", conn))
@@ -121,6 +121,12 @@ namespace MhdocApi
                 _tokens.Add(token);
             }
             request.Send(200, JsonConvert.SerializeObject(new { token }), "application/json");
+        }
+
+        /// <summary>A JSON body member, its name matched without regard to case.</summary>
+        private static JToken Value(JObject body, string name)
+        {
+            return body.GetValue(name, StringComparison.OrdinalIgnoreCase);
         }
 
         private MySqlConnection Open()

@@ -2,7 +2,6 @@
 // employee, removal of the face photos kept for mobile attendance).
 using System.IO;
 using MySql.Data.MySqlClient;
-using Newtonsoft.Json.Linq;
 
 namespace MhdocApi
 {
@@ -49,11 +48,6 @@ namespace MhdocApi
                 }
             }
             request.Text(200, "OK");
-        }
-
-        private static JToken Value(JObject body, string name)
-        {
-            return body.GetValue(name, System.StringComparison.OrdinalIgnoreCase);
         }
     }
 }

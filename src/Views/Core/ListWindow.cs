@@ -20,10 +20,6 @@ namespace id.go.torlator.mhdoc.Views.Core
         protected readonly Guna2Button ButtonTutup = NewButton("ButtonTutup", "TUTUP", Color.Gray);
         private readonly string _title;
 
-        public ListWindow() : this("")
-        {
-        }
-
         protected ListWindow(string title)
         {
             _title = title;
