@@ -328,3 +328,13 @@ BEGIN
       FROM sign_settings WHERE jenis = p_jenis;
 END //
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Signature images (kept by the API under sign/{user_id}.jpg), shared by the signing modules
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE sign_files (
+    user_id   INT          NOT NULL PRIMARY KEY,
+    nama_file VARCHAR(200) NOT NULL,
+    tanggal   DATETIME     NOT NULL
+);

@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.Common;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using SuratKhususController = id.go.torlator.mhdoc.Controllers.MultiDokumenController;
 
 namespace id.go.torlator.mhdoc.Controllers
 {

@@ -21,10 +21,14 @@ namespace id.go.torlator.mhdoc.Helper
     /// </summary>
     public static class DataGridHelper
     {
-        /// <summary>Main list screens: column headers, grouping area and the row sizes.</summary>
-        public static void FormatTable(GridGroupingControl grid)
+        /// <summary>
+        /// Main list screens: column headers, grouping area (unless groupArea is false) and the row
+        /// sizes; dropAreaText, when given, replaces the text of the grouping area.
+        /// </summary>
+        public static void FormatTable(GridGroupingControl grid, bool groupArea = true, string dropAreaText = null)
         {
-            Format(grid, true);
+            Format(grid, groupArea);
+            if (dropAreaText != null) grid.GridGroupDropArea.DragColumnHeaderText = dropAreaText;
         }
 
         /// <summary>Letter inboxes: as FormatTable.</summary>

@@ -4,7 +4,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using id.go.torlator.mhdoc.Helper;
@@ -27,13 +29,15 @@ namespace MhdocApi
             StorageFolder = storageFolder;
             Directory.CreateDirectory(storageFolder);
             _routes["POST /api/auth/login"] = Login;
-            RegisterRoutes();
+            // Each module's part registers its routes in a method named Register...Routes.
+            foreach (var method in GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (method.Name.StartsWith("Register") && method.Name.EndsWith("Routes")) method.Invoke(this, null);
+            }
         }
 
         /// <summary>Folder where uploaded files are kept.</summary>
         public string StorageFolder { get; }
-
-        partial void RegisterRoutes();
 
         public static void Main(string[] args)
         {
@@ -135,6 +139,26 @@ namespace MhdocApi
             conn.Open();
             return conn;
         }
+
+        private object Scalar(string sql, params (string name, object value)[] args)
+        {
+            using (var conn = Open())
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                foreach (var (name, value) in args) cmd.Parameters.AddWithValue(name, value);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private int Execute(string sql, params (string name, object value)[] args)
+        {
+            using (var conn = Open())
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                foreach (var (name, value) in args) cmd.Parameters.AddWithValue(name, value);
+                return cmd.ExecuteNonQuery();
+            }
+        }
     }
 
     /// <summary>One request and its answer.</summary>
@@ -156,6 +180,50 @@ namespace MhdocApi
                 var text = reader.ReadToEnd();
                 return string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
             }
+        }
+
+        /// <summary>A multipart/form-data body: its text fields, and its files as (file name, bytes).</summary>
+        public (Dictionary<string, string> fields, Dictionary<string, (string name, byte[] data)> files) Form()
+        {
+            var fields = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var files = new Dictionary<string, (string, byte[])>(StringComparer.OrdinalIgnoreCase);
+            byte[] body;
+            using (var memory = new MemoryStream())
+            {
+                _context.Request.InputStream.CopyTo(memory);
+                body = memory.ToArray();
+            }
+            var latin = Encoding.GetEncoding(28591);
+            var text = latin.GetString(body);
+            var type = _context.Request.ContentType ?? "";
+            var at = type.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+            var boundary = "--" + (at >= 0 ? type.Substring(at + 9).Trim('"', ' ') : text.Substring(2, Math.Max(0, text.IndexOf("\r\n") - 2)));
+            var parts = text.Split(new[] { boundary }, StringSplitOptions.None);
+            foreach (var part in parts.Skip(1))
+            {
+                var headerEnd = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                if (headerEnd < 0) continue;
+                var headers = part.Substring(0, headerEnd);
+                var content = part.Substring(headerEnd + 4);
+                if (content.EndsWith("\r\n")) content = content.Substring(0, content.Length - 2);
+                var name = HeaderValue(headers, "name");
+                var fileName = HeaderValue(headers, "filename");
+                if (name == null) continue;
+                if (fileName != null) files[name] = (Encoding.UTF8.GetString(latin.GetBytes(fileName)), latin.GetBytes(content));
+                else fields[name] = Encoding.UTF8.GetString(latin.GetBytes(content));
+            }
+            return (fields, files);
+        }
+
+        private static string HeaderValue(string headers, string name)
+        {
+            var key = " " + name + "=";
+            var at = headers.IndexOf(key, StringComparison.OrdinalIgnoreCase);
+            if (at < 0) return null;
+            var value = headers.Substring(at + key.Length);
+            if (value.StartsWith("\"")) return value.Substring(1, value.IndexOf('"', 1) - 1);
+            var end = value.IndexOfAny(new[] { ';', '\r', '\n' });
+            return end < 0 ? value : value.Substring(0, end);
         }
 
         public void Text(int status, string text) => Send(status, text, "text/plain; charset=utf-8");

@@ -7,7 +7,7 @@ namespace MhdocApi
 {
     internal sealed partial class ApiServer
     {
-        partial void RegisterRoutes()
+        private void RegisterPegawaiRoutes()
         {
             _routes["POST /api/pegawai/verifikasi"] = VerifikasiPegawai;
             _routes["DELETE /api/pegawai/hapus_wajah"] = HapusWajah;
