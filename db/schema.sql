@@ -338,3 +338,56 @@ CREATE TABLE sign_files (
     nama_file VARCHAR(200) NOT NULL,
     tanggal   DATETIME     NOT NULL
 );
+
+-- ---------------------------------------------------------------------------------------------
+-- Disposisi: the routing steps of letters, shared by surat masuk (SM), surat keluar (SK),
+-- surat khusus (SH) and surat langsung (SL); each step goes from pengirim to penerima.
+-- flg: 'N' new, 'R' read, 'F' forwarded (a next step exists); the modules add their own.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE disposisi (
+    disposisi_id INT AUTO_INCREMENT PRIMARY KEY,
+    jenis_surat  CHAR(2)       NOT NULL,
+    surat_id     INT           NOT NULL,
+    pengirim_id  INT           NOT NULL,
+    penerima_id  INT           NOT NULL,
+    pesan        VARCHAR(1000) NOT NULL DEFAULT '',
+    tanggal      DATETIME      NOT NULL,
+    flg          CHAR(1)       NOT NULL DEFAULT 'N',
+    KEY ix_disposisi_surat (jenis_surat, surat_id)
+);
+
+DELIMITER //
+
+-- One step in the layout of its letter type: each module defines sp_detail_disposisi_<jenis>.
+CREATE PROCEDURE sp_detail_disposisi_surat(IN p_disposisi_id INT)
+BEGIN
+    DECLARE v_jenis CHAR(2);
+    SELECT jenis_surat INTO v_jenis FROM disposisi WHERE disposisi_id = p_disposisi_id;
+    IF v_jenis = 'SM' THEN
+        CALL sp_detail_disposisi_sm(p_disposisi_id);
+    ELSEIF v_jenis = 'SK' THEN
+        CALL sp_detail_disposisi_sk(p_disposisi_id);
+    ELSEIF v_jenis = 'SH' THEN
+        CALL sp_detail_disposisi_sh(p_disposisi_id);
+    ELSEIF v_jenis = 'SL' THEN
+        CALL sp_detail_disposisi_sl(p_disposisi_id);
+    END IF;
+END //
+
+-- Routing history of one letter (p_jenis_surat SM/SK/SH/SL), oldest step first; p_long_date '1'
+-- writes the month's name.
+CREATE PROCEDURE sp_list_riwayat_surat_by_id(IN p_surat_id INT, IN p_jenis_surat VARCHAR(2), IN p_long_date CHAR(1))
+BEGIN
+    SELECT d.disposisi_id, d.pengirim_id, d.flg,
+           DATE_FORMAT(d.tanggal, IF(p_long_date = '1', '%d %M %Y %H:%i', '%d/%m/%Y %H:%i')) AS 'Tanggal',
+           pk.nama_lengkap AS 'Pengirim', pn.nama_lengkap AS 'Penerima', d.pesan AS 'Pesan',
+           CASE d.flg WHEN 'N' THEN 'BELUM DIBACA' WHEN 'R' THEN 'DIBACA' WHEN 'F' THEN 'DITERUSKAN' ELSE d.flg END AS 'Status'
+      FROM disposisi d
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.surat_id = p_surat_id AND d.jenis_surat = p_jenis_surat
+     ORDER BY d.disposisi_id;
+END //
+
+DELIMITER ;
