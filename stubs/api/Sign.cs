@@ -5,6 +5,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using MySql.Data.MySqlClient;
 using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Parsing;
@@ -75,6 +76,23 @@ namespace MhdocApi
             }
             doc.Save(pdfPath);
             doc.Close(true);
+            return null;
+        }
+
+        /// <summary>
+        /// Where a text (a sign tag) first stands in a PDF: its page (0-based) and the left and
+        /// bottom of its first word in points from the page's left and bottom edges; null when absent.
+        /// </summary>
+        internal static (int page, float x, float y)? FindText(string pdfPath, string text)
+        {
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(pdfPath))
+            {
+                foreach (var page in pdf.GetPages())
+                {
+                    var word = page.GetWords().FirstOrDefault(w => w.Text.Contains(text));
+                    if (word != null) return (page.Number - 1, (float)word.BoundingBox.Left, (float)word.BoundingBox.Bottom);
+                }
+            }
             return null;
         }
     }
