@@ -391,3 +391,155 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Surat masuk: incoming letters of an office, their attachments (stored by the API) and their
+-- routing (disposisi 'SM') (issue #8)
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE surat_masuk (
+    surat_id      INT AUTO_INCREMENT PRIMARY KEY,
+    pembuat_id    INT          NOT NULL,
+    opd_id        INT          NOT NULL,
+    tanggal_surat DATE         NOT NULL,
+    nomor_surat   VARCHAR(100) NOT NULL DEFAULT '',
+    perihal       VARCHAR(500) NOT NULL,
+    asal_surat    VARCHAR(200) NOT NULL DEFAULT '',
+    pesan         VARCHAR(1000) NOT NULL DEFAULT '',
+    nomor_agenda  VARCHAR(50)  NOT NULL DEFAULT '',
+    sifat_surat   VARCHAR(20)  NOT NULL DEFAULT '',
+    uuid_surat    CHAR(32)     NOT NULL,
+    flg           CHAR(1)      NOT NULL DEFAULT 'A',
+    created       DATETIME     NOT NULL
+);
+
+-- nama_file: the stored name ({uuid}.{ext}); nama_asli: the name the file had on the sender's disk.
+CREATE TABLE surat_masuk_files (
+    file_id   INT AUTO_INCREMENT PRIMARY KEY,
+    surat_id  INT          NOT NULL,
+    user_id   INT          NOT NULL,
+    uuid      CHAR(32)     NOT NULL,
+    nama_file VARCHAR(100) NOT NULL,
+    nama_asli VARCHAR(255) NOT NULL,
+    ext_file  VARCHAR(10)  NOT NULL,
+    KEY ix_surat_masuk_files (surat_id)
+);
+
+DELIMITER //
+
+-- Letters of the caller's office in a month (p_bulan 1-12, 0 every month) of a year (0 every
+-- year), newest first, at most p_limit rows (0 no limit).
+CREATE PROCEDURE sp_list_filtered_surat_masuk(IN p_user_id INT, IN p_bulan INT, IN p_tahun INT, IN p_limit INT)
+BEGIN
+    DECLARE v_limit INT DEFAULT IF(p_limit > 0, p_limit, 2147483647);
+    SELECT s.surat_id, s.pembuat_id, s.flg, DATE_FORMAT(s.tanggal_surat, '%Y-%m-%d') AS 'Tanggal Surat',
+           s.nomor_surat AS 'Nomor Surat', s.perihal AS 'Perihal', s.asal_surat AS 'Asal Surat',
+           s.nomor_agenda AS 'Nomor Agenda', s.sifat_surat AS 'Sifat',
+           (SELECT COUNT(*) FROM surat_masuk_files f WHERE f.surat_id = s.surat_id) AS 'Lampiran',
+           p.nama_lengkap AS 'Dicatat Oleh'
+      FROM surat_masuk s
+      JOIN pegawai p ON p.user_id = s.pembuat_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE s.opd_id = u.opd_id
+       AND (p_bulan = 0 OR MONTH(s.tanggal_surat) = p_bulan)
+       AND (p_tahun = 0 OR YEAR(s.tanggal_surat) = p_tahun)
+     ORDER BY s.tanggal_surat DESC, s.surat_id DESC
+     LIMIT v_limit;
+END //
+
+CREATE PROCEDURE sp_list_surat_masuk(IN p_user_id INT)
+BEGIN
+    CALL sp_list_filtered_surat_masuk(p_user_id, 0, 0, 0);
+END //
+
+-- The client reads: 0 the label, 1 the stored name (for the download), 2 the extension.
+CREATE PROCEDURE sp_list_surat_masuk_files(IN p_surat_id INT)
+BEGIN
+    SELECT nama_asli, nama_file, ext_file FROM surat_masuk_files WHERE surat_id = p_surat_id ORDER BY file_id;
+END //
+
+-- Records a letter and its first routing step from the caller to p_penerima_id; returns the new
+-- surat_id, or -1 when p_penerima_id is no active pegawai.
+CREATE PROCEDURE sp_save_surat_masuk_tup(IN p_user_id INT, IN p_penerima_id INT, IN p_tanggal_surat DATE,
+    IN p_nomor_surat VARCHAR(100), IN p_perihal VARCHAR(500), IN p_asal_surat VARCHAR(200), IN p_pesan VARCHAR(1000),
+    IN p_nomor_agenda VARCHAR(50), IN p_sifat_surat VARCHAR(20))
+BEGIN
+    DECLARE v_surat_id INT;
+    IF NOT EXISTS (SELECT 1 FROM pegawai WHERE user_id = p_penerima_id AND flg = 'A') THEN
+        SELECT -1;
+    ELSE
+        INSERT INTO surat_masuk (pembuat_id, opd_id, tanggal_surat, nomor_surat, perihal, asal_surat, pesan, nomor_agenda,
+                                 sifat_surat, uuid_surat, created)
+        SELECT p_user_id, opd_id, p_tanggal_surat, IFNULL(p_nomor_surat, ''), p_perihal, IFNULL(p_asal_surat, ''),
+               IFNULL(p_pesan, ''), IFNULL(p_nomor_agenda, ''), IFNULL(p_sifat_surat, ''), REPLACE(UUID(), '-', ''), NOW()
+          FROM pegawai WHERE user_id = p_user_id;
+        SET v_surat_id = LAST_INSERT_ID();
+        INSERT INTO disposisi (jenis_surat, surat_id, pengirim_id, penerima_id, pesan, tanggal)
+        VALUES ('SM', v_surat_id, p_user_id, p_penerima_id, IFNULL(p_pesan, ''), NOW());
+        SELECT v_surat_id;
+    END IF;
+END //
+
+-- As sp_save_surat_masuk_tup, to the Sekretaris Dinas (grup 6) of the caller's office, or its
+-- Lurah (grup 2) when the office is a kelurahan; -1 when the office has none.
+CREATE PROCEDURE sp_save_surat_masuk(IN p_user_id INT, IN p_tanggal_surat DATE, IN p_nomor_surat VARCHAR(100),
+    IN p_perihal VARCHAR(500), IN p_asal_surat VARCHAR(200), IN p_pesan VARCHAR(1000), IN p_nomor_agenda VARCHAR(50),
+    IN p_sifat_surat VARCHAR(20))
+BEGIN
+    DECLARE v_penerima_id INT;
+    SET v_penerima_id = (SELECT p.user_id
+                           FROM pegawai u
+                           JOIN msopd o ON o.opd_id = u.opd_id
+                           JOIN pegawai p ON p.opd_id = u.opd_id AND p.flg = 'A' AND p.grup = IF(o.jenis_opd = '1', '2', '6')
+                          WHERE u.user_id = p_user_id
+                          ORDER BY p.user_id LIMIT 1);
+    CALL sp_save_surat_masuk_tup(p_user_id, IFNULL(v_penerima_id, 0), p_tanggal_surat, p_nomor_surat, p_perihal,
+                                 p_asal_surat, p_pesan, p_nomor_agenda, p_sifat_surat);
+END //
+
+-- Recipients of a letter sent straight to the leadership's secretariat: the active T.U.P (grup 8).
+CREATE PROCEDURE sp_combo_tup()
+BEGIN
+    SELECT nama_lengkap, user_id FROM pegawai WHERE grup = '8' AND flg = 'A' ORDER BY nama_lengkap;
+END //
+
+-- The caller's routing steps of incoming letters: p_jenis_disposisi '0' received, else sent.
+CREATE PROCEDURE sp_list_disposisi_surat_masuk(IN p_user_id INT, IN p_jenis_disposisi CHAR(1))
+BEGIN
+    SELECT d.disposisi_id, d.surat_id, d.pengirim_id, d.penerima_id, d.flg,
+           DATE_FORMAT(d.tanggal, '%Y-%m-%d %H:%i') AS 'Tanggal', pk.nama_lengkap AS 'Pengirim',
+           pn.nama_lengkap AS 'Penerima', s.nomor_surat AS 'Nomor Surat', s.perihal AS 'Perihal',
+           s.asal_surat AS 'Asal Surat', s.sifat_surat AS 'Sifat',
+           CASE d.flg WHEN 'N' THEN 'BELUM DIBACA' WHEN 'R' THEN 'DIBACA' WHEN 'F' THEN 'DITERUSKAN' ELSE d.flg END AS 'Status'
+      FROM disposisi d
+      JOIN surat_masuk s ON s.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.jenis_surat = 'SM' AND IF(p_jenis_disposisi = '0', d.penerima_id, d.pengirim_id) = p_user_id
+     ORDER BY d.disposisi_id DESC;
+END //
+
+-- Layout read by DisposisiController.DetailDisposisiSuratMasuk (14 columns, by position).
+CREATE PROCEDURE sp_detail_disposisi_sm(IN p_disposisi_id INT)
+BEGIN
+    SELECT DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i'), pk.nama_lengkap, pn.nama_lengkap,
+           DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y'), s.nomor_surat, s.perihal, s.asal_surat, d.pesan,
+           (SELECT COUNT(*) FROM surat_masuk_files f WHERE f.surat_id = s.surat_id),
+           d.pengirim_id, d.penerima_id, pk.grup, pn.grup, d.flg
+      FROM disposisi d
+      JOIN surat_masuk s ON s.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.disposisi_id = p_disposisi_id;
+END //
+
+-- Forwards a step: it becomes 'F' and the letter goes on from p_pengirim_id to p_penerima_id.
+CREATE PROCEDURE sp_save_disposisi_surat_masuk(IN p_disposisi_id INT, IN p_pengirim_id INT, IN p_penerima_id INT,
+    IN p_pesan VARCHAR(1000))
+BEGIN
+    INSERT INTO disposisi (jenis_surat, surat_id, pengirim_id, penerima_id, pesan, tanggal)
+    SELECT 'SM', surat_id, p_pengirim_id, p_penerima_id, p_pesan, NOW() FROM disposisi WHERE disposisi_id = p_disposisi_id;
+    UPDATE disposisi SET flg = 'F' WHERE disposisi_id = p_disposisi_id;
+END //
+
+DELIMITER ;

@@ -17,6 +17,9 @@ namespace id.go.torlator.mhdoc.Views.Opd
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSurat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSuratMasuk = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDisposisiSuratMasuk = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
@@ -27,7 +30,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuAkun });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuSurat, this.MenuAkun });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MenuData
@@ -41,6 +44,19 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai.Name = "MenuCutiPegawai";
             this.MenuCutiPegawai.Text = "Cuti Pegawai";
             this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
+            // 
+            // MenuSurat
+            // 
+            this.MenuSurat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk });
+            this.MenuSurat.Name = "MenuSurat";
+            this.MenuSurat.Text = "Surat";
+            this.MenuSuratMasuk.Name = "MenuSuratMasuk";
+            this.MenuSuratMasuk.Text = "Surat Masuk";
+            this.MenuSuratMasuk.Click += new System.EventHandler(this.MenuSuratMasuk_Click);
+            this.MenuDisposisiSuratMasuk.Name = "MenuDisposisiSuratMasuk";
+            this.MenuDisposisiSuratMasuk.Text = "Disposisi Surat Masuk";
+            this.MenuDisposisiSuratMasuk.Click += new System.EventHandler(this.MenuDisposisiSuratMasuk_Click);
             // 
             // MenuAkun
             // 
@@ -76,6 +92,9 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuSurat;
+        private System.Windows.Forms.ToolStripMenuItem MenuSuratMasuk;
+        private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratMasuk;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

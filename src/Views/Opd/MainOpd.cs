@@ -1,7 +1,9 @@
 using System;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
+using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
+using id.go.torlator.mhdoc.Views.Opd.SuratMasuk;
 
 namespace id.go.torlator.mhdoc.Views.Opd
 {
@@ -18,6 +20,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuCutiPegawai_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataCutiPegawai());
+        }
+
+        private void MenuSuratMasuk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataSuratMasuk());
+        }
+
+        private void MenuDisposisiSuratMasuk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratMasuk());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
