@@ -543,3 +543,84 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Surat langsung (kirim dokumen): a document sent straight to one pegawai, its file kept by the
+-- API, its one routing step in disposisi ('SL') (issue #12)
+-- ---------------------------------------------------------------------------------------------
+
+-- nama_file: the name the file had on the sender's disk (the API stores it as suratlangsung/{surat_id}.{ext}).
+CREATE TABLE surat_langsung (
+    surat_id      INT AUTO_INCREMENT PRIMARY KEY,
+    user_id       INT           NOT NULL,
+    penerima_id   INT           NOT NULL,
+    tanggal_surat DATE          NOT NULL,
+    perihal       VARCHAR(500)  NOT NULL,
+    pesan         VARCHAR(1000) NOT NULL DEFAULT '',
+    nama_file     VARCHAR(255)  NOT NULL,
+    flg           CHAR(1)       NOT NULL DEFAULT 'A',
+    created       DATETIME      NOT NULL
+);
+
+DELIMITER //
+
+-- Documents the caller sent, newest first; the file name comes as file_lampiran here and as
+-- nama_file in the filtered list (each caller hides its own name).
+CREATE PROCEDURE sp_list_surat_langsung(IN p_user_id INT)
+BEGIN
+    SELECT s.surat_id, s.nama_file AS file_lampiran, s.flg, DATE_FORMAT(s.tanggal_surat, '%Y-%m-%d') AS 'Tanggal',
+           s.perihal AS 'Perihal', p.nama_lengkap AS 'Penerima', s.pesan AS 'Pesan',
+           IF(d.flg = 'N', 'BELUM DIBACA', 'DIBACA') AS 'Status'
+      FROM surat_langsung s
+      JOIN pegawai p ON p.user_id = s.penerima_id
+      JOIN disposisi d ON d.jenis_surat = 'SL' AND d.surat_id = s.surat_id
+     WHERE s.user_id = p_user_id
+     ORDER BY s.tanggal_surat DESC, s.surat_id DESC;
+END //
+
+-- As sp_list_surat_langsung, in a month (1-12, 0 every month) of a year (0 every year), at most
+-- p_limit rows (0 no limit).
+CREATE PROCEDURE sp_list_filtered_surat_langsung(IN p_user_id INT, IN p_bulan INT, IN p_tahun INT, IN p_limit INT)
+BEGIN
+    DECLARE v_limit INT DEFAULT IF(p_limit > 0, p_limit, 2147483647);
+    SELECT s.surat_id, s.nama_file, s.flg, DATE_FORMAT(s.tanggal_surat, '%Y-%m-%d') AS 'Tanggal',
+           s.perihal AS 'Perihal', p.nama_lengkap AS 'Penerima', s.pesan AS 'Pesan',
+           IF(d.flg = 'N', 'BELUM DIBACA', 'DIBACA') AS 'Status'
+      FROM surat_langsung s
+      JOIN pegawai p ON p.user_id = s.penerima_id
+      JOIN disposisi d ON d.jenis_surat = 'SL' AND d.surat_id = s.surat_id
+     WHERE s.user_id = p_user_id
+       AND (p_bulan = 0 OR MONTH(s.tanggal_surat) = p_bulan)
+       AND (p_tahun = 0 OR YEAR(s.tanggal_surat) = p_tahun)
+     ORDER BY s.tanggal_surat DESC, s.surat_id DESC
+     LIMIT v_limit;
+END //
+
+-- The caller's direct documents: p_jenis_disposisi '0' received, else sent.
+CREATE PROCEDURE sp_list_disposisi_surat_langsung(IN p_user_id INT, IN p_jenis_disposisi CHAR(1))
+BEGIN
+    SELECT d.disposisi_id, d.surat_id, d.flg, DATE_FORMAT(d.tanggal, '%Y-%m-%d %H:%i') AS 'Tanggal',
+           pk.nama_lengkap AS 'Pengirim', pn.nama_lengkap AS 'Penerima', s.perihal AS 'Perihal', d.pesan AS 'Pesan',
+           IF(d.flg = 'N', 'BELUM DIBACA', 'DIBACA') AS 'Status'
+      FROM disposisi d
+      JOIN surat_langsung s ON s.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.jenis_surat = 'SL' AND IF(p_jenis_disposisi = '0', d.penerima_id, d.pengirim_id) = p_user_id
+     ORDER BY d.disposisi_id DESC;
+END //
+
+-- Layout read by DisposisiController.DetailDisposisiSuratLangsung (by position; 6 and 7 unread).
+CREATE PROCEDURE sp_detail_disposisi_sl(IN p_disposisi_id INT)
+BEGIN
+    SELECT DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i'), pk.nama_lengkap, pn.nama_lengkap,
+           DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y'), s.perihal, d.pesan, d.pengirim_id, d.penerima_id,
+           s.nama_file, s.surat_id
+      FROM disposisi d
+      JOIN surat_langsung s ON s.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.disposisi_id = p_disposisi_id;
+END //
+
+DELIMITER ;

@@ -20,6 +20,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuSuratMasuk = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDisposisiSuratMasuk = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuKirimDokumen = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDisposisiKirimDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,7 +50,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // MenuSurat
             // 
             this.MenuSurat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk });
+                this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk, this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen });
             this.MenuSurat.Name = "MenuSurat";
             this.MenuSurat.Text = "Surat";
             this.MenuSuratMasuk.Name = "MenuSuratMasuk";
@@ -57,6 +59,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiSuratMasuk.Name = "MenuDisposisiSuratMasuk";
             this.MenuDisposisiSuratMasuk.Text = "Disposisi Surat Masuk";
             this.MenuDisposisiSuratMasuk.Click += new System.EventHandler(this.MenuDisposisiSuratMasuk_Click);
+            this.MenuKirimDokumen.Name = "MenuKirimDokumen";
+            this.MenuKirimDokumen.Text = "Kirim Dokumen";
+            this.MenuKirimDokumen.Click += new System.EventHandler(this.MenuKirimDokumen_Click);
+            this.MenuDisposisiKirimDokumen.Name = "MenuDisposisiKirimDokumen";
+            this.MenuDisposisiKirimDokumen.Text = "Disposisi Kirim Dokumen";
+            this.MenuDisposisiKirimDokumen.Click += new System.EventHandler(this.MenuDisposisiKirimDokumen_Click);
             // 
             // MenuAkun
             // 
@@ -95,6 +103,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuSuratMasuk;
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratMasuk;
+        private System.Windows.Forms.ToolStripMenuItem MenuKirimDokumen;
+        private System.Windows.Forms.ToolStripMenuItem MenuDisposisiKirimDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

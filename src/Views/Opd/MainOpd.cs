@@ -2,6 +2,7 @@ using System;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
+using id.go.torlator.mhdoc.Views.Opd.KirimDokumen;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
 using id.go.torlator.mhdoc.Views.Opd.SuratMasuk;
 
@@ -30,6 +31,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuDisposisiSuratMasuk_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataDisposisiSuratMasuk());
+        }
+
+        private void MenuKirimDokumen_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataKirimDokumen());
+        }
+
+        private void MenuDisposisiKirimDokumen_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratLangsung());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
