@@ -391,3 +391,106 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Letter templates: list, save, copy and sign layouts (issue #7); the files go through the API
+-- (template/upload_file stores them by nama_file).
+-- ---------------------------------------------------------------------------------------------
+
+DELIMITER //
+
+-- The administrator sees every template, anyone else those of his own OPD and the shared ones.
+CREATE PROCEDURE sp_list_template_surat(IN p_user_id INT)
+BEGIN
+    SELECT t.template_id, t.nama_format AS 'Nama Format', o.nama_lengkap AS 'Nama OPD',
+           IF(t.jenis_disposisi = '1', 'LANGSUNG', 'BERJENJANG') AS 'Jenis Disposisi',
+           IF(t.qr_flg = '1', 'YA', 'TIDAK') AS 'QR Code', IF(t.share_flg = '1', 'YA', 'TIDAK') AS 'Dibagikan',
+           IFNULL(p.nama_lengkap, '') AS 'Khusus Pegawai', IFNULL(t.ket, '') AS 'Keterangan',
+           t.nama_file, t.jenis_disposisi, t.flg
+      FROM template_surat t
+      JOIN msopd o ON o.opd_id = t.opd_id
+      LEFT JOIN pegawai p ON p.user_id = t.user_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE u.grup = '0' OR t.opd_id = u.opd_id OR t.share_flg = '1'
+     ORDER BY o.nama_lengkap, t.nama_format;
+END //
+
+-- 'N' inserts and returns the new template_id, 'E' updates p_data_id (the file stays).
+CREATE PROCEDURE sp_save_template_surat(IN p_exec CHAR(1), IN p_data_id INT, IN p_jenis_disposisi CHAR(1),
+    IN p_opd_id INT, IN p_nama VARCHAR(200), IN p_qr_flg CHAR(1), IN p_qr_page INT, IN p_qr_xaxis INT,
+    IN p_qr_yaxis INT, IN p_qr_size INT, IN p_share_flg CHAR(1), IN p_ket VARCHAR(500), IN p_user_id INT)
+BEGIN
+    IF p_exec = 'N' THEN
+        INSERT INTO template_surat (opd_id, jenis_disposisi, nama_format, qr_flg, qr_page, qr_xaxis, qr_yaxis, qr_size,
+                                    share_flg, ket, user_id)
+        VALUES (p_opd_id, p_jenis_disposisi, p_nama, p_qr_flg, p_qr_page, p_qr_xaxis, p_qr_yaxis, p_qr_size,
+                p_share_flg, p_ket, p_user_id);
+        SELECT LAST_INSERT_ID();
+    ELSE
+        UPDATE template_surat SET opd_id = p_opd_id, jenis_disposisi = p_jenis_disposisi, nama_format = p_nama,
+               qr_flg = p_qr_flg, qr_page = p_qr_page, qr_xaxis = p_qr_xaxis, qr_yaxis = p_qr_yaxis, qr_size = p_qr_size,
+               share_flg = p_share_flg, ket = p_ket, user_id = p_user_id
+         WHERE template_id = p_data_id;
+    END IF;
+END //
+
+-- A copy in OPD p_opd_id under a new name, with the same file and settings and its sign layouts.
+CREATE PROCEDURE sp_copy_format_surat(IN p_data_id INT, IN p_opd_id INT, IN p_nama_format VARCHAR(200))
+BEGIN
+    DECLARE v_new_id INT;
+    INSERT INTO template_surat (opd_id, jenis_disposisi, nama_format, nama_file, qr_flg, qr_page, qr_xaxis, qr_yaxis,
+                                qr_size, share_flg, ket, user_id, flg)
+    SELECT p_opd_id, jenis_disposisi, p_nama_format, nama_file, qr_flg, qr_page, qr_xaxis, qr_yaxis,
+           qr_size, share_flg, ket, user_id, flg
+      FROM template_surat WHERE template_id = p_data_id;
+    SET v_new_id = LAST_INSERT_ID();
+    INSERT INTO template_surat_sign (template_id, sign_id, sign_flg, sign_visible, sign_tag, sign_width, sign_height,
+                                     sign_page, sign_xaxis, sign_yaxis)
+    SELECT v_new_id, sign_id, sign_flg, sign_visible, sign_tag, sign_width, sign_height, sign_page, sign_xaxis, sign_yaxis
+      FROM template_surat_sign WHERE template_id = p_data_id;
+END //
+
+CREATE PROCEDURE sp_list_template_sign(IN p_data_id INT)
+BEGIN
+    SELECT s.tsign_id,
+           IF(t.jenis_disposisi = '1', IFNULL(p.nama_lengkap, s.sign_id), CONCAT('GRUP ', s.sign_id)) AS 'Grup/Nama Pegawai',
+           s.sign_tag AS 'Sign Tag', IF(s.sign_flg = '1', 'YA', 'TIDAK') AS 'Sign',
+           IF(s.sign_visible = '1', 'YA', 'TIDAK') AS 'Visible', s.sign_width AS 'Width', s.sign_height AS 'Height'
+      FROM template_surat_sign s
+      JOIN template_surat t ON t.template_id = s.template_id
+      LEFT JOIN pegawai p ON p.user_id = s.sign_id
+     WHERE s.template_id = p_data_id
+     ORDER BY s.tsign_id;
+END //
+
+-- p_data_id is the template_id for 'N' and the tsign_id for 'E'; p_sign_id is the chosen pegawai,
+-- kept as his grup on a BERJENJANG template ('0') and as himself on a LANGSUNG one ('1').
+-- Returns 0 on an unknown template or pegawai, 1 when the grup/pegawai has a layout already, 2 when saved.
+CREATE PROCEDURE sp_save_template_sign(IN p_exec CHAR(1), IN p_data_id INT, IN p_sign_id INT, IN p_sign_flg CHAR(1),
+    IN p_sign_visible CHAR(1), IN p_sign_tag VARCHAR(100), IN p_sign_width INT, IN p_sign_height INT)
+BEGIN
+    DECLARE v_template_id INT;
+    DECLARE v_sign_id INT;
+    SET v_template_id = IF(p_exec = 'N', p_data_id,
+                           (SELECT template_id FROM template_surat_sign WHERE tsign_id = p_data_id));
+    SET v_sign_id = (SELECT IF(t.jenis_disposisi = '1', p.user_id, CAST(p.grup AS UNSIGNED))
+                       FROM template_surat t JOIN pegawai p ON p.user_id = p_sign_id
+                      WHERE t.template_id = v_template_id);
+    IF v_sign_id IS NULL THEN
+        SELECT 0;
+    ELSEIF EXISTS (SELECT 1 FROM template_surat_sign WHERE template_id = v_template_id AND sign_id = v_sign_id
+                      AND (p_exec = 'N' OR tsign_id <> p_data_id)) THEN
+        SELECT 1;
+    ELSEIF p_exec = 'N' THEN
+        INSERT INTO template_surat_sign (template_id, sign_id, sign_flg, sign_visible, sign_tag, sign_width, sign_height)
+        VALUES (v_template_id, v_sign_id, p_sign_flg, p_sign_visible, p_sign_tag, p_sign_width, p_sign_height);
+        SELECT 2;
+    ELSE
+        UPDATE template_surat_sign SET sign_id = v_sign_id, sign_flg = p_sign_flg, sign_visible = p_sign_visible,
+               sign_tag = p_sign_tag, sign_width = p_sign_width, sign_height = p_sign_height
+         WHERE tsign_id = p_data_id;
+        SELECT 2;
+    END IF;
+END //
+
+DELIMITER ;

@@ -115,12 +115,30 @@ namespace id.go.torlator.mhdoc.Controllers
             return null;
         }
 
-        public bool HapusSignFile(int userId, Form ownerForm)
+        public async Task<bool> HapusSignFile(int userId, Form ownerForm)
         {
             using (new WaitCursor(ownerForm))
             {
+                try
+                {
+                    if (_notifHelper.MsgBoxQuestion("Hapus file foto/gambar eSign?") == DialogResult.No) return false;
+
+                    if (!await _signRest.HapusSignFile(userId))
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal hapus file foto/gambar eSign");
+                        return false;
+                    }
+
+                    _notifHelper.MsgBoxInfo("File foto/gambar eSign telah dihapus.");
+                    DebugHelper.EventLog("SIGN", "HAPUS FILE", "SUCCESS", string.Format("[HAPUS] ID: '{0}'", userId));
+                    return true;
+                }
+                catch (Exception e)
+                {
+                    DebugHelper.ErrorLog("SIGN", "HAPUS FILE", this.GetType().Name, nameof(HapusSignFile), e);
+                    return false;
+                }
             }
-            return true;
         }
 
         public bool GetTemplateSurat(int idData, int idSign, Form form)

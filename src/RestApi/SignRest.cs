@@ -80,6 +80,33 @@ namespace id.go.torlator.mhdoc.RestApi
             }
         }
 
+        public async Task<bool> HapusSignFile(int userId)
+        {
+            try
+            {
+                var url = $"{_mainUrl}/sign/hapus_sign?id={userId}";
+
+                var client = new RestClient();
+                var request = new RestRequest(url, Method.Delete);
+
+                client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
+
+                var response = await client.ExecuteAsync(request);
+                if (response.StatusCode != HttpStatusCode.OK)
+                {
+                    var status = (int)response.StatusCode;
+                    throw new Exception($"API says: HttpStatusCode: {status}, Content: {response.Content}");
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                DebugHelper.ErrorLog("SIGN", "HTTP", "SignRest", "HapusSignFile", ex, true);
+                return false;
+            }
+        }
+
         public async Task<byte[]> VerifikasiSurat(string qrCode)
         {
             try

@@ -72,6 +72,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
             // A stored "1" means shown; any other value leaves the box unchecked.
             CheckBoxVisible.Checked = _controller.SignVisible == "1"; 
+            CheckBoxSign.Checked = _controller.SignFlg == "1";
+            TextSignTag.Text = _controller.SignTag;
             UpDownSignW.Value = _controller.SignW;
             UpDownSignH.Value = _controller.SignH;
         }

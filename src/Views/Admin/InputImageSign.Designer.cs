@@ -42,6 +42,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.LabelKel = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.ButtonSimpan = new Guna.UI2.WinForms.Guna2Button();
+            this.ButtonHapus = new Guna.UI2.WinForms.Guna2Button();
             this.shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             this.ShapeButtonBar = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             this.ButtonOpen = new Guna.UI2.WinForms.Guna2Button();
@@ -231,6 +232,21 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.ButtonSimpan.Text = "UPLOAD";
             this.ButtonSimpan.Click += new System.EventHandler(this.ButtonSimpan_Click);
             // 
+            // ButtonHapus
+            // 
+            this.ButtonHapus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ButtonHapus.BorderRadius = 5;
+            this.ButtonHapus.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.ButtonHapus.FillColor = System.Drawing.Color.Firebrick;
+            this.ButtonHapus.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ButtonHapus.ForeColor = System.Drawing.Color.White;
+            this.ButtonHapus.Location = new System.Drawing.Point(296, 476);
+            this.ButtonHapus.Name = "ButtonHapus";
+            this.ButtonHapus.Size = new System.Drawing.Size(100, 38);
+            this.ButtonHapus.TabIndex = 3;
+            this.ButtonHapus.Text = "HAPUS";
+            this.ButtonHapus.Click += new System.EventHandler(this.ButtonHapus_Click);
+            // 
             // shapeContainer1
             // 
             this.shapeContainer1.Location = new System.Drawing.Point(0, 0);
@@ -393,6 +409,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.Controls.Add(this.ComboPegawai);
             this.Controls.Add(this.ButtonOpen);
             this.Controls.Add(this.ButtonSimpan);
+            this.Controls.Add(this.ButtonHapus);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.LabelKet);
             this.Controls.Add(this.LabelKel);
@@ -437,6 +454,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.Label LabelKel;
         private System.Windows.Forms.Label label6;
         private Guna.UI2.WinForms.Guna2Button ButtonSimpan;
+        private Guna.UI2.WinForms.Guna2Button ButtonHapus;
         private Microsoft.VisualBasic.PowerPacks.ShapeContainer shapeContainer1;
         private Microsoft.VisualBasic.PowerPacks.RectangleShape ShapeButtonBar;
         private Guna.UI2.WinForms.Guna2Button ButtonOpen;

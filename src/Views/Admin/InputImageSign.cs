@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using id.go.torlator.mhdoc.Controllers;
 using id.go.torlator.mhdoc.Helper;
@@ -11,6 +12,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private readonly PegawaiController _pegawaiController = new PegawaiController();
         private readonly OpdController _opdController = new OpdController();
         private readonly NotifHelper _notifHelper = new NotifHelper();
+        private readonly string _tempFolder = Path.GetTempPath() + Path.GetRandomFileName();
 
         /// <summary>
         /// Set only when an employee's full name and login name were both found.
@@ -135,7 +137,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             }
         }
 
-        private void ComboPegawai_SelectionChangeCommitted(object sender, EventArgs e)
+        private async void ComboPegawai_SelectionChangeCommitted(object sender, EventArgs e)
         {
             if (ComboPegawai.Text != string.Empty)
             {
@@ -164,7 +166,26 @@ namespace id.go.torlator.mhdoc.Views.Admin
                 LabelNamaPegawai.Visible = _isDataFound;
                 LabelNikPegawai.Visible = _isDataFound;
                 PictureBoxSign.Visible = _isDataFound;
+
+                // The stored signature is shown; Tag stays empty, so only a newly chosen file is
+                // uploaded.
+                var stored = _isDataFound ? await _controller.DownloadSignFile(_tempFolder,
+                    int.Parse(ComboPegawai.SelectedValue.ToString()), this) : null;
+                if (stored != null) PictureBoxSign.Image = System.Drawing.Image.FromFile(stored);
             }
+        }
+
+        private async void ButtonHapus_Click(object sender, EventArgs e)
+        {
+            if (ComboPegawai.Text.Length == 0 || !_isDataFound)
+            {
+                _notifHelper.MsgBoxWarning("Pilih nama Pegawai.", "");
+                return;
+            }
+
+            if (!await _controller.HapusSignFile(int.Parse(ComboPegawai.SelectedValue.ToString()), this)) return;
+            PictureBoxSign.Tag = null;
+            PictureBoxSign.Image = Properties.Resources.sign_grey;
         }
     }
 }

@@ -20,6 +20,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuDataOpd = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDataPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMutasiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuFormatSurat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuImageSign = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,7 +39,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuFormatSurat, this.MenuImageSign });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -58,6 +60,18 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuMutasiPegawai.Name = "MenuMutasiPegawai";
             this.MenuMutasiPegawai.Text = "Mutasi Pegawai";
             this.MenuMutasiPegawai.Click += new System.EventHandler(this.MenuMutasiPegawai_Click);
+            // 
+            // MenuFormatSurat
+            // 
+            this.MenuFormatSurat.Name = "MenuFormatSurat";
+            this.MenuFormatSurat.Text = "Format Surat";
+            this.MenuFormatSurat.Click += new System.EventHandler(this.MenuFormatSurat_Click);
+            // 
+            // MenuImageSign
+            // 
+            this.MenuImageSign.Name = "MenuImageSign";
+            this.MenuImageSign.Text = "Tanda Tangan Pegawai";
+            this.MenuImageSign.Click += new System.EventHandler(this.MenuImageSign_Click);
             // 
             // MenuPengaturan
             // 
@@ -107,6 +121,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.ToolStripMenuItem MenuDataOpd;
         private System.Windows.Forms.ToolStripMenuItem MenuDataPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuFormatSurat;
+        private System.Windows.Forms.ToolStripMenuItem MenuImageSign;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;

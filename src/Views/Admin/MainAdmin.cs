@@ -29,6 +29,16 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowChildForm(new DataMutasiPegawai());
         }
 
+        private void MenuFormatSurat_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataFormatSurat { IsAdmin = true });
+        }
+
+        private void MenuImageSign_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new InputImageSign());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());

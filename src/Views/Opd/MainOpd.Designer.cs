@@ -18,6 +18,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuFormatSurat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuTandaTangan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -32,7 +34,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuFormatSurat });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -42,10 +44,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai.Text = "Cuti Pegawai";
             this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
             // 
+            // MenuFormatSurat
+            // 
+            this.MenuFormatSurat.Name = "MenuFormatSurat";
+            this.MenuFormatSurat.Text = "Format Surat";
+            this.MenuFormatSurat.Click += new System.EventHandler(this.MenuFormatSurat_Click);
+            // 
             // MenuAkun
             // 
             this.MenuAkun.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuUbahPassword, this.menuSeparator1, this.MenuKeluar });
+                this.MenuUbahPassword, this.MenuTandaTangan, this.menuSeparator1, this.MenuKeluar });
             this.MenuAkun.Name = "MenuAkun";
             this.MenuAkun.Text = "Akun";
             // 
@@ -54,6 +62,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuUbahPassword.Name = "MenuUbahPassword";
             this.MenuUbahPassword.Text = "Ubah Password";
             this.MenuUbahPassword.Click += new System.EventHandler(this.MenuUbahPassword_Click);
+            // 
+            // MenuTandaTangan
+            // 
+            this.MenuTandaTangan.Name = "MenuTandaTangan";
+            this.MenuTandaTangan.Text = "Tanda Tangan Saya";
+            this.MenuTandaTangan.Click += new System.EventHandler(this.MenuTandaTangan_Click);
             // 
             // MenuKeluar
             // 
@@ -76,6 +90,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuFormatSurat;
+        private System.Windows.Forms.ToolStripMenuItem MenuTandaTangan;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

@@ -1,4 +1,5 @@
 using System;
+using id.go.torlator.mhdoc.Helper;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
@@ -18,6 +19,19 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuCutiPegawai_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataCutiPegawai());
+        }
+
+        private void MenuFormatSurat_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataFormatSurat());
+        }
+
+        private void MenuTandaTangan_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new InputImageSign
+            {
+                IdUser = Globals.UserId.Value, NamaUser = Globals.UserNamaLengkap, NikUser = Globals.UserLogin
+            });
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)

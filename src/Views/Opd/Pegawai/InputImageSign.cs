@@ -36,6 +36,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
         private Label LabelKet;
         private Label label6;
         private Guna.UI2.WinForms.Guna2Button ButtonSimpan;
+        private Guna.UI2.WinForms.Guna2Button ButtonHapus;
         private Microsoft.VisualBasic.PowerPacks.ShapeContainer shapeContainer1;
         private Microsoft.VisualBasic.PowerPacks.RectangleShape ShapeButtonBar;
         private Guna.UI2.WinForms.Guna2Button ButtonOpen;
@@ -102,6 +103,13 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
             Close();
         }
 
+        private async void ButtonHapus_Click(object sender, EventArgs e)
+        {
+            if (!await _controller.HapusSignFile(IdUser, this)) return;
+            _fileName = null;
+            PictureBoxSign.Image = Resources.no_image;
+        }
+
         /// <summary>
         /// Clicking the picture is the only way to choose a file, since ButtonOpen is hidden and
         /// has no handler.
@@ -137,6 +145,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
             LabelKet = new Label();
             label6 = new Label();
             ButtonSimpan = new Guna.UI2.WinForms.Guna2Button();
+            ButtonHapus = new Guna.UI2.WinForms.Guna2Button();
             shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             ShapeButtonBar = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             ButtonOpen = new Guna.UI2.WinForms.Guna2Button();
@@ -266,6 +275,21 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
             ButtonSimpan.Text = @"UPLOAD";
             ButtonSimpan.Click += ButtonSimpan_Click;
             // 
+            // ButtonHapus
+            // 
+            ButtonHapus.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            ButtonHapus.BorderRadius = 5;
+            ButtonHapus.Cursor = Cursors.Hand;
+            ButtonHapus.FillColor = Color.Firebrick;
+            ButtonHapus.Font = new Font("Segoe UI", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ButtonHapus.ForeColor = Color.White;
+            ButtonHapus.Location = new Point(296, 348);
+            ButtonHapus.Name = "ButtonHapus";
+            ButtonHapus.Size = new Size(100, 38);
+            ButtonHapus.TabIndex = 3;
+            ButtonHapus.Text = @"HAPUS";
+            ButtonHapus.Click += ButtonHapus_Click;
+            // 
             // shapeContainer1
             // 
             shapeContainer1.Location = new Point(0, 0);
@@ -390,6 +414,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
             Controls.Add(PanelMutasiKe);
             Controls.Add(ButtonOpen);
             Controls.Add(ButtonSimpan);
+            Controls.Add(ButtonHapus);
             Controls.Add(label6);
             Controls.Add(LabelKet);
             Controls.Add(LabelDinasKel);
