@@ -47,6 +47,7 @@ namespace id.go.torlator.mhdoc.Views.Common
 
             var signBar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 50, Padding = new Padding(10, 6, 0, 0) };
             signBar.Controls.AddRange(new Control[] { ButtonTambahSign, ButtonUbahSign, ButtonHapusSign });
+            foreach (Control button in signBar.Controls) button.Width = 130;
             var panelSign = new Panel { Dock = DockStyle.Bottom, Height = 260 };
             panelSign.Controls.Add(SignGGC);
             panelSign.Controls.Add(signBar);

@@ -24,7 +24,7 @@ namespace id.go.torlator.mhdoc.Views.Common
             if (JenisInfo == "SIGN")
             {
                 LabelH1.Text = "Info Sign Tag";
-                LabelInfo.Text = "Sign Tag adalah teks penanda (misalnya #TTD_KADIS#) yang ditulis pada file format surat di tempat " +
+                LabelInfo.Text = "Sign Tag adalah teks penanda (paling banyak 3 huruf, misalnya #1) yang ditulis pada file format surat di tempat " +
                                  "tanda tangan. Saat surat ditandatangani, gambar tanda tangan pegawai diletakkan pada teks tersebut: " +
                                  "pojok kiri bawah gambar pada awal teks.\n\n" +
                                  "Width dan Height adalah lebar dan tinggi gambar tanda tangan dalam point (1 point = 1/72 inci; " +

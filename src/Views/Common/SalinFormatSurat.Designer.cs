@@ -115,11 +115,11 @@ sealed partial class SalinFormatSurat : Form
         // 
         LabelDinasKel.AutoSize = true;
         LabelDinasKel.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-        LabelDinasKel.Location = new Point(26, 80);
+        LabelDinasKel.Location = new Point(26, 144);
         LabelDinasKel.Name = "LabelDinasKel";
-        LabelDinasKel.Size = new Size(88, 15);
+        LabelDinasKel.Size = new Size(126, 15);
         LabelDinasKel.TabIndex = 11;
-        LabelDinasKel.Text = "Nama Sebelum";
+        LabelDinasKel.Text = "Pilih Dinas / Kelurahan";
         // 
         // ButtonPilih
         // 
@@ -270,11 +270,11 @@ sealed partial class SalinFormatSurat : Form
         // 
         label2.AutoSize = true;
         label2.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-        label2.Location = new Point(26, 144);
+        label2.Location = new Point(26, 80);
         label2.Name = "label2";
-        label2.Size = new Size(126, 15);
+        label2.Size = new Size(88, 15);
         label2.TabIndex = 60;
-        label2.Text = "Pilih Dinas / Kelurahan";
+        label2.Text = "Nama Sebelum";
         // 
         // LabelKel
         // 
