@@ -23,6 +23,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuKirimDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDisposisiKirimDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuFormatSurat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuTandaTangan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -37,7 +39,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuFormatSurat });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -65,11 +67,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiKirimDokumen.Name = "MenuDisposisiKirimDokumen";
             this.MenuDisposisiKirimDokumen.Text = "Disposisi Kirim Dokumen";
             this.MenuDisposisiKirimDokumen.Click += new System.EventHandler(this.MenuDisposisiKirimDokumen_Click);
+            // MenuFormatSurat
+            // 
+            this.MenuFormatSurat.Name = "MenuFormatSurat";
+            this.MenuFormatSurat.Text = "Format Surat";
+            this.MenuFormatSurat.Click += new System.EventHandler(this.MenuFormatSurat_Click);
             // 
             // MenuAkun
             // 
             this.MenuAkun.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuUbahPassword, this.menuSeparator1, this.MenuKeluar });
+                this.MenuUbahPassword, this.MenuTandaTangan, this.menuSeparator1, this.MenuKeluar });
             this.MenuAkun.Name = "MenuAkun";
             this.MenuAkun.Text = "Akun";
             // 
@@ -78,6 +85,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuUbahPassword.Name = "MenuUbahPassword";
             this.MenuUbahPassword.Text = "Ubah Password";
             this.MenuUbahPassword.Click += new System.EventHandler(this.MenuUbahPassword_Click);
+            // 
+            // MenuTandaTangan
+            // 
+            this.MenuTandaTangan.Name = "MenuTandaTangan";
+            this.MenuTandaTangan.Text = "Tanda Tangan Saya";
+            this.MenuTandaTangan.Click += new System.EventHandler(this.MenuTandaTangan_Click);
             // 
             // MenuKeluar
             // 
@@ -105,6 +118,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratMasuk;
         private System.Windows.Forms.ToolStripMenuItem MenuKirimDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiKirimDokumen;
+        private System.Windows.Forms.ToolStripMenuItem MenuFormatSurat;
+        private System.Windows.Forms.ToolStripMenuItem MenuTandaTangan;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;
