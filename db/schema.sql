@@ -131,13 +131,15 @@ CREATE TABLE cuti_pegawai (
 DELIMITER //
 
 -- Combo sources, (display, value): '1' pegawai of OPD p_id, '3' OPD of jenis p_id,
--- '5' the kecamatan a kelurahan maps to.
+-- '4' the letter templates OPD p_id may use, '5' the kecamatan a kelurahan maps to.
 CREATE PROCEDURE sp_list_combobox(IN p_jenis VARCHAR(2), IN p_id INT, IN p_string VARCHAR(200))
 BEGIN
     IF p_jenis = '1' THEN
         SELECT nama_lengkap, user_id FROM pegawai WHERE opd_id = p_id AND flg = 'A' ORDER BY nama_lengkap;
     ELSEIF p_jenis = '3' THEN
         SELECT nama_lengkap, opd_id FROM msopd WHERE jenis_opd = p_id ORDER BY nama_lengkap;
+    ELSEIF p_jenis = '4' THEN
+        SELECT nama_format, template_id FROM template_surat WHERE (opd_id = p_id OR share_flg = '1') AND flg = 'A' ORDER BY nama_format;
     ELSEIF p_jenis = '5' THEN
         SELECT nama_lengkap, opd_id FROM msopd WHERE nama_lengkap LIKE 'KECAMATAN%' ORDER BY nama_lengkap;
     END IF;
@@ -388,6 +390,187 @@ BEGIN
       JOIN pegawai pn ON pn.user_id = d.penerima_id
      WHERE d.surat_id = p_surat_id AND d.jenis_surat = p_jenis_surat
      ORDER BY d.disposisi_id;
+END //
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Surat keluar: outgoing letters, their numbers, signatures and routing (issue #9)
+-- flg: 'P' in process, 'A' approved (every signer of the template signed), 'B' rejected.
+-- The API writes the letter rows (suratkeluar/simpan, tolak, hapus, update_file, sign).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE surat_keluar (
+    surat_id      INT AUTO_INCREMENT PRIMARY KEY,
+    uuid_surat    CHAR(32)      NOT NULL,
+    template_id   INT           NULL,
+    user_id       INT           NOT NULL,
+    opd_id        INT           NOT NULL,
+    tanggal_surat DATE          NOT NULL,
+    nomor_surat   VARCHAR(100)  NOT NULL,
+    perihal       VARCHAR(500)  NOT NULL,
+    pesan         VARCHAR(1000) NOT NULL DEFAULT '',
+    nama_file     VARCHAR(100)  NOT NULL,
+    flg           CHAR(1)       NOT NULL DEFAULT 'P',
+    created       DATETIME      NOT NULL
+);
+
+-- The signatures stamped on a letter's PDF.
+CREATE TABLE surat_keluar_sign (
+    surat_id INT      NOT NULL,
+    user_id  INT      NOT NULL,
+    tanggal  DATETIME NOT NULL,
+    PRIMARY KEY (surat_id, user_id)
+);
+
+-- Per OPD the number format (placeholders ${N} ${M} ${m} ${R} ${Y} ${y} ${o}) and the next ${N}.
+CREATE TABLE nomor_surat (
+    nomor_id     INT AUTO_INCREMENT PRIMARY KEY,
+    opd_id       INT          NOT NULL UNIQUE,
+    format_surat VARCHAR(200) NOT NULL,
+    counter      INT          NOT NULL
+);
+
+-- Numbers given back by rejected and deleted letters, offered again until a letter takes them.
+CREATE TABLE nomor_surat_batal (
+    batal_id    INT AUTO_INCREMENT PRIMARY KEY,
+    opd_id      INT          NOT NULL,
+    nomor_surat VARCHAR(100) NOT NULL,
+    UNIQUE KEY uq_nomor_batal (opd_id, nomor_surat)
+);
+
+DELIMITER //
+
+CREATE PROCEDURE sp_list_surat_keluar(IN p_user_id INT)
+BEGIN
+    CALL sp_list_filtered_surat_keluar(p_user_id, 0, 0, 2147483647);
+END //
+
+-- Month and year 0 take every month and year.
+CREATE PROCEDURE sp_list_filtered_surat_keluar(IN p_user_id INT, IN p_bulan INT, IN p_tahun INT, IN p_limit INT)
+BEGIN
+    SELECT k.surat_id, k.uuid_surat, k.template_id, k.flg,
+           DATE_FORMAT(k.tanggal_surat, '%d/%m/%Y') AS 'Tanggal Surat', k.nomor_surat AS 'Nomor Surat',
+           k.perihal AS 'Perihal', IFNULL(t.nama_format, '') AS 'Format Surat',
+           CASE k.flg WHEN 'A' THEN 'DISETUJUI' WHEN 'B' THEN 'DITOLAK' ELSE 'PROSES' END AS 'Status'
+      FROM surat_keluar k
+      LEFT JOIN template_surat t ON t.template_id = k.template_id
+     WHERE k.user_id = p_user_id
+       AND (p_bulan = 0 OR MONTH(k.tanggal_surat) = p_bulan) AND (p_tahun = 0 OR YEAR(k.tanggal_surat) = p_tahun)
+     ORDER BY k.tanggal_surat DESC, k.surat_id DESC
+     LIMIT p_limit;
+END //
+
+-- The template's sign rows, in their order, are the letter's route: a row names a grup of the
+-- user's OPD (jenis_disposisi '0') or one pegawai. Recipients are the pegawai of the rows after the
+-- user's own row (all rows when he has none).
+CREATE PROCEDURE sp_penerima_surat_keluar_baru(IN p_user_id INT, IN p_template_id INT)
+BEGIN
+    SELECT p.nama_lengkap, p.user_id
+      FROM template_surat t
+      JOIN template_surat_sign s ON s.template_id = t.template_id
+      JOIN pegawai u ON u.user_id = p_user_id
+      JOIN pegawai p ON p.flg = 'A' AND p.user_id <> u.user_id
+           AND IF(t.jenis_disposisi = '0', p.grup = s.sign_id AND p.opd_id = u.opd_id, p.user_id = s.sign_id)
+     WHERE t.template_id = p_template_id
+       AND s.tsign_id > IFNULL((SELECT MIN(m.tsign_id) FROM template_surat_sign m WHERE m.template_id = t.template_id
+                                   AND m.sign_id = IF(t.jenis_disposisi = '0', u.grup, u.user_id)), 0)
+     ORDER BY s.tsign_id, p.nama_lengkap;
+END //
+
+-- For a letter on its way: the next ones on its template's route, then its maker.
+CREATE PROCEDURE sp_penerima_surat_keluar(IN p_user_id INT, IN p_surat_id INT)
+BEGIN
+    SELECT p.nama_lengkap, p.user_id
+      FROM surat_keluar k
+      JOIN template_surat t ON t.template_id = k.template_id
+      JOIN template_surat_sign s ON s.template_id = t.template_id
+      JOIN pegawai u ON u.user_id = p_user_id
+      JOIN pegawai p ON p.flg = 'A' AND p.user_id NOT IN (u.user_id, k.user_id)
+           AND IF(t.jenis_disposisi = '0', p.grup = s.sign_id AND p.opd_id = u.opd_id, p.user_id = s.sign_id)
+     WHERE k.surat_id = p_surat_id
+       AND s.tsign_id > IFNULL((SELECT MIN(m.tsign_id) FROM template_surat_sign m WHERE m.template_id = t.template_id
+                                   AND m.sign_id = IF(t.jenis_disposisi = '0', u.grup, u.user_id)), 0)
+    UNION ALL
+    SELECT p.nama_lengkap, p.user_id FROM surat_keluar k JOIN pegawai p ON p.user_id = k.user_id
+     WHERE k.surat_id = p_surat_id AND p.user_id <> p_user_id;
+END //
+
+-- Sets the OPD's format; p_nomor_awal is the next ${N} handed out.
+CREATE PROCEDURE sp_save_nomor_surat(IN p_opd_id INT, IN p_format_surat VARCHAR(200), IN p_nomor_awal INT)
+BEGIN
+    INSERT INTO nomor_surat (opd_id, format_surat, counter) VALUES (p_opd_id, p_format_surat, p_nomor_awal)
+        ON DUPLICATE KEY UPDATE format_surat = p_format_surat, counter = p_nomor_awal;
+END //
+
+-- Hands out the OPD's next counter (with its row id) and advances it.
+CREATE PROCEDURE sp_get_counter_nomor_surat(IN p_opd_id INT)
+BEGIN
+    START TRANSACTION;
+    SELECT counter, nomor_id FROM nomor_surat WHERE opd_id = p_opd_id FOR UPDATE;
+    UPDATE nomor_surat SET counter = counter + 1 WHERE opd_id = p_opd_id;
+    COMMIT;
+END //
+
+-- The oldest given-back number that no letter (but a rejected one) carries; NULL when none.
+CREATE PROCEDURE sp_get_nomor_surat_batal(IN p_opd_id INT)
+BEGIN
+    SELECT b.nomor_surat FROM nomor_surat_batal b
+     WHERE b.opd_id = p_opd_id
+       AND NOT EXISTS (SELECT 1 FROM surat_keluar k WHERE k.opd_id = b.opd_id AND k.nomor_surat = b.nomor_surat AND k.flg <> 'B')
+     ORDER BY b.batal_id LIMIT 1;
+END //
+
+-- 1 when the user is a signer (sign_flg '1') on the template's route, the letter is in process and
+-- he has not signed it yet; else 0.
+CREATE PROCEDURE sp_hak_sign_surat_keluar(IN p_user_id INT, IN p_template_id INT, IN p_surat_id INT)
+BEGIN
+    SELECT IF(EXISTS (
+        SELECT 1 FROM surat_keluar k
+          JOIN template_surat t ON t.template_id = p_template_id
+          JOIN template_surat_sign s ON s.template_id = t.template_id AND s.sign_flg = '1'
+          JOIN pegawai u ON u.user_id = p_user_id
+         WHERE k.surat_id = p_surat_id AND k.flg = 'P'
+           AND IF(t.jenis_disposisi = '0', u.grup = s.sign_id AND u.opd_id = k.opd_id, u.user_id = s.sign_id)
+           AND NOT EXISTS (SELECT 1 FROM surat_keluar_sign g WHERE g.surat_id = k.surat_id AND g.user_id = u.user_id)), 1, 0);
+END //
+
+-- p_jenis_disposisi '0': steps the user received, else the steps he sent.
+CREATE PROCEDURE sp_list_disposisi_surat_keluar(IN p_user_id INT, IN p_jenis_disposisi VARCHAR(1))
+BEGIN
+    SELECT d.disposisi_id, d.surat_id, d.flg, k.flg AS flg_surat,
+           DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i') AS 'Tanggal', pk.nama_lengkap AS 'Pengirim',
+           pn.nama_lengkap AS 'Penerima', k.nomor_surat AS 'Nomor Surat', k.perihal AS 'Perihal', d.pesan AS 'Pesan',
+           CASE d.flg WHEN 'N' THEN 'BELUM DIBACA' WHEN 'R' THEN 'DIBACA' ELSE 'DITERUSKAN' END AS 'Status',
+           CASE k.flg WHEN 'A' THEN 'DISETUJUI' WHEN 'B' THEN 'DITOLAK' ELSE 'PROSES' END AS 'Status Surat'
+      FROM disposisi d
+      JOIN surat_keluar k ON k.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.jenis_surat = 'SK' AND IF(p_jenis_disposisi = '0', d.penerima_id, d.pengirim_id) = p_user_id
+     ORDER BY d.disposisi_id DESC;
+END //
+
+-- The surat keluar layout of sp_detail_disposisi_surat (DisposisiController.DetailDisposisiSuratKeluar).
+CREATE PROCEDURE sp_detail_disposisi_sk(IN p_disposisi_id INT)
+BEGIN
+    SELECT DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i'), pk.nama_lengkap, pn.nama_lengkap,
+           DATE_FORMAT(k.tanggal_surat, '%d/%m/%Y'), k.nomor_surat, k.perihal, d.pesan, d.pengirim_id, d.penerima_id,
+           pk.grup, pn.grup, d.flg, k.flg, k.template_id
+      FROM disposisi d
+      JOIN surat_keluar k ON k.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.disposisi_id = p_disposisi_id;
+END //
+
+-- Forwards the letter of step p_disposisi_id: that step is done ('F') and a new one goes out.
+CREATE PROCEDURE sp_save_disposisi_surat_keluar(IN p_disposisi_id INT, IN p_pengirim_id INT, IN p_penerima_id INT,
+    IN p_pesan VARCHAR(1000))
+BEGIN
+    UPDATE disposisi SET flg = 'F' WHERE disposisi_id = p_disposisi_id;
+    INSERT INTO disposisi (jenis_surat, surat_id, pengirim_id, penerima_id, pesan, tanggal, flg)
+    SELECT 'SK', surat_id, p_pengirim_id, p_penerima_id, p_pesan, NOW(), 'N' FROM disposisi WHERE disposisi_id = p_disposisi_id;
 END //
 
 DELIMITER ;

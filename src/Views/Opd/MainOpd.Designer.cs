@@ -18,6 +18,9 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSurat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDisposisiSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -27,7 +30,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuAkun });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuSurat, this.MenuAkun });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MenuData
@@ -41,6 +44,24 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai.Name = "MenuCutiPegawai";
             this.MenuCutiPegawai.Text = "Cuti Pegawai";
             this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
+            // 
+            // MenuSurat
+            // 
+            this.MenuSurat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuSuratKeluar, this.MenuDisposisiSuratKeluar });
+            this.MenuSurat.Name = "MenuSurat";
+            this.MenuSurat.Text = "Surat";
+            // 
+            // MenuSuratKeluar
+            // 
+            this.MenuSuratKeluar.Name = "MenuSuratKeluar";
+            this.MenuSuratKeluar.Text = "Surat Keluar";
+            this.MenuSuratKeluar.Click += new System.EventHandler(this.MenuSuratKeluar_Click);
+            // 
+            // MenuDisposisiSuratKeluar
+            // 
+            this.MenuDisposisiSuratKeluar.Name = "MenuDisposisiSuratKeluar";
+            this.MenuDisposisiSuratKeluar.Text = "Disposisi Surat Keluar";
+            this.MenuDisposisiSuratKeluar.Click += new System.EventHandler(this.MenuDisposisiSuratKeluar_Click);
             // 
             // MenuAkun
             // 
@@ -76,6 +97,9 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuSurat;
+        private System.Windows.Forms.ToolStripMenuItem MenuSuratKeluar;
+        private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratKeluar;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

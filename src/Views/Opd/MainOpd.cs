@@ -1,7 +1,9 @@
 using System;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
+using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
+using id.go.torlator.mhdoc.Views.Opd.SuratKeluar;
 
 namespace id.go.torlator.mhdoc.Views.Opd
 {
@@ -18,6 +20,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuCutiPegawai_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataCutiPegawai());
+        }
+
+        private void MenuSuratKeluar_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataSuratKeluar());
+        }
+
+        private void MenuDisposisiSuratKeluar_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratKeluar());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
