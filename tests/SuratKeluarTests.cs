@@ -58,6 +58,7 @@ namespace id.go.torlator.mhdoc.Tests
         public void Dispose()
         {
             Db.Execute("DELETE FROM disposisi WHERE jenis_surat = 'SK' AND surat_id IN (SELECT surat_id FROM surat_keluar WHERE user_id = @u); " +
+                       "DELETE FROM surat_keluar_sign WHERE surat_id IN (SELECT surat_id FROM surat_keluar WHERE user_id = @u); " +
                        "DELETE FROM surat_keluar WHERE user_id = @u; DELETE FROM template_surat_sign WHERE template_id = @t; " +
                        "DELETE FROM template_surat WHERE template_id = @t; DELETE FROM nomor_surat; DELETE FROM nomor_surat_batal; " +
                        "DELETE FROM pegawai WHERE nik LIKE 'sk-%'",

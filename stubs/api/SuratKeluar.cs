@@ -136,7 +136,7 @@ namespace MhdocApi
 
         /// <summary>
         /// POST {IdUser, IdData, SignNik, SignPasskey}: stamps the signer's image where his row of
-        /// the letter's template puts it (its sign tag in the PDF, else its page and x/y), records the
+        /// the letter's template puts it (over its sign tag in the PDF, else at its page and x/y), records the
         /// signature, and approves the letter once every signer of the template has signed. A user
         /// with no signing row, or whom StampSign refuses, gets 400 with the reason.
         /// </summary>
@@ -171,7 +171,8 @@ namespace MhdocApi
 
             var pdf = SuratKeluarFile(id);
             var place = FindText(pdf, tag);
-            if (place.HasValue) (page, x, y) = place.Value;
+            // Over the tag: the box starts at its left and is centred on its line.
+            if (place.HasValue) (page, x, y) = (place.Value.page, place.Value.x, place.Value.y - height / 2f);
             var refusal = StampSign(pdf, user, (string)Value(body, "signNik"), (string)Value(body, "signPasskey"), page, x, y, width, height);
             if (refusal != null)
             {

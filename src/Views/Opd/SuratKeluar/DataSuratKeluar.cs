@@ -22,10 +22,10 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
         private readonly string _tempFolder = Path.GetTempPath() + Path.GetRandomFileName();
         private readonly Guna2Button ButtonGantiFile = NewButton("ButtonGantiFile", "GANTI FILE");
         private readonly Guna2Button ButtonUnduh = NewButton("ButtonUnduh", "UNDUH");
-        private readonly Guna2Button ButtonNomor = NewButton("ButtonNomor", "NOMOR SURAT");
-        private readonly ComboBox ComboBulan = new ComboBox { Name = "ComboBulan", DropDownStyle = ComboBoxStyle.DropDownList, Width = 130 };
-        private readonly NumericUpDown UpDownTahun = new NumericUpDown { Name = "UpDownTahun", Minimum = 2000, Maximum = 2100, Width = 70 };
-        private readonly NumericUpDown UpDownBatas = new NumericUpDown { Name = "UpDownBatas", Minimum = 1, Maximum = 10000, Value = 100, Width = 70 };
+        private readonly Guna2Button ButtonNomor = NewButton("ButtonNomor", "NO. SURAT");
+        private readonly ComboBox ComboBulan = new ComboBox { Name = "ComboBulan", DropDownStyle = ComboBoxStyle.DropDownList, Width = 105 };
+        private readonly NumericUpDown UpDownTahun = new NumericUpDown { Name = "UpDownTahun", Minimum = 2000, Maximum = 2100, Width = 60 };
+        private readonly NumericUpDown UpDownBatas = new NumericUpDown { Name = "UpDownBatas", Minimum = 1, Maximum = 10000, Value = 100, Width = 60 };
 
         public DataSuratKeluar() : base("Surat Keluar")
         {
@@ -38,7 +38,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
                 control.Margin = new Padding(10, 9, 0, 0);
             }
             ButtonTambah.Parent.Controls.AddRange(new Control[] { ButtonGantiFile, ButtonUnduh, ButtonNomor, ComboBulan, UpDownTahun, UpDownBatas });
-            ComboBulan.SelectionChangeCommitted += (sender, e) => LoadData();
+            ComboBulan.SelectedIndexChanged += (sender, e) => LoadData();
             UpDownTahun.ValueChanged += (sender, e) => LoadData();
             UpDownBatas.ValueChanged += (sender, e) => LoadData();
 
@@ -119,7 +119,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             return new Guna2Button
             {
                 Name = name, Text = text, FillColor = Color.SteelBlue, ForeColor = Color.White, BorderRadius = 5,
-                Size = new Size(120, 36), Font = new Font("Segoe UI", 9.75F, FontStyle.Bold)
+                Size = new Size(110, 36), Font = new Font("Segoe UI", 9.75F, FontStyle.Bold)
             };
         }
     }

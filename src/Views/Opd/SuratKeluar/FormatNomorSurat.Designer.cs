@@ -15,6 +15,11 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.PanelWindowTitle = new Syncfusion.Windows.Forms.Tools.GradientPanel();
+            this.ButtonClose = new Guna.UI2.WinForms.Guna2ControlBox();
+            this.BorderlessForm1 = new Guna.UI2.WinForms.Guna2BorderlessForm(this.components);
+            this.DragControl1 = new Guna.UI2.WinForms.Guna2DragControl(this.components);
             this.LabelH1 = new System.Windows.Forms.Label();
             this.LabelH2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -28,15 +33,42 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             this.ButtonSimpan = new Guna.UI2.WinForms.Guna2Button();
             this.shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             this.ShapeButtonBar = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
+            ((System.ComponentModel.ISupportInitialize)(this.PanelWindowTitle)).BeginInit();
+            this.PanelWindowTitle.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownNomor)).BeginInit();
             this.SuspendLayout();
+            // 
+            // PanelWindowTitle
+            // 
+            this.PanelWindowTitle.BackColor = System.Drawing.Color.Transparent;
+            this.PanelWindowTitle.Border3DStyle = System.Windows.Forms.Border3DStyle.Flat;
+            this.PanelWindowTitle.BorderColor = System.Drawing.Color.Silver;
+            this.PanelWindowTitle.BorderSides = System.Windows.Forms.Border3DSide.Bottom;
+            this.PanelWindowTitle.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.PanelWindowTitle.Controls.Add(this.ButtonClose);
+            this.PanelWindowTitle.Controls.Add(this.LabelH1);
+            this.PanelWindowTitle.Controls.Add(this.LabelH2);
+            this.PanelWindowTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PanelWindowTitle.Name = "PanelWindowTitle";
+            this.PanelWindowTitle.Size = new System.Drawing.Size(570, 55);
+            // 
+            // ButtonClose
+            // 
+            this.ButtonClose.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.ButtonClose.BorderRadius = 7;
+            this.ButtonClose.FillColor = System.Drawing.Color.FromArgb(197, 39, 38);
+            this.ButtonClose.IconColor = System.Drawing.Color.White;
+            this.ButtonClose.Location = new System.Drawing.Point(521, -1);
+            this.ButtonClose.Name = "ButtonClose";
+            this.ButtonClose.Size = new System.Drawing.Size(50, 27);
+            this.ButtonClose.TabStop = false;
             // 
             // LabelH1
             // 
             this.LabelH1.AutoSize = true;
             this.LabelH1.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold);
             this.LabelH1.ForeColor = System.Drawing.Color.DimGray;
-            this.LabelH1.Location = new System.Drawing.Point(25, 15);
+            this.LabelH1.Location = new System.Drawing.Point(25, 9);
             this.LabelH1.Name = "LabelH1";
             this.LabelH1.Text = "Nomor Surat";
             // 
@@ -45,7 +77,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             this.LabelH2.AutoSize = true;
             this.LabelH2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Italic);
             this.LabelH2.ForeColor = System.Drawing.Color.DimGray;
-            this.LabelH2.Location = new System.Drawing.Point(26, 36);
+            this.LabelH2.Location = new System.Drawing.Point(26, 34);
             this.LabelH2.Name = "LabelH2";
             this.LabelH2.Text = "${N} nomor   ${M} ${m} ${R} bulan   ${Y} ${y} tahun   ${o} OPD";
             // 
@@ -68,11 +100,11 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             // 
             // LabelPreview
             // 
-            this.LabelPreview.AutoSize = true;
             this.LabelPreview.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
             this.LabelPreview.ForeColor = System.Drawing.Color.Gray;
             this.LabelPreview.Location = new System.Drawing.Point(160, 106);
             this.LabelPreview.Name = "LabelPreview";
+            this.LabelPreview.Size = new System.Drawing.Size(380, 17);
             // 
             // label2
             // 
@@ -146,7 +178,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             // ShapeButtonBar
             // 
             this.ShapeButtonBar.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.ShapeButtonBar.BorderColor = System.Drawing.Color.Transparent;
+            this.ShapeButtonBar.BorderColor = System.Drawing.Color.White;
             this.ShapeButtonBar.FillStyle = Microsoft.VisualBasic.PowerPacks.FillStyle.Solid;
             this.ShapeButtonBar.Location = new System.Drawing.Point(0, 230);
             this.ShapeButtonBar.Name = "ShapeButtonBar";
@@ -157,6 +189,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(570, 300);
+            this.Controls.Add(this.PanelWindowTitle);
             this.Controls.Add(this.ButtonSimpan);
             this.Controls.Add(this.ButtonBuat);
             this.Controls.Add(this.TextNomor);
@@ -166,22 +199,40 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
             this.Controls.Add(this.LabelPreview);
             this.Controls.Add(this.TextFormat);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.LabelH2);
-            this.Controls.Add(this.LabelH1);
             this.Controls.Add(this.shapeContainer1);
+            this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("Segoe UI", 9F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormatNomorSurat";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Nomor Surat";
             this.Load += new System.EventHandler(this.FormatNomorSurat_Load);
+            // 
+            // BorderlessForm1
+            // 
+            this.BorderlessForm1.BorderRadius = 7;
+            this.BorderlessForm1.ContainerControl = this;
+            this.BorderlessForm1.DragForm = false;
+            this.BorderlessForm1.ResizeForm = false;
+            // 
+            // DragControl1
+            // 
+            this.DragControl1.ContainerControl = this;
+            this.DragControl1.TargetControl = this.PanelWindowTitle;
+            ((System.ComponentModel.ISupportInitialize)(this.PanelWindowTitle)).EndInit();
+            this.PanelWindowTitle.ResumeLayout(false);
+            this.PanelWindowTitle.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownNomor)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
+        private Syncfusion.Windows.Forms.Tools.GradientPanel PanelWindowTitle;
+        private Guna.UI2.WinForms.Guna2ControlBox ButtonClose;
+        private Guna.UI2.WinForms.Guna2BorderlessForm BorderlessForm1;
+        private Guna.UI2.WinForms.Guna2DragControl DragControl1;
         private System.Windows.Forms.Label LabelH1;
         private System.Windows.Forms.Label LabelH2;
         private System.Windows.Forms.Label label1;
