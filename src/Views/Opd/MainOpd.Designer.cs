@@ -25,6 +25,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuFormatSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuTandaTangan = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDisposisiSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -52,7 +54,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // MenuSurat
             // 
             this.MenuSurat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk, this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen });
+                this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk, this.MenuSuratKeluar, this.MenuDisposisiSuratKeluar,
+                this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen });
             this.MenuSurat.Name = "MenuSurat";
             this.MenuSurat.Text = "Surat";
             this.MenuSuratMasuk.Name = "MenuSuratMasuk";
@@ -67,11 +70,24 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiKirimDokumen.Name = "MenuDisposisiKirimDokumen";
             this.MenuDisposisiKirimDokumen.Text = "Disposisi Kirim Dokumen";
             this.MenuDisposisiKirimDokumen.Click += new System.EventHandler(this.MenuDisposisiKirimDokumen_Click);
+            // 
             // MenuFormatSurat
             // 
             this.MenuFormatSurat.Name = "MenuFormatSurat";
             this.MenuFormatSurat.Text = "Format Surat";
             this.MenuFormatSurat.Click += new System.EventHandler(this.MenuFormatSurat_Click);
+            // 
+            // MenuSuratKeluar
+            // 
+            this.MenuSuratKeluar.Name = "MenuSuratKeluar";
+            this.MenuSuratKeluar.Text = "Surat Keluar";
+            this.MenuSuratKeluar.Click += new System.EventHandler(this.MenuSuratKeluar_Click);
+            // 
+            // MenuDisposisiSuratKeluar
+            // 
+            this.MenuDisposisiSuratKeluar.Name = "MenuDisposisiSuratKeluar";
+            this.MenuDisposisiSuratKeluar.Text = "Disposisi Surat Keluar";
+            this.MenuDisposisiSuratKeluar.Click += new System.EventHandler(this.MenuDisposisiSuratKeluar_Click);
             // 
             // MenuAkun
             // 
@@ -120,6 +136,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiKirimDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuFormatSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuTandaTangan;
+        private System.Windows.Forms.ToolStripMenuItem MenuSuratKeluar;
+        private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratKeluar;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

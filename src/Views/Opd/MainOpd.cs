@@ -5,6 +5,7 @@ using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.KirimDokumen;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
+using id.go.torlator.mhdoc.Views.Opd.SuratKeluar;
 using id.go.torlator.mhdoc.Views.Opd.SuratMasuk;
 
 namespace id.go.torlator.mhdoc.Views.Opd
@@ -55,6 +56,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
             {
                 IdUser = Globals.UserId.Value, NamaUser = Globals.UserNamaLengkap, NikUser = Globals.UserLogin
             });
+        }
+
+        private void MenuSuratKeluar_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataSuratKeluar());
+        }
+
+        private void MenuDisposisiSuratKeluar_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratKeluar());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
