@@ -391,3 +391,82 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Events and QR attendance (issue #14)
+-- jenis_event '1' UMUM (every OPD) / '2' KHUSUS DINAS (the creator's OPD); jenis_absen '1' at the
+-- event's location / '2' at the office; qr_absensi is the code the attendance QR carries. The
+-- attendance rows are written by the scanning side; deleting an event deletes them.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE events (
+    event_id        INT AUTO_INCREMENT PRIMARY KEY,
+    opd_id          INT          NOT NULL,
+    user_id         INT          NOT NULL,
+    jenis_event     CHAR(1)      NOT NULL,
+    nama_event      VARCHAR(200) NOT NULL UNIQUE,
+    tanggal_start   DATE         NOT NULL,
+    tanggal_selesai DATE         NOT NULL,
+    jenis_absen     CHAR(1)      NOT NULL,
+    nama_lokasi     VARCHAR(200) NOT NULL,
+    gps_lat         DOUBLE       NOT NULL,
+    gps_lng         DOUBLE       NOT NULL,
+    qr_absensi      VARCHAR(50)  NOT NULL,
+    flg             CHAR(1)      NOT NULL DEFAULT 'A'
+);
+
+CREATE TABLE absensi_events (
+    absen_id INT AUTO_INCREMENT PRIMARY KEY,
+    event_id INT      NOT NULL,
+    user_id  INT      NOT NULL,
+    tanggal  DATETIME NOT NULL,
+    CONSTRAINT fk_absensi_event FOREIGN KEY (event_id) REFERENCES events (event_id) ON DELETE CASCADE
+);
+
+DELIMITER //
+
+-- The administrator sees every event, anyone else those of his OPD and the UMUM ones.
+CREATE PROCEDURE sp_list_events(IN p_user_id INT)
+BEGIN
+    SELECT e.event_id, e.nama_event AS 'Nama Event', IF(e.jenis_event = '1', 'UMUM', 'KHUSUS DINAS') AS 'Jenis Event',
+           DATE_FORMAT(e.tanggal_start, '%Y-%m-%d') AS 'Tanggal Mulai', DATE_FORMAT(e.tanggal_selesai, '%Y-%m-%d') AS 'Tanggal Selesai',
+           IF(e.jenis_absen = '1', 'ABSEN DI LOKASI', 'ABSEN DI KANTOR') AS 'Jenis Absen', e.nama_lokasi AS 'Lokasi',
+           o.nama_lengkap AS 'Nama OPD', e.gps_lat, e.gps_lng, e.qr_absensi, e.flg
+      FROM events e
+      JOIN msopd o ON o.opd_id = e.opd_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE u.grup = '0' OR e.opd_id = u.opd_id OR e.jenis_event = '1'
+     ORDER BY e.tanggal_start DESC, e.event_id DESC;
+END //
+
+-- Returns 1 when the name is taken, 2 when saved; the event belongs to the creator's OPD.
+CREATE PROCEDURE sp_save_event(IN p_user_id INT, IN p_jenis_event INT, IN p_nama_event VARCHAR(200),
+    IN p_tanggal_start DATE, IN p_tanggal_selesai DATE, IN p_jenis_absen INT, IN p_nama_lokasi VARCHAR(200),
+    IN p_gps_lat DOUBLE, IN p_gps_lng DOUBLE, IN p_qr_absensi VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM events WHERE nama_event = p_nama_event) THEN
+        SELECT 1;
+    ELSE
+        INSERT INTO events (opd_id, user_id, jenis_event, nama_event, tanggal_start, tanggal_selesai, jenis_absen,
+                            nama_lokasi, gps_lat, gps_lng, qr_absensi)
+        SELECT opd_id, user_id, p_jenis_event, p_nama_event, p_tanggal_start, p_tanggal_selesai, p_jenis_absen,
+               p_nama_lokasi, p_gps_lat, p_gps_lng, p_qr_absensi
+          FROM pegawai WHERE user_id = p_user_id;
+        SELECT 2;
+    END IF;
+END //
+
+-- Date and time come as text: the attendance search filters on them with LIKE.
+CREATE PROCEDURE sp_list_absensi_event(IN p_event_id INT)
+BEGIN
+    SELECT a.absen_id, e.nama_event AS 'Nama Event', p.nama_lengkap AS 'Nama Pegawai', o.nama_lengkap AS 'Nama OPD',
+           DATE_FORMAT(a.tanggal, '%Y-%m-%d') AS 'Tanggal', DATE_FORMAT(a.tanggal, '%H:%i:%s') AS 'Jam'
+      FROM absensi_events a
+      JOIN events e ON e.event_id = a.event_id
+      JOIN pegawai p ON p.user_id = a.user_id
+      JOIN msopd o ON o.opd_id = p.opd_id
+     WHERE a.event_id = p_event_id
+     ORDER BY a.tanggal;
+END //
+
+DELIMITER ;

@@ -20,6 +20,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuDataOpd = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDataPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMutasiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,7 +39,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuEvent, this.MenuAbsensiEvent });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -58,6 +60,18 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuMutasiPegawai.Name = "MenuMutasiPegawai";
             this.MenuMutasiPegawai.Text = "Mutasi Pegawai";
             this.MenuMutasiPegawai.Click += new System.EventHandler(this.MenuMutasiPegawai_Click);
+            // 
+            // MenuEvent
+            // 
+            this.MenuEvent.Name = "MenuEvent";
+            this.MenuEvent.Text = "Event";
+            this.MenuEvent.Click += new System.EventHandler(this.MenuEvent_Click);
+            // 
+            // MenuAbsensiEvent
+            // 
+            this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
+            this.MenuAbsensiEvent.Text = "Absensi Event";
+            this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
             // 
             // MenuPengaturan
             // 
@@ -107,6 +121,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.ToolStripMenuItem MenuDataOpd;
         private System.Windows.Forms.ToolStripMenuItem MenuDataPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;

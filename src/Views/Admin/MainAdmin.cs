@@ -29,6 +29,16 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowChildForm(new DataMutasiPegawai());
         }
 
+        private void MenuEvent_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataEvent { IsAdmin = true });
+        }
+
+        private void MenuAbsensiEvent_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataAbsensiEvent { IsAdmin = true });
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());

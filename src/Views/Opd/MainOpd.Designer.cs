@@ -18,6 +18,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -32,7 +34,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuEvent, this.MenuAbsensiEvent });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -41,6 +43,18 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai.Name = "MenuCutiPegawai";
             this.MenuCutiPegawai.Text = "Cuti Pegawai";
             this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
+            // 
+            // MenuEvent
+            // 
+            this.MenuEvent.Name = "MenuEvent";
+            this.MenuEvent.Text = "Event";
+            this.MenuEvent.Click += new System.EventHandler(this.MenuEvent_Click);
+            // 
+            // MenuAbsensiEvent
+            // 
+            this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
+            this.MenuAbsensiEvent.Text = "Absensi Event";
+            this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
             // 
             // MenuAkun
             // 
@@ -76,6 +90,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

@@ -20,6 +20,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
             ShowChildForm(new DataCutiPegawai());
         }
 
+        private void MenuEvent_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataEvent());
+        }
+
+        private void MenuAbsensiEvent_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataAbsensiEvent());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());
