@@ -470,3 +470,59 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- CCTV locations, SIMAK (issue #17)
+-- kelurahan_id / kecamatan_id are msopd rows named KELURAHAN% / KECAMATAN%; user_id is the city
+-- official (grup 10-12) the camera is reserved for, 0 for none.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE cctv (
+    cctv_id      INT AUTO_INCREMENT PRIMARY KEY,
+    nama_lokasi  VARCHAR(200) NOT NULL UNIQUE,
+    url          VARCHAR(500) NOT NULL UNIQUE,
+    gps_lat      DOUBLE       NOT NULL,
+    gps_lng      DOUBLE       NOT NULL,
+    kelurahan_id INT          NOT NULL,
+    kecamatan_id INT          NOT NULL,
+    user_id      INT          NOT NULL DEFAULT 0,
+    flg          CHAR(1)      NOT NULL DEFAULT 'A'
+);
+
+DELIMITER //
+
+-- The administrator sees every camera, anyone else the unreserved ones and those reserved for him.
+CREATE PROCEDURE sp_list_cctv(IN p_user_id INT)
+BEGIN
+    SELECT c.cctv_id, c.nama_lokasi AS 'Nama Lokasi', c.url AS 'URL', kel.nama_lengkap AS 'Kelurahan',
+           kec.nama_lengkap AS 'Kecamatan', IFNULL(p.nama_lengkap, '') AS 'Khusus Untuk',
+           c.gps_lat, c.gps_lng, c.kelurahan_id, c.kecamatan_id, c.user_id, c.flg
+      FROM cctv c
+      JOIN msopd kel ON kel.opd_id = c.kelurahan_id
+      JOIN msopd kec ON kec.opd_id = c.kecamatan_id
+      LEFT JOIN pegawai p ON p.user_id = c.user_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE u.grup = '0' OR c.user_id IN (0, p_user_id)
+     ORDER BY c.nama_lokasi;
+END //
+
+-- p_exec 'N' adds, 'E' changes camera p_cctv_id. Returns 1 when another camera has the name or
+-- the URL, 2 when saved.
+CREATE PROCEDURE sp_save_simak(IN p_exec CHAR(1), IN p_nama VARCHAR(200), IN p_url VARCHAR(500), IN p_gps_lat DOUBLE,
+    IN p_gps_lng DOUBLE, IN p_kelurahan_id INT, IN p_kecamatan_id INT, IN p_user_id INT, IN p_cctv_id INT)
+BEGIN
+    IF EXISTS (SELECT 1 FROM cctv WHERE (nama_lokasi = p_nama OR url = p_url) AND (p_exec = 'N' OR cctv_id <> p_cctv_id)) THEN
+        SELECT 1;
+    ELSEIF p_exec = 'N' THEN
+        INSERT INTO cctv (nama_lokasi, url, gps_lat, gps_lng, kelurahan_id, kecamatan_id, user_id)
+        VALUES (p_nama, p_url, p_gps_lat, p_gps_lng, p_kelurahan_id, p_kecamatan_id, p_user_id);
+        SELECT 2;
+    ELSE
+        UPDATE cctv SET nama_lokasi = p_nama, url = p_url, gps_lat = p_gps_lat, gps_lng = p_gps_lng,
+               kelurahan_id = p_kelurahan_id, kecamatan_id = p_kecamatan_id, user_id = p_user_id
+         WHERE cctv_id = p_cctv_id;
+        SELECT 2;
+    END IF;
+END //
+
+DELIMITER ;

@@ -22,6 +22,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuMutasiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSimak = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,7 +40,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuEvent, this.MenuAbsensiEvent });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuEvent, this.MenuAbsensiEvent, this.MenuSimak });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -72,6 +73,12 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
             this.MenuAbsensiEvent.Text = "Absensi Event";
             this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
+            // 
+            // MenuSimak
+            // 
+            this.MenuSimak.Name = "MenuSimak";
+            this.MenuSimak.Text = "CCTV (SIMAK)";
+            this.MenuSimak.Click += new System.EventHandler(this.MenuSimak_Click);
             // 
             // MenuPengaturan
             // 
@@ -123,6 +130,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuSimak;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;

@@ -39,6 +39,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowChildForm(new DataAbsensiEvent { IsAdmin = true });
         }
 
+        private void MenuSimak_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataSimak());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());
