@@ -100,7 +100,7 @@ namespace id.go.torlator.mhdoc.Controllers
                         throw new Exception("Gagal simpan alamat server eSign.");
                     }
                 
-                    if (!_dbHelper.ExecuteSqlString("UPDATE mstbl SET TBTXT0 = '" + EscapeSql(user) + "' WHERE TBCOD = 'APP' AND TBKEY = 'SIGNUSR'"))
+                    if (!_dbHelper.ExecuteSqlString("UPDATE mstbl SET TBTXT0 = '" + EscapeSql(SimpleDecrypt(user)) + "' WHERE TBCOD = 'APP' AND TBKEY = 'SIGNUSR'"))
                     {
                         throw new Exception("Gagal simpan nama pengguna eSign.");
                     }

@@ -27,6 +27,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanData = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengaturanSign = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -83,7 +84,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuPengaturan
             // 
             this.MenuPengaturan.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuUbahPassword, this.MenuPengaturanApi, this.MenuPengaturanData, this.menuSeparator1, this.MenuKeluar });
+                this.MenuUbahPassword, this.MenuPengaturanApi, this.MenuPengaturanData, this.MenuPengaturanSign, this.menuSeparator1, this.MenuKeluar });
             this.MenuPengaturan.Name = "MenuPengaturan";
             this.MenuPengaturan.Text = "Pengaturan";
             // 
@@ -104,6 +105,12 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuPengaturanData.Name = "MenuPengaturanData";
             this.MenuPengaturanData.Text = "Pengaturan Data";
             this.MenuPengaturanData.Click += new System.EventHandler(this.MenuPengaturanData_Click);
+            // 
+            // MenuPengaturanSign
+            // 
+            this.MenuPengaturanSign.Name = "MenuPengaturanSign";
+            this.MenuPengaturanSign.Text = "Pengaturan eSign";
+            this.MenuPengaturanSign.Click += new System.EventHandler(this.MenuPengaturanSign_Click);
             // 
             // MenuKeluar
             // 
@@ -135,6 +142,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanData;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengaturanSign;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;
         private System.Windows.Forms.ToolStripMenuItem MenuKeluar;
     }

@@ -59,6 +59,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowDialogForm(new PengaturanData());
         }
 
+        private void MenuPengaturanSign_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new PengaturanSign());
+        }
+
         private void MenuKeluar_Click(object sender, EventArgs e)
         {
             Close();
