@@ -22,10 +22,14 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuMutasiPegawai = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuFormatSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuImageSign = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSimak = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanData = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengaturanSign = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -39,7 +43,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuFormatSurat, this.MenuImageSign });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuFormatSurat, this.MenuImageSign, this.MenuEvent, this.MenuAbsensiEvent, this.MenuSimak });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -72,11 +76,28 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuImageSign.Name = "MenuImageSign";
             this.MenuImageSign.Text = "Tanda Tangan Pegawai";
             this.MenuImageSign.Click += new System.EventHandler(this.MenuImageSign_Click);
+            // MenuEvent
+            // 
+            this.MenuEvent.Name = "MenuEvent";
+            this.MenuEvent.Text = "Event";
+            this.MenuEvent.Click += new System.EventHandler(this.MenuEvent_Click);
+            // 
+            // MenuAbsensiEvent
+            // 
+            this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
+            this.MenuAbsensiEvent.Text = "Absensi Event";
+            this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
+            // 
+            // MenuSimak
+            // 
+            this.MenuSimak.Name = "MenuSimak";
+            this.MenuSimak.Text = "CCTV (SIMAK)";
+            this.MenuSimak.Click += new System.EventHandler(this.MenuSimak_Click);
             // 
             // MenuPengaturan
             // 
             this.MenuPengaturan.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuUbahPassword, this.MenuPengaturanApi, this.MenuPengaturanData, this.menuSeparator1, this.MenuKeluar });
+                this.MenuUbahPassword, this.MenuPengaturanApi, this.MenuPengaturanData, this.MenuPengaturanSign, this.menuSeparator1, this.MenuKeluar });
             this.MenuPengaturan.Name = "MenuPengaturan";
             this.MenuPengaturan.Text = "Pengaturan";
             // 
@@ -97,6 +118,12 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuPengaturanData.Name = "MenuPengaturanData";
             this.MenuPengaturanData.Text = "Pengaturan Data";
             this.MenuPengaturanData.Click += new System.EventHandler(this.MenuPengaturanData_Click);
+            // 
+            // MenuPengaturanSign
+            // 
+            this.MenuPengaturanSign.Name = "MenuPengaturanSign";
+            this.MenuPengaturanSign.Text = "Pengaturan eSign";
+            this.MenuPengaturanSign.Click += new System.EventHandler(this.MenuPengaturanSign_Click);
             // 
             // MenuKeluar
             // 
@@ -123,10 +150,14 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuFormatSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuImageSign;
+        private System.Windows.Forms.ToolStripMenuItem MenuEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuSimak;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanData;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengaturanSign;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;
         private System.Windows.Forms.ToolStripMenuItem MenuKeluar;
     }

@@ -39,6 +39,21 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowDialogForm(new InputImageSign());
         }
 
+        private void MenuEvent_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataEvent { IsAdmin = true });
+        }
+
+        private void MenuAbsensiEvent_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataAbsensiEvent { IsAdmin = true });
+        }
+
+        private void MenuSimak_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataSimak());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());
@@ -52,6 +67,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private void MenuPengaturanData_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new PengaturanData());
+        }
+
+        private void MenuPengaturanSign_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new PengaturanSign());
         }
 
         private void MenuKeluar_Click(object sender, EventArgs e)

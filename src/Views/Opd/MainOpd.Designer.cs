@@ -27,6 +27,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuTandaTangan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDisposisiSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -41,7 +43,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuFormatSurat });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuFormatSurat, this.MenuEvent, this.MenuAbsensiEvent });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -88,6 +90,17 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiSuratKeluar.Name = "MenuDisposisiSuratKeluar";
             this.MenuDisposisiSuratKeluar.Text = "Disposisi Surat Keluar";
             this.MenuDisposisiSuratKeluar.Click += new System.EventHandler(this.MenuDisposisiSuratKeluar_Click);
+            // MenuEvent
+            // 
+            this.MenuEvent.Name = "MenuEvent";
+            this.MenuEvent.Text = "Event";
+            this.MenuEvent.Click += new System.EventHandler(this.MenuEvent_Click);
+            // 
+            // MenuAbsensiEvent
+            // 
+            this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
+            this.MenuAbsensiEvent.Text = "Absensi Event";
+            this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
             // 
             // MenuAkun
             // 
@@ -138,6 +151,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuTandaTangan;
         private System.Windows.Forms.ToolStripMenuItem MenuSuratKeluar;
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratKeluar;
+        private System.Windows.Forms.ToolStripMenuItem MenuEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;
