@@ -391,3 +391,62 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Announcements (pengumuman) (issue #15): jenis '0' city-wide (opd_id 0), '1' one OPD; the
+-- attachment is stored by the API, which sets tautan (stored file name) and status_tautan '1'.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE pengumuman (
+    info_id       INT AUTO_INCREMENT PRIMARY KEY,
+    tanggal       DATETIME     NOT NULL,
+    tanggal_akhir DATE         NOT NULL,
+    jenis         CHAR(1)      NOT NULL DEFAULT '0',
+    opd_id        INT          NOT NULL DEFAULT 0,
+    user_id       INT          NOT NULL,
+    perihal       VARCHAR(300) NOT NULL,
+    isi_info      TEXT         NOT NULL,
+    tautan        VARCHAR(100) NULL,
+    status_tautan CHAR(1)      NOT NULL DEFAULT '0'
+);
+
+DELIMITER //
+
+-- The administrator sees every announcement; anyone else his own and, until their last day, the
+-- city-wide ones and those of his OPD.
+CREATE PROCEDURE sp_list_pengumuman(IN p_user_id INT)
+BEGIN
+    SELECT p.info_id, p.user_id, p.isi_info, p.tautan, DATE_FORMAT(p.tanggal, '%d/%m/%Y') AS 'Tanggal',
+           p.perihal AS 'Perihal', IF(p.jenis = '0', 'KOTA', o.nama_lengkap) AS 'Cakupan',
+           DATE_FORMAT(p.tanggal_akhir, '%d/%m/%Y') AS 'Tanggal Akhir', pg.nama_lengkap AS 'Pembuat'
+      FROM pengumuman p
+      JOIN pegawai pg ON pg.user_id = p.user_id
+      LEFT JOIN msopd o ON o.opd_id = p.opd_id
+      JOIN pegawai u ON u.user_id = p_user_id
+     WHERE u.grup = '0' OR p.user_id = p_user_id
+        OR ((p.jenis = '0' OR p.opd_id = u.opd_id) AND p.tanggal_akhir >= CURDATE())
+     ORDER BY p.info_id DESC;
+END //
+
+-- The client reads the columns by position; only the file name (8) may be NULL.
+CREATE PROCEDURE sp_detail_pengumuman(IN p_info_id INT)
+BEGIN
+    SELECT DATE_FORMAT(p.tanggal, '%d/%m/%Y %H:%i'), DATE_FORMAT(p.tanggal_akhir, '%d/%m/%Y'),
+           IF(p.jenis = '0', 'KOTA', 'DINAS'), p.perihal, pg.nama_lengkap, IFNULL(o.nama_lengkap, 'SEMUA OPD'),
+           p.isi_info, p.status_tautan, p.tautan
+      FROM pengumuman p
+      JOIN pegawai pg ON pg.user_id = p.user_id
+      LEFT JOIN msopd o ON o.opd_id = p.opd_id
+     WHERE p.info_id = p_info_id;
+END //
+
+-- Returns the new info_id.
+CREATE PROCEDURE sp_save_pengumuman(IN p_tanggal_akhir VARCHAR(10), IN p_jenis CHAR(1), IN p_opd_id INT,
+                                    IN p_user_id INT, IN p_perihal VARCHAR(300), IN p_isi TEXT)
+BEGIN
+    INSERT INTO pengumuman (tanggal, tanggal_akhir, jenis, opd_id, user_id, perihal, isi_info)
+    VALUES (NOW(), p_tanggal_akhir, p_jenis, p_opd_id, p_user_id, p_perihal, p_isi);
+    SELECT LAST_INSERT_ID();
+END //
+
+DELIMITER ;

@@ -26,6 +26,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuPengaturanData = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengumuman = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -37,7 +38,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuPengumuman });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -58,6 +59,12 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuMutasiPegawai.Name = "MenuMutasiPegawai";
             this.MenuMutasiPegawai.Text = "Mutasi Pegawai";
             this.MenuMutasiPegawai.Click += new System.EventHandler(this.MenuMutasiPegawai_Click);
+            // 
+            // MenuPengumuman
+            // 
+            this.MenuPengumuman.Name = "MenuPengumuman";
+            this.MenuPengumuman.Text = "Pengumuman";
+            this.MenuPengumuman.Click += new System.EventHandler(this.MenuPengumuman_Click);
             // 
             // MenuPengaturan
             // 
@@ -104,6 +111,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengumuman;
         private System.Windows.Forms.ToolStripMenuItem MenuDataOpd;
         private System.Windows.Forms.ToolStripMenuItem MenuDataPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;

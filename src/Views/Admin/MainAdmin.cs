@@ -29,6 +29,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowChildForm(new DataMutasiPegawai());
         }
 
+        private void MenuPengumuman_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataPengumuman());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());

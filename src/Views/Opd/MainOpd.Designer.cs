@@ -22,6 +22,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengumuman = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -32,7 +33,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuPengumuman });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -41,6 +42,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai.Name = "MenuCutiPegawai";
             this.MenuCutiPegawai.Text = "Cuti Pegawai";
             this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
+            // 
+            // MenuPengumuman
+            // 
+            this.MenuPengumuman.Name = "MenuPengumuman";
+            this.MenuPengumuman.Text = "Pengumuman";
+            this.MenuPengumuman.Click += new System.EventHandler(this.MenuPengumuman_Click);
             // 
             // MenuAkun
             // 
@@ -75,6 +82,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengumuman;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;

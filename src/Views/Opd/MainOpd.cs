@@ -20,6 +20,11 @@ namespace id.go.torlator.mhdoc.Views.Opd
             ShowChildForm(new DataCutiPegawai());
         }
 
+        private void MenuPengumuman_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataPengumuman());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());
