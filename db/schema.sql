@@ -450,3 +450,107 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Service desk and chat (issue #16): requests (created by another channel) are handled by the
+-- KOMINFO office; flg 'N' new, 'P' accepted, 'S' finished. Attachments (jenis '1' of the request,
+-- '2' of the reply) and chat messages are written by the API. A reply (ket_solusi, HTML) must
+-- hold some text.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE mslayanan (
+    layanan_id    INT AUTO_INCREMENT PRIMARY KEY,
+    jenis_layanan VARCHAR(10)  NOT NULL,
+    nama_layanan  VARCHAR(200) NOT NULL,
+    ket           VARCHAR(200) NULL,
+    flg           CHAR(1)      NOT NULL DEFAULT 'N',
+    UNIQUE KEY uq_layanan (jenis_layanan, nama_layanan)
+);
+
+CREATE TABLE service_desk (
+    ticket_id       INT AUTO_INCREMENT PRIMARY KEY,
+    pembuat_id      INT          NOT NULL,
+    opd_id          INT          NOT NULL,
+    layanan_id      INT          NOT NULL,
+    ket_permintaan  TEXT         NOT NULL,
+    tanggal         DATETIME     NOT NULL,
+    tanggal_terima  DATETIME     NULL,
+    penerima_id     INT          NULL,
+    penerima_opd    INT          NULL,
+    ket_solusi      TEXT         NULL,
+    tanggal_selesai DATETIME     NULL,
+    rating          SMALLINT     NULL,
+    ket_rating      VARCHAR(200) NULL,
+    flg             CHAR(1)      NOT NULL DEFAULT 'N',
+    CONSTRAINT ck_tanggapan CHECK (ket_solusi IS NULL OR REGEXP_REPLACE(ket_solusi, '<[^>]*>|&nbsp;|\\s', '') <> '')
+);
+
+CREATE TABLE sdesk_lampiran (
+    file_id     INT AUTO_INCREMENT PRIMARY KEY,
+    ticket_id   INT          NOT NULL,
+    jenis       CHAR(1)      NOT NULL,
+    ket_file    VARCHAR(200) NOT NULL,
+    nama_file   VARCHAR(100) NOT NULL,
+    ext_file    VARCHAR(10)  NOT NULL,
+    ukuran_file INT          NOT NULL,
+    tanggal     DATETIME     NOT NULL,
+    KEY ix_sdesk_lampiran (ticket_id, jenis)
+);
+
+CREATE TABLE chat_pesan (
+    pesan_id INT AUTO_INCREMENT PRIMARY KEY,
+    channel  VARCHAR(20) NOT NULL,
+    room_id  INT         NOT NULL,
+    user_id  INT         NOT NULL,
+    pesan    TEXT        NOT NULL,
+    tanggal  DATETIME    NOT NULL,
+    KEY ix_chat_room (channel, room_id)
+);
+
+DELIMITER //
+
+-- p_jenis '2' the open requests, '3' the finished ones. The history caller also passes p_bulan
+-- and p_tahun, which MySql.Data drops as they are not declared here (a declared one would be
+-- missing from the other call); the list screen narrows the history to the month itself.
+CREATE PROCEDURE sp_list_service_desk(IN p_jenis CHAR(1), IN p_user_id INT)
+BEGIN
+    SELECT s.ticket_id, s.pembuat_id, s.flg, DATE_FORMAT(s.tanggal, '%d/%m/%Y %H:%i') AS 'Tanggal',
+           pb.nama_lengkap AS 'Pemohon', o.nama_lengkap AS 'OPD', l.nama_layanan AS 'Layanan',
+           s.ket_permintaan AS 'Permintaan',
+           CASE s.flg WHEN 'N' THEN 'BARU' WHEN 'P' THEN 'DIPROSES' ELSE 'SELESAI' END AS 'Status',
+           IFNULL(pn.nama_lengkap, '') AS 'Penerima',
+           IFNULL(DATE_FORMAT(s.tanggal_selesai, '%d/%m/%Y %H:%i'), '') AS 'Tanggal Selesai'
+      FROM service_desk s
+      JOIN pegawai pb ON pb.user_id = s.pembuat_id
+      JOIN msopd o ON o.opd_id = s.opd_id
+      JOIN mslayanan l ON l.layanan_id = s.layanan_id
+      LEFT JOIN pegawai pn ON pn.user_id = s.penerima_id
+     WHERE IF(p_jenis = '3', s.flg = 'S', s.flg IN ('N', 'P'))
+     ORDER BY IF(p_jenis = '3', s.tanggal_selesai, s.tanggal) DESC;
+END //
+
+-- The client reads the columns by position; 6 to 12 may be NULL.
+CREATE PROCEDURE sp_detail_sdesk_permintaan(IN p_ticket_id INT)
+BEGIN
+    SELECT DATE_FORMAT(s.tanggal, '%d/%m/%Y %H:%i'), pb.nama_lengkap, o.nama_lengkap, IFNULL(pb.jabatan, ''),
+           l.nama_layanan, s.ket_permintaan, DATE_FORMAT(s.tanggal_terima, '%d/%m/%Y %H:%i'), pn.nama_lengkap,
+           s.ket_solusi, DATE_FORMAT(s.tanggal_selesai, '%d/%m/%Y %H:%i'), s.rating, s.ket_rating,
+           DATE_FORMAT(s.tanggal, '%d %M %Y'), s.flg
+      FROM service_desk s
+      JOIN pegawai pb ON pb.user_id = s.pembuat_id
+      JOIN msopd o ON o.opd_id = s.opd_id
+      JOIN mslayanan l ON l.layanan_id = s.layanan_id
+      LEFT JOIN pegawai pn ON pn.user_id = s.penerima_id
+     WHERE s.ticket_id = p_ticket_id;
+END //
+
+DELIMITER ;
+
+INSERT INTO mslayanan (jenis_layanan, nama_layanan, ket, flg) VALUES
+    ('SDESK', 'PEMBUATAN AKUN EMAIL DINAS', '-', 'N'),
+    ('SDESK', 'PERBAIKAN JARINGAN INTERNET', '-', 'N');
+
+-- Two requests of Budi (OPD 1), as the request channel would have left them.
+INSERT INTO service_desk (pembuat_id, opd_id, layanan_id, ket_permintaan, tanggal, flg) VALUES
+    (2, 1, 2, 'Internet di ruang rapat lantai 2 tidak tersambung sejak pagi.', NOW() - INTERVAL 1 DAY, 'N'),
+    (2, 1, 1, 'Mohon dibuatkan akun email dinas untuk staf baru bagian umum.', NOW(), 'N');

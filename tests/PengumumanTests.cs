@@ -88,8 +88,10 @@ namespace id.go.torlator.mhdoc.Tests
                 Assert.Equal("Rapat <b>koordinasi</b> <i>hari Senin</i> &amp; <u>wajib hadir</u><br>Ruang rapat 2", editor.BodyHtml);
                 Assert.Equal("Rapat koordinasi hari Senin & wajib hadir\nRuang rapat 2", editor.Document.Body.InnerText);
 
-                var copy = new HtmlEditor { DocumentText = editor.DocumentText };
-                Assert.Equal(editor.DocumentText, copy.DocumentText);
+                using (var copy = new HtmlEditor { DocumentText = editor.DocumentText })
+                {
+                    Assert.Equal(editor.DocumentText, copy.DocumentText);
+                }
 
                 var text = Ui.Field<RichTextBox>(editor, "_text");
                 text.Select(text.Text.IndexOf("Ruang"), 5);
@@ -127,9 +129,10 @@ namespace id.go.torlator.mhdoc.Tests
             Db.Execute("UPDATE pegawai SET opd_id = 2 WHERE nik = 'uji15lain'");
             Assert.True(Session.SignIn("uji15lain", "12345"));
             using (var form = new Form())
+            using (var grid = new GridGroupingControl())
             {
                 var controller = new PengumumanController();
-                controller.GetDataPengumuman(new GridGroupingControl(), form);
+                controller.GetDataPengumuman(grid, form);
                 Assert.DoesNotContain(((System.Data.DataTable)controller.BindData.DataSource).Rows.Cast<System.Data.DataRow>(),
                     r => Convert.ToInt32(r["info_id"]) == id);
             }

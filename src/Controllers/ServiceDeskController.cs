@@ -1,4 +1,3 @@
-using id.go.torlator.mhdoc.Controllers._Interface;
 using id.go.torlator.mhdoc.Helper;
 using id.go.torlator.mhdoc.Helper.Interfaces;
 using id.go.torlator.mhdoc.Models;

@@ -27,6 +27,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengumuman = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuServiceDesk = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -38,7 +39,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuPengumuman });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuPengumuman, this.MenuServiceDesk });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -65,6 +66,12 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuPengumuman.Name = "MenuPengumuman";
             this.MenuPengumuman.Text = "Pengumuman";
             this.MenuPengumuman.Click += new System.EventHandler(this.MenuPengumuman_Click);
+            // 
+            // MenuServiceDesk
+            // 
+            this.MenuServiceDesk.Name = "MenuServiceDesk";
+            this.MenuServiceDesk.Text = "Service Desk";
+            this.MenuServiceDesk.Click += new System.EventHandler(this.MenuServiceDesk_Click);
             // 
             // MenuPengaturan
             // 
@@ -112,6 +119,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuPengumuman;
+        private System.Windows.Forms.ToolStripMenuItem MenuServiceDesk;
         private System.Windows.Forms.ToolStripMenuItem MenuDataOpd;
         private System.Windows.Forms.ToolStripMenuItem MenuDataPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuMutasiPegawai;

@@ -1,6 +1,7 @@
 using System;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
+using id.go.torlator.mhdoc.Views.Opd.ServiceDesk;
 
 namespace id.go.torlator.mhdoc.Views.Admin
 {
@@ -32,6 +33,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private void MenuPengumuman_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataPengumuman());
+        }
+
+        private void MenuServiceDesk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataServiceDesk());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)

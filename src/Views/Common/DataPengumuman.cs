@@ -17,11 +17,7 @@ public sealed class DataPengumuman : ListWindow
 {
     private readonly PengumumanController _controller = new PengumumanController();
     private readonly NotifHelper _notifHelper = new NotifHelper();
-    private readonly Guna2Button _buttonTautan = new Guna2Button
-    {
-        Name = "ButtonTautan", Text = "TAUTAN", FillColor = Color.DarkCyan, ForeColor = Color.White, BorderRadius = 5,
-        Size = new Size(110, 36), Font = new Font("Segoe UI", 9.75F, FontStyle.Bold), Enabled = false
-    };
+    private readonly Guna2Button _buttonTautan = NewButton("ButtonTautan", "TAUTAN", Color.DarkCyan);
     private readonly Label _labelInfo = new Label { Name = "LabelInfo", Dock = DockStyle.Top, Height = 60, Padding = new Padding(5) };
     private readonly HtmlEditor _htmlIsi = new HtmlEditor { Name = "HtmlIsi", Dock = DockStyle.Fill, ReadOnly = true, ShowToolbar = false, EditorBackColor = Color.White };
 
@@ -32,6 +28,7 @@ public sealed class DataPengumuman : ListWindow
     {
         ButtonTambah.Visible = Globals.UserGrup == "0";
         ButtonHapus.Enabled = false;
+        _buttonTautan.Enabled = false;
         ButtonTambah.Parent.Controls.Add(_buttonTautan);
         var panelDetail = new Panel { Dock = DockStyle.Right, Width = 420, BackColor = Color.White };
         panelDetail.Controls.Add(_htmlIsi);

@@ -23,6 +23,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengumuman = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuServiceDesk = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -33,7 +34,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuPengumuman });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuPengumuman, this.MenuServiceDesk });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -48,6 +49,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuPengumuman.Name = "MenuPengumuman";
             this.MenuPengumuman.Text = "Pengumuman";
             this.MenuPengumuman.Click += new System.EventHandler(this.MenuPengumuman_Click);
+            // 
+            // MenuServiceDesk
+            // 
+            this.MenuServiceDesk.Name = "MenuServiceDesk";
+            this.MenuServiceDesk.Text = "Service Desk";
+            this.MenuServiceDesk.Click += new System.EventHandler(this.MenuServiceDesk_Click);
             // 
             // MenuAkun
             // 
@@ -83,6 +90,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuPengumuman;
+        private System.Windows.Forms.ToolStripMenuItem MenuServiceDesk;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;

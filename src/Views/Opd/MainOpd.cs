@@ -1,7 +1,9 @@
 using System;
+using id.go.torlator.mhdoc.Helper;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
+using id.go.torlator.mhdoc.Views.Opd.ServiceDesk;
 
 namespace id.go.torlator.mhdoc.Views.Opd
 {
@@ -13,6 +15,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         public MainOpd()
         {
             InitializeComponent();
+            // Service-desk requests are received by the KOMINFO office (OPD 1).
+            MenuServiceDesk.Visible = Globals.UserOpdId == 1;
         }
 
         private void MenuCutiPegawai_Click(object sender, EventArgs e)
@@ -23,6 +27,11 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuPengumuman_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataPengumuman());
+        }
+
+        private void MenuServiceDesk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataServiceDesk());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
