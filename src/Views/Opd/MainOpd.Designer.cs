@@ -33,6 +33,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuKeluar = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuPengumuman = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuServiceDesk = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -43,7 +45,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // MenuData
             // 
-            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuFormatSurat, this.MenuEvent, this.MenuAbsensiEvent });
+            this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuCutiPegawai, this.MenuFormatSurat, this.MenuEvent, this.MenuAbsensiEvent, this.MenuPengumuman, this.MenuServiceDesk });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -101,6 +103,17 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
             this.MenuAbsensiEvent.Text = "Absensi Event";
             this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
+            // MenuPengumuman
+            // 
+            this.MenuPengumuman.Name = "MenuPengumuman";
+            this.MenuPengumuman.Text = "Pengumuman";
+            this.MenuPengumuman.Click += new System.EventHandler(this.MenuPengumuman_Click);
+            // 
+            // MenuServiceDesk
+            // 
+            this.MenuServiceDesk.Name = "MenuServiceDesk";
+            this.MenuServiceDesk.Text = "Service Desk";
+            this.MenuServiceDesk.Click += new System.EventHandler(this.MenuServiceDesk_Click);
             // 
             // MenuAkun
             // 
@@ -141,6 +154,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
+        private System.Windows.Forms.ToolStripMenuItem MenuPengumuman;
+        private System.Windows.Forms.ToolStripMenuItem MenuServiceDesk;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
         private System.Windows.Forms.ToolStripMenuItem MenuSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuSuratMasuk;

@@ -5,6 +5,7 @@ using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.KirimDokumen;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
+using id.go.torlator.mhdoc.Views.Opd.ServiceDesk;
 using id.go.torlator.mhdoc.Views.Opd.SuratKeluar;
 using id.go.torlator.mhdoc.Views.Opd.SuratMasuk;
 
@@ -18,6 +19,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         public MainOpd()
         {
             InitializeComponent();
+            // Service-desk requests are received by the KOMINFO office (OPD 1).
+            MenuServiceDesk.Visible = Globals.UserOpdId == 1;
         }
 
         private void MenuCutiPegawai_Click(object sender, EventArgs e)
@@ -76,6 +79,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuAbsensiEvent_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataAbsensiEvent());
+        }
+
+        private void MenuPengumuman_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataPengumuman());
+        }
+
+        private void MenuServiceDesk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataServiceDesk());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
