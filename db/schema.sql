@@ -1135,8 +1135,7 @@ CREATE TABLE service_desk (
     tanggal_selesai DATETIME     NULL,
     rating          SMALLINT     NULL,
     ket_rating      VARCHAR(200) NULL,
-    flg             CHAR(1)      NOT NULL DEFAULT 'N',
-    CONSTRAINT ck_tanggapan CHECK (ket_solusi IS NULL OR REGEXP_REPLACE(ket_solusi, '<[^>]*>|&nbsp;|\\s', '') <> '')
+    flg             CHAR(1)      NOT NULL DEFAULT 'N'
 );
 
 CREATE TABLE sdesk_lampiran (

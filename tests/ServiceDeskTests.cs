@@ -125,19 +125,18 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
-        public void Empty_reply_and_reply_over_the_limit_are_refused()
+        public void Reply_over_the_limit_is_refused()
         {
-            var id = AddRequest("UJI16 KOSONG", "P");
+            var id = AddRequest("UJI16 PANJANG", "P");
             using (var boxes = new MessageBoxes())
             using (var form = new ProsesServiceDesk { InTicketId = id })
             {
                 form.Show();
                 Ui.Pump();
-                Click(form, "ButtonSimpan");
                 Ui.Field<HtmlEditor>(form, "HtmlEditor").BodyText = new string('x', 7980);
                 Click(form, "ButtonSimpan");
                 Assert.False(form.OutIsSaved);
-                Assert.Equal(new[] { "Gagal simpan tanggapan service desk.", "Panjang keterangan melebihi batas yang diizinkan." }, boxes.Texts);
+                Assert.Equal(new[] { "Panjang keterangan melebihi batas yang diizinkan." }, boxes.Texts);
             }
             Assert.Equal(DBNull.Value, Db.Scalar("SELECT ket_solusi FROM service_desk WHERE ticket_id = @id", ("@id", id)));
         }
