@@ -391,3 +391,123 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Surat khusus / multi dokumen: one header, many PDFs, each to be signed by its pegawai (issue #10)
+-- surat_khusus.flg: 'N' new, 'P' sent, 'S' every file signed; surat_khusus_files.flg: 'N' unsigned,
+-- 'A' signed. Sign box: page (0 = first) and x, y points from the page's left and bottom edges.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE surat_khusus (
+    surat_id      INT AUTO_INCREMENT PRIMARY KEY,
+    user_id       INT          NOT NULL,
+    tanggal_surat DATE         NOT NULL,
+    ket           VARCHAR(500) NOT NULL,
+    sign_page     SMALLINT     NOT NULL DEFAULT 0,
+    sign_xaxis    SMALLINT     NOT NULL DEFAULT 0,
+    sign_yaxis    SMALLINT     NOT NULL DEFAULT 0,
+    sign_width    SMALLINT     NOT NULL DEFAULT 0,
+    sign_height   SMALLINT     NOT NULL DEFAULT 0,
+    qr_page       SMALLINT     NOT NULL DEFAULT 0,
+    qr_xaxis      SMALLINT     NOT NULL DEFAULT 0,
+    qr_yaxis      SMALLINT     NOT NULL DEFAULT 0,
+    qr_size       SMALLINT     NOT NULL DEFAULT 0,
+    flg           CHAR(1)      NOT NULL DEFAULT 'N'
+);
+
+-- Written by the API (suratkhusus/simpan); the PDF is kept as suratkhusus/{nama_file}.
+CREATE TABLE surat_khusus_files (
+    file_id   INT AUTO_INCREMENT PRIMARY KEY,
+    surat_id  INT          NOT NULL,
+    user_id   INT          NOT NULL,
+    uuid      VARCHAR(40)  NOT NULL,
+    nama_file VARCHAR(100) NOT NULL,
+    ket       VARCHAR(150) NOT NULL DEFAULT '',
+    tanggal   DATETIME     NOT NULL,
+    flg       CHAR(1)      NOT NULL DEFAULT 'N',
+    KEY ix_surat_khusus_files (surat_id)
+);
+
+DELIMITER //
+
+-- The letters the user made.
+CREATE PROCEDURE sp_list_surat_khusus(IN p_user_id INT)
+BEGIN
+    SELECT s.surat_id, DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y') AS 'Tanggal', s.ket AS 'Keterangan',
+           (SELECT COUNT(*) FROM surat_khusus_files f WHERE f.surat_id = s.surat_id) AS 'Jumlah File',
+           CASE s.flg WHEN 'N' THEN 'BARU' WHEN 'P' THEN 'DIKIRIM' WHEN 'S' THEN 'SELESAI SIGN' ELSE s.flg END AS 'Status',
+           s.flg
+      FROM surat_khusus s
+     WHERE s.user_id = p_user_id
+     ORDER BY s.tanggal_surat DESC, s.surat_id DESC;
+END //
+
+CREATE PROCEDURE sp_save_surat_khusus(IN p_user_id INT, IN p_tanggal VARCHAR(10), IN p_ket VARCHAR(500),
+    IN p_sign_page INT, IN p_sign_xaxis INT, IN p_sign_yaxis INT, IN p_sign_width INT, IN p_sign_height INT,
+    IN p_qr_page INT, IN p_qr_xaxis INT, IN p_qr_yaxis INT, IN p_qr_size INT)
+BEGIN
+    INSERT INTO surat_khusus (user_id, tanggal_surat, ket, sign_page, sign_xaxis, sign_yaxis, sign_width, sign_height,
+                              qr_page, qr_xaxis, qr_yaxis, qr_size, flg)
+    VALUES (p_user_id, p_tanggal, p_ket, p_sign_page, p_sign_xaxis, p_sign_yaxis, p_sign_width, p_sign_height,
+            p_qr_page, p_qr_xaxis, p_qr_yaxis, p_qr_size, 'N');
+END //
+
+-- Columns 0, 1 and 3 name a downloaded file ("{0}-{1}-{3}.pdf"), column 2 is the file id.
+CREATE PROCEDURE sp_list_surat_khusus_files(IN p_surat_id INT)
+BEGIN
+    SELECT DATE_FORMAT(f.tanggal, '%Y-%m-%d') AS 'Tanggal', p.nama_lengkap AS 'Nama Pegawai', f.file_id,
+           CAST(ROW_NUMBER() OVER (ORDER BY f.file_id) AS INT) AS 'No', f.user_id, f.uuid, f.ket AS 'Keterangan',
+           IF(f.flg = 'A', 'SUDAH SIGN', 'BELUM SIGN') AS 'Status', f.flg
+      FROM surat_khusus_files f
+      JOIN pegawai p ON p.user_id = f.user_id
+     WHERE f.surat_id = p_surat_id
+     ORDER BY f.file_id;
+END //
+
+-- Sends the letter: the first routing step, from the maker to the chosen penerima.
+CREATE PROCEDURE sp_save_kirim_surat_khusus(IN p_user_id INT, IN p_surat_id INT, IN p_penerima_id INT)
+BEGIN
+    INSERT INTO disposisi (jenis_surat, surat_id, pengirim_id, penerima_id, pesan, tanggal, flg)
+    VALUES ('SH', p_surat_id, p_user_id, p_penerima_id, '', NOW(), 'N');
+    UPDATE surat_khusus SET flg = 'P' WHERE surat_id = p_surat_id AND flg = 'N';
+END //
+
+-- p_jenis_disposisi '0': the steps the user received, else the steps he sent.
+CREATE PROCEDURE sp_list_disposisi_surat_khusus(IN p_user_id INT, IN p_jenis_disposisi VARCHAR(2))
+BEGIN
+    SELECT d.disposisi_id, d.surat_id, d.flg, DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i') AS 'Tanggal',
+           pk.nama_lengkap AS 'Pengirim', pn.nama_lengkap AS 'Penerima', s.ket AS 'Keterangan', d.pesan AS 'Pesan',
+           CASE d.flg WHEN 'N' THEN 'BELUM DIBACA' WHEN 'R' THEN 'DIBACA' WHEN 'F' THEN 'DITERUSKAN' ELSE d.flg END AS 'Status'
+      FROM disposisi d
+      JOIN surat_khusus s ON s.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.jenis_surat = 'SH'
+       AND IF(p_jenis_disposisi = '0', d.penerima_id, d.pengirim_id) = p_user_id
+     ORDER BY d.disposisi_id DESC;
+END //
+
+-- The multi-document layout of sp_detail_disposisi_surat (column 12 is not read).
+CREATE PROCEDURE sp_detail_disposisi_sh(IN p_disposisi_id INT)
+BEGIN
+    SELECT DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i'), pk.nama_lengkap, pn.nama_lengkap,
+           DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y'), s.ket, d.pesan, d.pengirim_id, d.penerima_id,
+           pk.grup, pn.grup, d.flg, s.flg, d.jenis_surat, s.surat_id
+      FROM disposisi d
+      JOIN surat_khusus s ON s.surat_id = d.surat_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.disposisi_id = p_disposisi_id;
+END //
+
+-- Forwards a step: it becomes 'F' and a new step of the same letter goes to p_penerima_id.
+CREATE PROCEDURE sp_save_disposisi_surat_khusus(IN p_disposisi_id INT, IN p_pengirim_id INT, IN p_penerima_id INT,
+    IN p_pesan VARCHAR(1000))
+BEGIN
+    UPDATE disposisi SET flg = 'F' WHERE disposisi_id = p_disposisi_id;
+    INSERT INTO disposisi (jenis_surat, surat_id, pengirim_id, penerima_id, pesan, tanggal, flg)
+    SELECT 'SH', surat_id, p_pengirim_id, p_penerima_id, p_pesan, NOW(), 'N'
+      FROM disposisi WHERE disposisi_id = p_disposisi_id;
+END //
+
+DELIMITER ;

@@ -64,7 +64,7 @@ namespace id.go.torlator.mhdoc.Views.Core
             main.ShowPanel = true;
         }
 
-        private static Guna2Button NewButton(string name, string text, Color color)
+        protected static Guna2Button NewButton(string name, string text, Color color)
         {
             return new Guna2Button
             {

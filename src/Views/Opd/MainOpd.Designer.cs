@@ -18,6 +18,10 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuData = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuCutiPegawai = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDataMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMultiDokumenMasuk = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMultiDokumenTerkirim = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -27,7 +31,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuAkun });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuMultiDokumen, this.MenuAkun });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MenuData
@@ -41,6 +45,22 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuCutiPegawai.Name = "MenuCutiPegawai";
             this.MenuCutiPegawai.Text = "Cuti Pegawai";
             this.MenuCutiPegawai.Click += new System.EventHandler(this.MenuCutiPegawai_Click);
+            // 
+            // MenuMultiDokumen
+            // 
+            this.MenuMultiDokumen.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.MenuDataMultiDokumen, this.MenuMultiDokumenMasuk, this.MenuMultiDokumenTerkirim });
+            this.MenuMultiDokumen.Name = "MenuMultiDokumen";
+            this.MenuMultiDokumen.Text = "Multi Dokumen";
+            this.MenuDataMultiDokumen.Name = "MenuDataMultiDokumen";
+            this.MenuDataMultiDokumen.Text = "Daftar Multi Dokumen";
+            this.MenuDataMultiDokumen.Click += new System.EventHandler(this.MenuDataMultiDokumen_Click);
+            this.MenuMultiDokumenMasuk.Name = "MenuMultiDokumenMasuk";
+            this.MenuMultiDokumenMasuk.Text = "Disposisi Masuk";
+            this.MenuMultiDokumenMasuk.Click += new System.EventHandler(this.MenuMultiDokumenMasuk_Click);
+            this.MenuMultiDokumenTerkirim.Name = "MenuMultiDokumenTerkirim";
+            this.MenuMultiDokumenTerkirim.Text = "Disposisi Terkirim";
+            this.MenuMultiDokumenTerkirim.Click += new System.EventHandler(this.MenuMultiDokumenTerkirim_Click);
             // 
             // MenuAkun
             // 
@@ -76,6 +96,10 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuData;
         private System.Windows.Forms.ToolStripMenuItem MenuCutiPegawai;
+        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumen;
+        private System.Windows.Forms.ToolStripMenuItem MenuDataMultiDokumen;
+        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenMasuk;
+        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenTerkirim;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

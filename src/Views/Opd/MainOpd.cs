@@ -1,6 +1,8 @@
 using System;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
+using id.go.torlator.mhdoc.Views.Opd.Disposisi;
+using id.go.torlator.mhdoc.Views.Opd.MultiDokumen;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
 
 namespace id.go.torlator.mhdoc.Views.Opd
@@ -18,6 +20,21 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuCutiPegawai_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataCutiPegawai());
+        }
+
+        private void MenuDataMultiDokumen_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataMultiDokumen());
+        }
+
+        private void MenuMultiDokumenMasuk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratKhusus("0"));
+        }
+
+        private void MenuMultiDokumenTerkirim_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratKhusus("1"));
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)

@@ -38,10 +38,11 @@ namespace id.go.torlator.mhdoc.Views.Opd.Disposisi
             LabelPengirim.Text = _controller.DispoPengirim;
             LabelTanggalSurat.Text = _controller.TanggalSurat;
             LabelPesan.Text = _controller.DispoPesan;
-            // The recipient box shows the disposition's sender.
+            // The recipient box shows the disposition's sender, whose id the save after signing reads.
             TextPenerima.Text = _controller.DispoPengirim;
+            TextPenerima.Tag = _controller.DispoPengirimId;
             LabelLampiran.Text = string.Format("       {0} dokumen", _controller.TotalSurat);
-            LabelPesan.Text = _controller.DispoPesan;
+            LabelKet.Text = _controller.KetSurat;
             TextPesan.Enabled = _controller.DispoStatus != "F";
 
             // kalau outbox

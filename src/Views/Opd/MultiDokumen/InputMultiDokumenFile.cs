@@ -222,7 +222,7 @@ public sealed class InputMultiDokumenFile : Form
         // This key path deletes the row directly in the database, not through the REST call used
         // by ButtonHapus.
         if (e.Inner.KeyCode != Keys.Delete) return;
-        var sql = $"DELETE FROM kenpa_file WHERE file_id = {_idData}";
+        var sql = $"DELETE FROM surat_khusus_files WHERE file_id = {_idData}";
         if (!_dbHelper.ExecuteSqlString(sql))
         {
             _notifHelper.MsgBoxWarning("Gagal hapus surat kenpa. Silahkan coba kembali.");
