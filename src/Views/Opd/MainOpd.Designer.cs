@@ -29,6 +29,10 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDataMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMultiDokumenMasuk = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMultiDokumenTerkirim = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -40,7 +44,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuSurat, this.MenuAkun });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuSurat, this.MenuMultiDokumen, this.MenuAkun });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MenuData
@@ -115,6 +119,22 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuServiceDesk.Text = "Service Desk";
             this.MenuServiceDesk.Click += new System.EventHandler(this.MenuServiceDesk_Click);
             // 
+            // MenuMultiDokumen
+            // 
+            this.MenuMultiDokumen.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.MenuDataMultiDokumen, this.MenuMultiDokumenMasuk, this.MenuMultiDokumenTerkirim });
+            this.MenuMultiDokumen.Name = "MenuMultiDokumen";
+            this.MenuMultiDokumen.Text = "Multi Dokumen";
+            this.MenuDataMultiDokumen.Name = "MenuDataMultiDokumen";
+            this.MenuDataMultiDokumen.Text = "Daftar Multi Dokumen";
+            this.MenuDataMultiDokumen.Click += new System.EventHandler(this.MenuDataMultiDokumen_Click);
+            this.MenuMultiDokumenMasuk.Name = "MenuMultiDokumenMasuk";
+            this.MenuMultiDokumenMasuk.Text = "Disposisi Masuk";
+            this.MenuMultiDokumenMasuk.Click += new System.EventHandler(this.MenuMultiDokumenMasuk_Click);
+            this.MenuMultiDokumenTerkirim.Name = "MenuMultiDokumenTerkirim";
+            this.MenuMultiDokumenTerkirim.Text = "Disposisi Terkirim";
+            this.MenuMultiDokumenTerkirim.Click += new System.EventHandler(this.MenuMultiDokumenTerkirim_Click);
+            // 
             // MenuAkun
             // 
             this.MenuAkun.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -168,6 +188,10 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratKeluar;
         private System.Windows.Forms.ToolStripMenuItem MenuEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumen;
+        private System.Windows.Forms.ToolStripMenuItem MenuDataMultiDokumen;
+        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenMasuk;
+        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenTerkirim;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

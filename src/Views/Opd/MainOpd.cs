@@ -4,6 +4,7 @@ using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.KirimDokumen;
+using id.go.torlator.mhdoc.Views.Opd.MultiDokumen;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
 using id.go.torlator.mhdoc.Views.Opd.ServiceDesk;
 using id.go.torlator.mhdoc.Views.Opd.SuratKeluar;
@@ -89,6 +90,21 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuServiceDesk_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataServiceDesk());
+        }
+
+        private void MenuDataMultiDokumen_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataMultiDokumen());
+        }
+
+        private void MenuMultiDokumenMasuk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratKhusus("0"));
+        }
+
+        private void MenuMultiDokumenTerkirim_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiSuratKhusus("1"));
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
