@@ -123,6 +123,7 @@ namespace id.go.torlator.mhdoc.Tests
                 form.Close();
             }
             Assert.Equal("R", Db.Scalar("SELECT flg FROM disposisi WHERE disposisi_id = @id", ("@id", step)));
+            Assert.Equal("R", Db.Scalar("SELECT flg FROM surat_langsung WHERE surat_id = @id", ("@id", id)));
         }
 
         [Fact]

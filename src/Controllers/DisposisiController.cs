@@ -599,9 +599,9 @@ namespace id.go.torlator.mhdoc.Controllers
                     {
                         _dbHelper.UpdateDataToTableSql($"UPDATE disposisi SET flg = 'R' WHERE disposisi_id = {disposisiId} AND flg = 'N'", false);
                         // This must run after SuratId is set from column 9 above. It marks the
-                        // special-letter row itself as read as well as the routing row, without
+                        // direct document's row itself as read as well as the routing row, without
                         // checking its current flag.
-                        _dbHelper.UpdateDataToTableSql($"UPDATE surat_khusus SET flg = 'R' WHERE surat_id = {SuratId}", false);
+                        _dbHelper.UpdateDataToTableSql($"UPDATE surat_langsung SET flg = 'R' WHERE surat_id = {SuratId}", false);
                     }
 
                     return true;
