@@ -1045,3 +1045,58 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Archive and per-office monitoring (issue #13). The archive of an office holds its incoming
+-- letters and its approved outgoing letters; their files are the ones the API keeps for them.
+-- Surat khusus (SH) is not listed by sp_list_surat_by_opd yet: its branch comes with its table.
+-- ---------------------------------------------------------------------------------------------
+
+DELIMITER //
+
+-- p_jenis_surat 'SM' incoming, 'SK' approved outgoing letters of p_opd_id in a month of a year.
+CREATE PROCEDURE sp_list_arsip(IN p_jenis_surat VARCHAR(2), IN p_opd_id INT, IN p_bulan INT, IN p_tahun INT)
+BEGIN
+    IF p_jenis_surat = 'SM' THEN
+        SELECT s.surat_id AS arsip_id, DATE_FORMAT(s.tanggal_surat, '%Y-%m-%d') AS tanggal_short, p.nik AS nik_pembuat,
+               s.opd_id, s.pembuat_id, s.uuid_surat, DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y') AS 'Tanggal Surat',
+               s.nomor_surat AS 'Nomor Surat', s.perihal AS 'Perihal', s.asal_surat AS 'Asal Surat', p.nama_lengkap AS 'Dicatat Oleh'
+          FROM surat_masuk s
+          JOIN pegawai p ON p.user_id = s.pembuat_id
+         WHERE s.opd_id = p_opd_id AND MONTH(s.tanggal_surat) = p_bulan AND YEAR(s.tanggal_surat) = p_tahun
+         ORDER BY s.tanggal_surat, s.surat_id;
+    ELSEIF p_jenis_surat = 'SK' THEN
+        SELECT k.surat_id AS arsip_id, DATE_FORMAT(k.tanggal_surat, '%Y-%m-%d') AS tanggal_short, p.nik AS nik_pembuat,
+               k.opd_id, k.user_id AS pembuat_id, k.uuid_surat, DATE_FORMAT(k.tanggal_surat, '%d/%m/%Y') AS 'Tanggal Surat',
+               k.nomor_surat AS 'Nomor Surat', k.perihal AS 'Perihal', IFNULL(t.nama_format, '') AS 'Format Surat',
+               p.nama_lengkap AS 'Dibuat Oleh'
+          FROM surat_keluar k
+          JOIN pegawai p ON p.user_id = k.user_id
+          LEFT JOIN template_surat t ON t.template_id = k.template_id
+         WHERE k.opd_id = p_opd_id AND k.flg = 'A' AND MONTH(k.tanggal_surat) = p_bulan AND YEAR(k.tanggal_surat) = p_tahun
+         ORDER BY k.tanggal_surat, k.surat_id;
+    END IF;
+END //
+
+-- Letters of one office (p_jenis_surat 'SM' incoming, 'SK' outgoing) in a month of a year.
+CREATE PROCEDURE sp_list_surat_by_opd(IN p_opd_id INT, IN p_jenis_surat VARCHAR(2), IN p_bulan INT, IN p_tahun INT)
+BEGIN
+    IF p_jenis_surat = 'SM' THEN
+        SELECT s.surat_id, s.flg, DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y') AS 'Tanggal Surat', s.nomor_surat AS 'Nomor Surat',
+               s.perihal AS 'Perihal', s.asal_surat AS 'Asal Surat', p.nama_lengkap AS 'Dicatat Oleh'
+          FROM surat_masuk s
+          JOIN pegawai p ON p.user_id = s.pembuat_id
+         WHERE s.opd_id = p_opd_id AND MONTH(s.tanggal_surat) = p_bulan AND YEAR(s.tanggal_surat) = p_tahun
+         ORDER BY s.tanggal_surat, s.surat_id;
+    ELSEIF p_jenis_surat = 'SK' THEN
+        SELECT k.surat_id, k.flg, DATE_FORMAT(k.tanggal_surat, '%d/%m/%Y') AS 'Tanggal Surat', k.nomor_surat AS 'Nomor Surat',
+               k.perihal AS 'Perihal', CASE k.flg WHEN 'A' THEN 'DISETUJUI' WHEN 'B' THEN 'DITOLAK' ELSE 'PROSES' END AS 'Status',
+               p.nama_lengkap AS 'Dibuat Oleh'
+          FROM surat_keluar k
+          JOIN pegawai p ON p.user_id = k.user_id
+         WHERE k.opd_id = p_opd_id AND MONTH(k.tanggal_surat) = p_bulan AND YEAR(k.tanggal_surat) = p_tahun
+         ORDER BY k.tanggal_surat, k.surat_id;
+    END IF;
+END //
+
+DELIMITER ;

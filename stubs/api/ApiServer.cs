@@ -68,7 +68,8 @@ namespace MhdocApi
             try
             {
                 var key = context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath.TrimEnd('/');
-                if (!_routes.TryGetValue(key, out var handler))
+                // A route ending in "/*" takes any last path segment (read with request.Segment).
+                if (!_routes.TryGetValue(key, out var handler) && !_routes.TryGetValue(key.Substring(0, key.LastIndexOf('/') + 1) + "*", out handler))
                 {
                     request.Text(404, "NOT_FOUND");
                     return;
@@ -172,6 +173,8 @@ namespace MhdocApi
         }
 
         public string Query(string name) => _context.Request.QueryString[name];
+
+        public string Segment => Uri.UnescapeDataString(_context.Request.Url.Segments.Last());
 
         public JObject Json()
         {

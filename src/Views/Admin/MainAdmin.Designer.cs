@@ -25,6 +25,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuSimak = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuMonitoringSurat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuVerifikasiSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturan = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuPengaturanApi = new System.Windows.Forms.ToolStripMenuItem();
@@ -43,7 +45,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             // MenuData
             // 
             this.MenuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuFormatSurat, this.MenuImageSign, this.MenuEvent, this.MenuAbsensiEvent, this.MenuSimak });
+                this.MenuDataOpd, this.MenuDataPegawai, this.MenuMutasiPegawai, this.MenuFormatSurat, this.MenuImageSign, this.MenuEvent, this.MenuAbsensiEvent, this.MenuSimak, this.MenuMonitoringSurat, this.MenuVerifikasiSurat });
             this.MenuData.Name = "MenuData";
             this.MenuData.Text = "Data";
             // 
@@ -93,6 +95,12 @@ namespace id.go.torlator.mhdoc.Views.Admin
             this.MenuSimak.Name = "MenuSimak";
             this.MenuSimak.Text = "CCTV (SIMAK)";
             this.MenuSimak.Click += new System.EventHandler(this.MenuSimak_Click);
+            this.MenuMonitoringSurat.Name = "MenuMonitoringSurat";
+            this.MenuMonitoringSurat.Text = "Monitoring Surat per OPD";
+            this.MenuMonitoringSurat.Click += new System.EventHandler(this.MenuMonitoringSurat_Click);
+            this.MenuVerifikasiSurat.Name = "MenuVerifikasiSurat";
+            this.MenuVerifikasiSurat.Text = "Verifikasi Surat";
+            this.MenuVerifikasiSurat.Click += new System.EventHandler(this.MenuVerifikasiSurat_Click);
             // 
             // MenuPengaturan
             // 
@@ -153,6 +161,8 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private System.Windows.Forms.ToolStripMenuItem MenuEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuSimak;
+        private System.Windows.Forms.ToolStripMenuItem MenuMonitoringSurat;
+        private System.Windows.Forms.ToolStripMenuItem MenuVerifikasiSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturan;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripMenuItem MenuPengaturanApi;

@@ -54,6 +54,16 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ShowChildForm(new DataSimak());
         }
 
+        private void MenuMonitoringSurat_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new MonitoringSurat());
+        }
+
+        private void MenuVerifikasiSurat_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new VerifikasiSurat());
+        }
+
         private void MenuUbahPassword_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new UbahPassword());

@@ -29,6 +29,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiSuratKeluar = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAbsensiEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuArsip = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuVerifikasiSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -57,7 +59,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             this.MenuSurat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk, this.MenuSuratKeluar, this.MenuDisposisiSuratKeluar,
-                this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen });
+                this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen, this.MenuArsip, this.MenuVerifikasiSurat });
             this.MenuSurat.Name = "MenuSurat";
             this.MenuSurat.Text = "Surat";
             this.MenuSuratMasuk.Name = "MenuSuratMasuk";
@@ -72,6 +74,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiKirimDokumen.Name = "MenuDisposisiKirimDokumen";
             this.MenuDisposisiKirimDokumen.Text = "Disposisi Kirim Dokumen";
             this.MenuDisposisiKirimDokumen.Click += new System.EventHandler(this.MenuDisposisiKirimDokumen_Click);
+            this.MenuArsip.Name = "MenuArsip";
+            this.MenuArsip.Text = "Arsip Surat";
+            this.MenuArsip.Click += new System.EventHandler(this.MenuArsip_Click);
+            this.MenuVerifikasiSurat.Name = "MenuVerifikasiSurat";
+            this.MenuVerifikasiSurat.Text = "Verifikasi Surat";
+            this.MenuVerifikasiSurat.Click += new System.EventHandler(this.MenuVerifikasiSurat_Click);
             // 
             // MenuFormatSurat
             // 
@@ -153,6 +161,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuDisposisiSuratKeluar;
         private System.Windows.Forms.ToolStripMenuItem MenuEvent;
         private System.Windows.Forms.ToolStripMenuItem MenuAbsensiEvent;
+        private System.Windows.Forms.ToolStripMenuItem MenuArsip;
+        private System.Windows.Forms.ToolStripMenuItem MenuVerifikasiSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

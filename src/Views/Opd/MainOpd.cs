@@ -2,6 +2,7 @@ using System;
 using id.go.torlator.mhdoc.Helper;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
+using id.go.torlator.mhdoc.Views.Opd.Arsip;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.KirimDokumen;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
@@ -76,6 +77,16 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuAbsensiEvent_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataAbsensiEvent());
+        }
+
+        private void MenuArsip_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataArsip());
+        }
+
+        private void MenuVerifikasiSurat_Click(object sender, EventArgs e)
+        {
+            ShowDialogForm(new VerifikasiSurat());
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
