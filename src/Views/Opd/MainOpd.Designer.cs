@@ -33,6 +33,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDataMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMultiDokumenMasuk = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMultiDokumenTerkirim = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuArsip = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuVerifikasiSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -63,7 +65,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             this.MenuSurat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.MenuSuratMasuk, this.MenuDisposisiSuratMasuk, this.MenuSuratKeluar, this.MenuDisposisiSuratKeluar,
-                this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen });
+                this.MenuKirimDokumen, this.MenuDisposisiKirimDokumen, this.MenuArsip, this.MenuVerifikasiSurat });
             this.MenuSurat.Name = "MenuSurat";
             this.MenuSurat.Text = "Surat";
             this.MenuSuratMasuk.Name = "MenuSuratMasuk";
@@ -78,6 +80,12 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiKirimDokumen.Name = "MenuDisposisiKirimDokumen";
             this.MenuDisposisiKirimDokumen.Text = "Disposisi Kirim Dokumen";
             this.MenuDisposisiKirimDokumen.Click += new System.EventHandler(this.MenuDisposisiKirimDokumen_Click);
+            this.MenuArsip.Name = "MenuArsip";
+            this.MenuArsip.Text = "Arsip Surat";
+            this.MenuArsip.Click += new System.EventHandler(this.MenuArsip_Click);
+            this.MenuVerifikasiSurat.Name = "MenuVerifikasiSurat";
+            this.MenuVerifikasiSurat.Text = "Verifikasi Surat";
+            this.MenuVerifikasiSurat.Click += new System.EventHandler(this.MenuVerifikasiSurat_Click);
             // 
             // MenuFormatSurat
             // 
@@ -96,6 +104,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDisposisiSuratKeluar.Name = "MenuDisposisiSuratKeluar";
             this.MenuDisposisiSuratKeluar.Text = "Disposisi Surat Keluar";
             this.MenuDisposisiSuratKeluar.Click += new System.EventHandler(this.MenuDisposisiSuratKeluar_Click);
+            // 
             // MenuEvent
             // 
             this.MenuEvent.Name = "MenuEvent";
@@ -107,6 +116,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuAbsensiEvent.Name = "MenuAbsensiEvent";
             this.MenuAbsensiEvent.Text = "Absensi Event";
             this.MenuAbsensiEvent.Click += new System.EventHandler(this.MenuAbsensiEvent_Click);
+            // 
             // MenuPengumuman
             // 
             this.MenuPengumuman.Name = "MenuPengumuman";
@@ -192,6 +202,8 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuDataMultiDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenMasuk;
         private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenTerkirim;
+        private System.Windows.Forms.ToolStripMenuItem MenuArsip;
+        private System.Windows.Forms.ToolStripMenuItem MenuVerifikasiSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;
