@@ -1331,7 +1331,6 @@ DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
 -- Archive and per-office monitoring (issue #13). The archive of an office holds its incoming
 -- letters and its approved outgoing letters; their files are the ones the API keeps for them.
--- Surat khusus (SH) is not listed by sp_list_surat_by_opd yet: its branch comes with its table.
 -- ---------------------------------------------------------------------------------------------
 
 DELIMITER //
@@ -1360,7 +1359,7 @@ BEGIN
     END IF;
 END //
 
--- Letters of one office (p_jenis_surat 'SM' incoming, 'SK' outgoing) in a month of a year.
+-- Letters of one office (p_jenis_surat 'SM' incoming, 'SK' outgoing, 'SH' multi-document) in a month of a year.
 CREATE PROCEDURE sp_list_surat_by_opd(IN p_opd_id INT, IN p_jenis_surat VARCHAR(2), IN p_bulan INT, IN p_tahun INT)
 BEGIN
     IF p_jenis_surat = 'SM' THEN
@@ -1378,6 +1377,15 @@ BEGIN
           JOIN pegawai p ON p.user_id = k.user_id
          WHERE k.opd_id = p_opd_id AND MONTH(k.tanggal_surat) = p_bulan AND YEAR(k.tanggal_surat) = p_tahun
          ORDER BY k.tanggal_surat, k.surat_id;
+    ELSEIF p_jenis_surat = 'SH' THEN
+        SELECT s.surat_id, s.flg, DATE_FORMAT(s.tanggal_surat, '%d/%m/%Y') AS 'Tanggal Surat', s.ket AS 'Keterangan',
+               (SELECT COUNT(*) FROM surat_khusus_files f WHERE f.surat_id = s.surat_id) AS 'Jumlah File',
+               CASE s.flg WHEN 'N' THEN 'BARU' WHEN 'P' THEN 'DIKIRIM' WHEN 'S' THEN 'SELESAI SIGN' ELSE s.flg END AS 'Status',
+               p.nama_lengkap AS 'Dibuat Oleh'
+          FROM surat_khusus s
+          JOIN pegawai p ON p.user_id = s.user_id
+         WHERE p.opd_id = p_opd_id AND MONTH(s.tanggal_surat) = p_bulan AND YEAR(s.tanggal_surat) = p_tahun
+         ORDER BY s.tanggal_surat, s.surat_id;
     END IF;
 END //
 

@@ -249,6 +249,13 @@ namespace id.go.torlator.mhdoc.Tests
             }
             Assert.Equal($"F {_penerima} , N {_pembuat} SUDAH DITANDATANGANI", Db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', flg, " +
                 "penerima_id, pesan) ORDER BY disposisi_id SEPARATOR ', ') FROM disposisi WHERE jenis_surat = 'SH' AND surat_id = @s", ("@s", suratId)));
+
+            // The signed file's QR code verifies to that file; the unsigned one's does not.
+            string Kode(int user) => Db.Scalar("SELECT uuid FROM surat_khusus_files WHERE surat_id = @s AND user_id = @u",
+                ("@s", suratId), ("@u", user)) + "02";
+            var verified = Ui.Wait(new SignController().VerifikasiSurat(_dir, Kode(_penerima), _form));
+            Assert.Equal(File.ReadAllBytes(StoredFile(suratId, _penerima)), File.ReadAllBytes(verified));
+            Assert.Null(Ui.Wait(new SignController().VerifikasiSurat(_dir, Kode(_pegawai), _form)));
         }
 
         [Fact]

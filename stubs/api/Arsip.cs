@@ -59,26 +59,34 @@ namespace MhdocApi
 
         /// <summary>
         /// GET /api/esign/verifikasi/{uuid}{suffix}: the signed PDF the QR code names; 404 for a code
-        /// of no signed document. Suffix 01: an approved surat keluar.
+        /// of no signed document. Suffix 01: an approved surat keluar; 02: a signed surat khusus file.
         /// </summary>
         private void VerifikasiDokumen(Request request)
         {
             var code = request.Segment;
             var uuid = code.Length > 2 ? code.Substring(0, code.Length - 2) : "";
-            object suratId = null;
             switch (code.Substring(uuid.Length))
             {
                 case "01":
-                    suratId = Scalar("SELECT surat_id FROM surat_keluar WHERE uuid_surat = @uuid AND flg = 'A'", ("@uuid", uuid));
-                    break;
+                    SendPdf(request, Scalar("SELECT surat_id FROM surat_keluar WHERE uuid_surat = @uuid AND flg = 'A'", ("@uuid", uuid)));
+                    return;
+                case "02":
+                    var namaFile = Scalar("SELECT nama_file FROM surat_khusus_files WHERE uuid = @uuid AND flg = 'A'", ("@uuid", uuid)) as string;
+                    SendFile(request, namaFile == null ? null : SuratKhususFile(namaFile));
+                    return;
             }
-            SendPdf(request, suratId);
+            SendFile(request, null);
         }
 
         /// <summary>The stored PDF of surat keluar suratKeluarId (null: none).</summary>
         private void SendPdf(Request request, object suratKeluarId)
         {
-            var path = suratKeluarId == null ? null : SuratKeluarFile(Convert.ToInt32(suratKeluarId));
+            SendFile(request, suratKeluarId == null ? null : SuratKeluarFile(Convert.ToInt32(suratKeluarId)));
+        }
+
+        /// <summary>A stored PDF; 404 when there is none.</summary>
+        private static void SendFile(Request request, string path)
+        {
             if (path == null || !File.Exists(path))
             {
                 request.Text(404, "FILE_NOT_EXSIST");
