@@ -511,3 +511,112 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Kenpa (promotion letters): a batch of PDFs, each to be signed by its pegawai, routed in
+-- disposisi_kenpa (issue #11). Signed at the 'SP' box of sign_settings.
+-- kenpa.flg: 'N' new, 'P' sent, 'S' every file signed; kenpa_file.flg: 'N' unsigned, 'S' signed.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE kenpa (
+    kenpa_id INT AUTO_INCREMENT PRIMARY KEY,
+    tanggal  DATE         NOT NULL,
+    ket      VARCHAR(500) NOT NULL,
+    flg      CHAR(1)      NOT NULL DEFAULT 'N'
+);
+
+-- Written by the API (kenpa/simpan); the PDF is kept as kenpa/{nama_file}.
+CREATE TABLE kenpa_file (
+    file_id   INT AUTO_INCREMENT PRIMARY KEY,
+    kenpa_id  INT          NOT NULL,
+    user_id   INT          NOT NULL,
+    uuid      VARCHAR(40)  NOT NULL,
+    nama_file VARCHAR(100) NOT NULL,
+    ket       VARCHAR(150) NOT NULL DEFAULT '',
+    tanggal   DATETIME     NOT NULL,
+    flg       CHAR(1)      NOT NULL DEFAULT 'N',
+    KEY ix_kenpa_file (kenpa_id)
+);
+
+-- flg: 'N' new, 'R' read, 'F' forwarded (a next step exists).
+CREATE TABLE disposisi_kenpa (
+    disposisi_id INT AUTO_INCREMENT PRIMARY KEY,
+    kenpa_id     INT           NOT NULL,
+    pengirim_id  INT           NOT NULL,
+    penerima_id  INT           NOT NULL,
+    pesan        VARCHAR(1000) NOT NULL DEFAULT '',
+    tanggal      DATETIME      NOT NULL,
+    flg          CHAR(1)       NOT NULL DEFAULT 'N',
+    KEY ix_disposisi_kenpa (kenpa_id)
+);
+
+DELIMITER //
+
+CREATE PROCEDURE sp_list_kenpa()
+BEGIN
+    SELECT k.kenpa_id, DATE_FORMAT(k.tanggal, '%d/%m/%Y') AS 'Tanggal', k.ket AS 'Keterangan',
+           (SELECT COUNT(*) FROM kenpa_file f WHERE f.kenpa_id = k.kenpa_id) AS 'Jumlah File',
+           CASE k.flg WHEN 'N' THEN 'BARU' WHEN 'P' THEN 'DIKIRIM' WHEN 'S' THEN 'SELESAI SIGN' ELSE k.flg END AS 'Status',
+           k.flg
+      FROM kenpa k
+     ORDER BY k.tanggal DESC, k.kenpa_id DESC;
+END //
+
+-- Columns 0, 1 and 3 name a downloaded file ("{0}-{1}-{3}.pdf"), column 2 is the file id.
+CREATE PROCEDURE sp_list_kenpa_files(IN p_kenpa_id INT)
+BEGIN
+    SELECT DATE_FORMAT(f.tanggal, '%Y-%m-%d') AS 'Tanggal', p.nama_lengkap AS 'Nama Pegawai', f.file_id,
+           CAST(ROW_NUMBER() OVER (ORDER BY f.file_id) AS INT) AS 'No', f.user_id, f.uuid, f.ket AS 'Keterangan',
+           IF(f.flg = 'S', 'SUDAH SIGN', 'BELUM SIGN') AS 'Status'
+      FROM kenpa_file f
+      JOIN pegawai p ON p.user_id = f.user_id
+     WHERE f.kenpa_id = p_kenpa_id
+     ORDER BY f.file_id;
+END //
+
+-- Sends the batch: the first routing step, from the sender to the chosen penerima.
+CREATE PROCEDURE sp_save_kirim_kenpa(IN p_user_id INT, IN p_kenpa_id INT, IN p_penerima_id INT)
+BEGIN
+    INSERT INTO disposisi_kenpa (kenpa_id, pengirim_id, penerima_id, pesan, tanggal, flg)
+    VALUES (p_kenpa_id, p_user_id, p_penerima_id, '', NOW(), 'N');
+    UPDATE kenpa SET flg = 'P' WHERE kenpa_id = p_kenpa_id AND flg = 'N';
+END //
+
+-- p_jenis_disposisi '0': the steps the user received, else the steps he sent; surat_id is the kenpa.
+CREATE PROCEDURE sp_list_disposisi_kenpa(IN p_user_id INT, IN p_jenis_disposisi VARCHAR(2))
+BEGIN
+    SELECT d.disposisi_id, d.kenpa_id AS surat_id, d.flg, DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i') AS 'Tanggal',
+           pk.nama_lengkap AS 'Pengirim', pn.nama_lengkap AS 'Penerima', k.ket AS 'Keterangan', d.pesan AS 'Pesan',
+           CASE d.flg WHEN 'N' THEN 'BELUM DIBACA' WHEN 'R' THEN 'DIBACA' WHEN 'F' THEN 'DITERUSKAN' ELSE d.flg END AS 'Status'
+      FROM disposisi_kenpa d
+      JOIN kenpa k ON k.kenpa_id = d.kenpa_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE IF(p_jenis_disposisi = '0', d.penerima_id, d.pengirim_id) = p_user_id
+     ORDER BY d.disposisi_id DESC;
+END //
+
+-- Column 12 is not read.
+CREATE PROCEDURE sp_detail_disposisi_kenpa(IN p_disposisi_id INT)
+BEGIN
+    SELECT DATE_FORMAT(d.tanggal, '%d/%m/%Y %H:%i'), pk.nama_lengkap, pn.nama_lengkap,
+           DATE_FORMAT(k.tanggal, '%d/%m/%Y'), k.ket, d.pesan, d.pengirim_id, d.penerima_id,
+           pk.grup, pn.grup, d.flg, k.flg, 'SP', k.kenpa_id
+      FROM disposisi_kenpa d
+      JOIN kenpa k ON k.kenpa_id = d.kenpa_id
+      JOIN pegawai pk ON pk.user_id = d.pengirim_id
+      JOIN pegawai pn ON pn.user_id = d.penerima_id
+     WHERE d.disposisi_id = p_disposisi_id;
+END //
+
+-- Forwards a step: it becomes 'F' and a new step of the same batch goes to p_penerima_id.
+CREATE PROCEDURE sp_save_disposisi_kenpa(IN p_disposisi_id INT, IN p_pengirim_id INT, IN p_penerima_id INT,
+    IN p_pesan VARCHAR(1000))
+BEGIN
+    UPDATE disposisi_kenpa SET flg = 'F' WHERE disposisi_id = p_disposisi_id;
+    INSERT INTO disposisi_kenpa (kenpa_id, pengirim_id, penerima_id, pesan, tanggal, flg)
+    SELECT kenpa_id, p_pengirim_id, p_penerima_id, p_pesan, NOW(), 'N'
+      FROM disposisi_kenpa WHERE disposisi_id = p_disposisi_id;
+END //
+
+DELIMITER ;

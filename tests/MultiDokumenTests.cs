@@ -11,7 +11,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using id.go.torlator.mhdoc.Controllers;
 using id.go.torlator.mhdoc.Helper;
 using id.go.torlator.mhdoc.Views.Common;
-using id.go.torlator.mhdoc.Views.Opd;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.MultiDokumen;
 using Syncfusion.Windows.Forms.Grid.Grouping;
@@ -195,10 +194,8 @@ namespace id.go.torlator.mhdoc.Tests
             }
 
             using (var boxes = new MessageBoxes())
-            using (var main = new MainOpd())
+            using (var inbox = new DataDisposisiSuratKhusus("0"))
             {
-                main.Show();
-                var inbox = new DataDisposisiSuratKhusus("0") { MdiParent = main };
                 inbox.Show();
                 Ui.Pump();
                 var grid = Ui.Field<GridGroupingControl>(inbox, "DataGGC");

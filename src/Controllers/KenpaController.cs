@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using id.go.torlator.mhdoc.Helper;
 using id.go.torlator.mhdoc.Helper.Extensions;
 using id.go.torlator.mhdoc.Helper.Interfaces;
-using id.go.torlator.mhdoc.Helper.Model;
 using id.go.torlator.mhdoc.RestApi;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 

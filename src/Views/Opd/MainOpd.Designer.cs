@@ -22,6 +22,10 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuDataMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMultiDokumenMasuk = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMultiDokumenTerkirim = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuKenpa = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuDataKenpa = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuKenpaMasuk = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuKenpaTerkirim = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -31,7 +35,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuMultiDokumen, this.MenuAkun });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuData, this.MenuMultiDokumen, this.MenuKenpa, this.MenuAkun });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MenuData
@@ -61,6 +65,22 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuMultiDokumenTerkirim.Name = "MenuMultiDokumenTerkirim";
             this.MenuMultiDokumenTerkirim.Text = "Disposisi Terkirim";
             this.MenuMultiDokumenTerkirim.Click += new System.EventHandler(this.MenuMultiDokumenTerkirim_Click);
+            // 
+            // MenuKenpa
+            // 
+            this.MenuKenpa.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.MenuDataKenpa, this.MenuKenpaMasuk, this.MenuKenpaTerkirim });
+            this.MenuKenpa.Name = "MenuKenpa";
+            this.MenuKenpa.Text = "Kenpa";
+            this.MenuDataKenpa.Name = "MenuDataKenpa";
+            this.MenuDataKenpa.Text = "Daftar Kenpa";
+            this.MenuDataKenpa.Click += new System.EventHandler(this.MenuDataKenpa_Click);
+            this.MenuKenpaMasuk.Name = "MenuKenpaMasuk";
+            this.MenuKenpaMasuk.Text = "Disposisi Masuk";
+            this.MenuKenpaMasuk.Click += new System.EventHandler(this.MenuKenpaMasuk_Click);
+            this.MenuKenpaTerkirim.Name = "MenuKenpaTerkirim";
+            this.MenuKenpaTerkirim.Text = "Disposisi Terkirim";
+            this.MenuKenpaTerkirim.Click += new System.EventHandler(this.MenuKenpaTerkirim_Click);
             // 
             // MenuAkun
             // 
@@ -100,6 +120,10 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuDataMultiDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenMasuk;
         private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenTerkirim;
+        private System.Windows.Forms.ToolStripMenuItem MenuKenpa;
+        private System.Windows.Forms.ToolStripMenuItem MenuDataKenpa;
+        private System.Windows.Forms.ToolStripMenuItem MenuKenpaMasuk;
+        private System.Windows.Forms.ToolStripMenuItem MenuKenpaTerkirim;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

@@ -3,6 +3,7 @@ using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Core;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.MultiDokumen;
+using id.go.torlator.mhdoc.Views.Opd.SuratKenpa;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
 
 namespace id.go.torlator.mhdoc.Views.Opd
@@ -35,6 +36,21 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuMultiDokumenTerkirim_Click(object sender, EventArgs e)
         {
             ShowChildForm(new DataDisposisiSuratKhusus("1"));
+        }
+
+        private void MenuDataKenpa_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataKenpa());
+        }
+
+        private void MenuKenpaMasuk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiKenpa("0"));
+        }
+
+        private void MenuKenpaTerkirim_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiKenpa("1"));
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using id.go.torlator.mhdoc.Controllers;
 using id.go.torlator.mhdoc.Helper;
@@ -19,6 +20,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKenpa
         private readonly KenpaController _controller = new KenpaController();
         private readonly NotifHelper _notifHelper = new NotifHelper();
         private readonly DatabaseHelper _dbHelper = new DatabaseHelper();
+        private readonly string _tempFolder = Path.GetTempPath() + Path.GetRandomFileName();
 
         public InputSuratKenpa()
         {
@@ -55,6 +57,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKenpa
 
         private void InitData()
         {
+            _controller.WorkFolder = _tempFolder;
             _controller.GetDataSuratKenpa(KenpaId, DataGGC, this);
         }
 
@@ -65,6 +68,14 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKenpa
 
         private void InputSuratKenpa_FormClosed(object sender, FormClosedEventArgs e)
         {
+            try
+            {
+                if (Directory.Exists(_tempFolder)) Directory.Delete(_tempFolder, true);
+            }
+            catch
+            {
+                // ignored
+            }
         }
 
         private async void ButtonTambah_Click(object sender, EventArgs e)
