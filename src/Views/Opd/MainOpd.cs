@@ -6,6 +6,7 @@ using id.go.torlator.mhdoc.Views.Opd.Arsip;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.KirimDokumen;
 using id.go.torlator.mhdoc.Views.Opd.MultiDokumen;
+using id.go.torlator.mhdoc.Views.Opd.SuratKenpa;
 using id.go.torlator.mhdoc.Views.Opd.Pegawai;
 using id.go.torlator.mhdoc.Views.Opd.ServiceDesk;
 using id.go.torlator.mhdoc.Views.Opd.SuratKeluar;
@@ -116,6 +117,21 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private void MenuVerifikasiSurat_Click(object sender, EventArgs e)
         {
             ShowDialogForm(new VerifikasiSurat());
+        }
+
+        private void MenuDataKenpa_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataKenpa());
+        }
+
+        private void MenuKenpaMasuk_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiKenpa("0"));
+        }
+
+        private void MenuKenpaTerkirim_Click(object sender, EventArgs e)
+        {
+            ShowChildForm(new DataDisposisiKenpa("1"));
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
