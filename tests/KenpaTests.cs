@@ -168,7 +168,7 @@ namespace id.go.torlator.mhdoc.Tests
             using (var image = new Bitmap(60, 30)) image.Save(jpg, ImageFormat.Jpeg);
 
             using (var boxes = new MessageBoxes())
-            using (var inbox = new DataDisposisiKenpa("0"))
+            using (var inbox = new DataDisposisi("KP", "Disposisi Kenpa"))
             {
                 Assert.True(Ui.Wait(new SignController().UploadSignFile(_penerima, jpg, _form)));
                 inbox.Show();

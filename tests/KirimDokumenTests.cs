@@ -91,7 +91,7 @@ namespace id.go.torlator.mhdoc.Tests
             using (var main = new MainOpd())
             {
                 main.Show();
-                var inbox = new DataDisposisiSuratLangsung { MdiParent = main };
+                var inbox = new DataDisposisi("SL", "Disposisi Kirim Dokumen") { MdiParent = main };
                 inbox.Show();
                 Ui.Pump();
                 Assert.True(Lists(Ui.Field<GridGroupingControl>(inbox, "DataGGC"), "disposisi_id", step));

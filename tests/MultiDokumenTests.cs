@@ -194,7 +194,7 @@ namespace id.go.torlator.mhdoc.Tests
             }
 
             using (var boxes = new MessageBoxes())
-            using (var inbox = new DataDisposisiSuratKhusus("0"))
+            using (var inbox = new DataDisposisi("SH", "Disposisi Multi Dokumen"))
             {
                 inbox.Show();
                 Ui.Pump();

@@ -207,7 +207,7 @@ namespace id.go.torlator.mhdoc.Tests
             }
 
             Assert.True(Session.SignIn("sk-kabid", "12345"));
-            using (var inbox = new DataDisposisiSuratKeluar())
+            using (var inbox = new DataDisposisi("SK", "Disposisi Surat Keluar"))
             {
                 inbox.Show();
                 Ui.Pump();

@@ -182,7 +182,7 @@ namespace id.go.torlator.mhdoc.Tests
             using (var main = new MainOpd())
             {
                 main.Show();
-                var inbox = new DataDisposisiSuratMasuk { MdiParent = main };
+                var inbox = new DataDisposisi("SM", "Disposisi Surat Masuk") { MdiParent = main };
                 inbox.Show();
                 Ui.Pump();
                 var grid = Ui.Field<GridGroupingControl>(inbox, "DataGGC");

@@ -32,13 +32,11 @@ namespace id.go.torlator.mhdoc.Views.Opd
             this.MenuMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDataMultiDokumen = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMultiDokumenMasuk = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuMultiDokumenTerkirim = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuArsip = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuVerifikasiSurat = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuKenpa = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuDataKenpa = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuKenpaMasuk = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuKenpaTerkirim = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuAkun = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuUbahPassword = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -136,34 +134,28 @@ namespace id.go.torlator.mhdoc.Views.Opd
             // MenuMultiDokumen
             // 
             this.MenuMultiDokumen.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataMultiDokumen, this.MenuMultiDokumenMasuk, this.MenuMultiDokumenTerkirim });
+                this.MenuDataMultiDokumen, this.MenuMultiDokumenMasuk });
             this.MenuMultiDokumen.Name = "MenuMultiDokumen";
             this.MenuMultiDokumen.Text = "Multi Dokumen";
             this.MenuDataMultiDokumen.Name = "MenuDataMultiDokumen";
             this.MenuDataMultiDokumen.Text = "Daftar Multi Dokumen";
             this.MenuDataMultiDokumen.Click += new System.EventHandler(this.MenuDataMultiDokumen_Click);
             this.MenuMultiDokumenMasuk.Name = "MenuMultiDokumenMasuk";
-            this.MenuMultiDokumenMasuk.Text = "Disposisi Masuk";
+            this.MenuMultiDokumenMasuk.Text = "Disposisi";
             this.MenuMultiDokumenMasuk.Click += new System.EventHandler(this.MenuMultiDokumenMasuk_Click);
-            this.MenuMultiDokumenTerkirim.Name = "MenuMultiDokumenTerkirim";
-            this.MenuMultiDokumenTerkirim.Text = "Disposisi Terkirim";
-            this.MenuMultiDokumenTerkirim.Click += new System.EventHandler(this.MenuMultiDokumenTerkirim_Click);
             // 
             // MenuKenpa
             // 
             this.MenuKenpa.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.MenuDataKenpa, this.MenuKenpaMasuk, this.MenuKenpaTerkirim });
+                this.MenuDataKenpa, this.MenuKenpaMasuk });
             this.MenuKenpa.Name = "MenuKenpa";
             this.MenuKenpa.Text = "Kenpa";
             this.MenuDataKenpa.Name = "MenuDataKenpa";
             this.MenuDataKenpa.Text = "Daftar Kenpa";
             this.MenuDataKenpa.Click += new System.EventHandler(this.MenuDataKenpa_Click);
             this.MenuKenpaMasuk.Name = "MenuKenpaMasuk";
-            this.MenuKenpaMasuk.Text = "Disposisi Masuk";
+            this.MenuKenpaMasuk.Text = "Disposisi";
             this.MenuKenpaMasuk.Click += new System.EventHandler(this.MenuKenpaMasuk_Click);
-            this.MenuKenpaTerkirim.Name = "MenuKenpaTerkirim";
-            this.MenuKenpaTerkirim.Text = "Disposisi Terkirim";
-            this.MenuKenpaTerkirim.Click += new System.EventHandler(this.MenuKenpaTerkirim_Click);
             // 
             // MenuAkun
             // 
@@ -221,13 +213,11 @@ namespace id.go.torlator.mhdoc.Views.Opd
         private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuDataMultiDokumen;
         private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenMasuk;
-        private System.Windows.Forms.ToolStripMenuItem MenuMultiDokumenTerkirim;
         private System.Windows.Forms.ToolStripMenuItem MenuArsip;
         private System.Windows.Forms.ToolStripMenuItem MenuVerifikasiSurat;
         private System.Windows.Forms.ToolStripMenuItem MenuKenpa;
         private System.Windows.Forms.ToolStripMenuItem MenuDataKenpa;
         private System.Windows.Forms.ToolStripMenuItem MenuKenpaMasuk;
-        private System.Windows.Forms.ToolStripMenuItem MenuKenpaTerkirim;
         private System.Windows.Forms.ToolStripMenuItem MenuAkun;
         private System.Windows.Forms.ToolStripMenuItem MenuUbahPassword;
         private System.Windows.Forms.ToolStripSeparator menuSeparator1;

@@ -38,7 +38,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private void MenuDisposisiSuratMasuk_Click(object sender, EventArgs e)
         {
-            ShowChildForm(new DataDisposisiSuratMasuk());
+            ShowChildForm(new DataDisposisi("SM", "Disposisi Surat Masuk"));
         }
 
         private void MenuKirimDokumen_Click(object sender, EventArgs e)
@@ -48,7 +48,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private void MenuDisposisiKirimDokumen_Click(object sender, EventArgs e)
         {
-            ShowChildForm(new DataDisposisiSuratLangsung());
+            ShowChildForm(new DataDisposisi("SL", "Disposisi Kirim Dokumen"));
         }
 
         private void MenuFormatSurat_Click(object sender, EventArgs e)
@@ -71,7 +71,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private void MenuDisposisiSuratKeluar_Click(object sender, EventArgs e)
         {
-            ShowChildForm(new DataDisposisiSuratKeluar());
+            ShowChildForm(new DataDisposisi("SK", "Disposisi Surat Keluar"));
         }
 
         private void MenuEvent_Click(object sender, EventArgs e)
@@ -101,12 +101,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private void MenuMultiDokumenMasuk_Click(object sender, EventArgs e)
         {
-            ShowChildForm(new DataDisposisiSuratKhusus("0"));
-        }
-
-        private void MenuMultiDokumenTerkirim_Click(object sender, EventArgs e)
-        {
-            ShowChildForm(new DataDisposisiSuratKhusus("1"));
+            ShowChildForm(new DataDisposisi("SH", "Disposisi Multi Dokumen"));
         }
 
         private void MenuArsip_Click(object sender, EventArgs e)
@@ -126,12 +121,7 @@ namespace id.go.torlator.mhdoc.Views.Opd
 
         private void MenuKenpaMasuk_Click(object sender, EventArgs e)
         {
-            ShowChildForm(new DataDisposisiKenpa("0"));
-        }
-
-        private void MenuKenpaTerkirim_Click(object sender, EventArgs e)
-        {
-            ShowChildForm(new DataDisposisiKenpa("1"));
+            ShowChildForm(new DataDisposisi("KP", "Disposisi Kenpa"));
         }
 
         private void MenuUbahPassword_Click(object sender, EventArgs e)
