@@ -160,6 +160,22 @@ namespace MhdocApi
                 return cmd.ExecuteNonQuery();
             }
         }
+
+        /// <summary>The first column of every row a query gives.</summary>
+        private List<string> Strings(string sql, params (string name, object value)[] args)
+        {
+            var names = new List<string>();
+            using (var conn = Open())
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                foreach (var (name, value) in args) cmd.Parameters.AddWithValue(name, value);
+                using (var reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read()) names.Add(reader.GetString(0));
+                }
+            }
+            return names;
+        }
     }
 
     /// <summary>One request and its answer.</summary>
