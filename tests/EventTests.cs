@@ -19,60 +19,6 @@ using ZXing;
 
 namespace id.go.torlator.mhdoc.Tests
 {
-    /// <summary>
-    /// Answers the next modal form that matches (a picker, a file dialog) on its own thread while
-    /// the program waits in ShowDialog.
-    /// </summary>
-    internal sealed class Modal : IDisposable
-    {
-        private readonly Thread _thread;
-        private volatile bool _stop;
-
-        public Modal(Func<Form, bool> match, Action<Form> answer)
-        {
-            _thread = new Thread(() =>
-            {
-                while (!_stop)
-                {
-                    try
-                    {
-                        var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
-                        if (form != null)
-                        {
-                            form.BeginInvoke((Action)(() => answer(form)));
-                            return;
-                        }
-                    }
-                    catch (InvalidOperationException)
-                    {
-                    }
-                    Thread.Sleep(50);
-                }
-            }) { IsBackground = true };
-            _thread.Start();
-        }
-
-        public static Modal SaveAs(string title, string path)
-        {
-            return new Modal(f => f.Text == title, f =>
-            {
-                Descendants(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                f.AcceptButton.PerformClick();
-            });
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
-        public void Dispose()
-        {
-            _stop = true;
-            _thread.Join();
-        }
-    }
-
     public class EventTests
     {
         private const string Budi = "3271010101800001";

@@ -71,30 +71,6 @@ namespace id.go.torlator.mhdoc.Tests
             return kenpaId;
         }
 
-        private static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        private static void Click(Form form, string button)
-        {
-            Ui.Field<IButtonControl>(form, button).PerformClick();
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            for (var i = 0; i < 300 && !done(); i++) Ui.Pump(50);
-            Assert.True(done());
-        }
-
         private static string StoredFile(int kenpaId, int userId)
         {
             return Path.Combine(Path.GetTempPath(), "mhdoc-api-files", "kenpa", (string)Db.Scalar(
@@ -108,12 +84,12 @@ namespace id.go.torlator.mhdoc.Tests
             using (var form = new InputKenpa())
             {
                 form.Show();
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.Equal(new[] { "Isi keterangan Kenpa." }, boxes.Texts);
                 Ui.Field<TextBox>(form, "TextKet").Text = "KP UJI BUAT";
                 Ui.Field<DateTimePicker>(form, "DateTanggal").Value = new DateTime(2024, 6, 3);
-                Click(form, "ButtonSimpan");
-                PumpUntil(() => form.IsDataSaved);
+                Ui.Click(form, "ButtonSimpan");
+                Ui.PumpUntil(() => form.IsDataSaved);
             }
             Assert.Equal("2024-06-03 N", Db.Scalar("SELECT CONCAT_WS(' ', tanggal, flg) FROM kenpa WHERE ket = 'KP UJI BUAT'"));
         }
@@ -135,19 +111,19 @@ namespace id.go.torlator.mhdoc.Tests
                     Ui.Field<TextBox>(form, "TextPegawai").Tag = user;
                     Ui.Field<TextBox>(form, "TextTautan").Text = file;
                     Ui.Field<TextBox>(form, "TextTautan").Tag = file;
-                    Click(form, "ButtonTambah");
-                    PumpUntil(() => Ui.Field<TextBox>(form, "TextTautan").Text == "");
+                    Ui.Click(form, "ButtonTambah");
+                    Ui.PumpUntil(() => Ui.Field<TextBox>(form, "TextTautan").Text == "");
                 }
                 Assert.Equal(2, Ui.Field<GridGroupingControl>(form, "DataGGC").RecordCount);
 
-                OnDialog<PilihDisposisi>(pilih =>
+                Ui.WhenShown<PilihDisposisi>(pilih =>
                 {
                     Ui.Field<RadioButton>(pilih, "RadioBerjenjang").Checked = true;
                     Ui.Field<ComboBox>(pilih, "ComboBerjenjang").SelectedValue = _penerima.ToString();
-                    Click(pilih, "ButtonPilih");
+                    Ui.Click(pilih, "ButtonPilih");
                 });
-                Click(form, "ButtonKirim");
-                PumpUntil(() => !form.Visible);
+                Ui.Click(form, "ButtonKirim");
+                Ui.PumpUntil(() => !form.Visible);
             }
             Assert.Equal("P", Db.Scalar("SELECT flg FROM kenpa WHERE kenpa_id = @k", ("@k", kenpaId)));
             Assert.Equal($"{_pembuat} {_penerima} N", Db.Scalar("SELECT CONCAT_WS(' ', pengirim_id, penerima_id, flg) " +
@@ -186,7 +162,7 @@ namespace id.go.torlator.mhdoc.Tests
                     Assert.Equal(2, Ui.Field<GridGroupingControl>(form, "DataGGC").RecordCount);
                     Ui.Field<ComboBox>(form, "ComboPenerima").SelectedValue = _atasan.ToString();
                     Ui.Field<TextBox>(form, "TextPesan").Text = "MOHON TTD";
-                    Click(form, "ButtonKirim");
+                    Ui.Click(form, "ButtonKirim");
                     Assert.False(form.Visible);
                 }
 
@@ -197,15 +173,15 @@ namespace id.go.torlator.mhdoc.Tests
                     Assert.False(Ui.Field<Control>(form, "ButtonKirim").Enabled);
                     foreach (var passphrase in new[] { "", "rahasia" })
                     {
-                        OnDialog<SignPassphrase>(pass =>
+                        Ui.WhenShown<SignPassphrase>(pass =>
                         {
                             Ui.Field<TextBox>(pass, "TextNik").Text = "kp-penerima";
                             Ui.Field<TextBox>(pass, "TextPassphrase").Text = passphrase;
-                            Click(pass, "ButtonSign");
+                            Ui.Click(pass, "ButtonSign");
                         });
                         var count = boxes.Texts.Count;
-                        Click(form, "ButtonSign");
-                        PumpUntil(() => boxes.Texts.Count > count);
+                        Ui.Click(form, "ButtonSign");
+                        Ui.PumpUntil(() => boxes.Texts.Count > count);
                     }
                 }
                 Assert.Equal(new[] { "File foto/gambar eSign telah disimpan.", "Gagal sign. Passphrase anda masih salah.",
@@ -218,7 +194,7 @@ namespace id.go.torlator.mhdoc.Tests
             var worker = new BackgroundWorker { WorkerReportsProgress = true };
             worker.DoWork += (sender, e) => new KenpaController().DownloadFileKenpa(kenpaId, worker, all, out _, _form);
             worker.RunWorkerAsync();
-            PumpUntil(() => !worker.IsBusy);
+            Ui.PumpUntil(() => !worker.IsBusy);
             var files = Directory.GetFiles(all).OrderBy(f => f).ToList();
             Assert.Equal(2, files.Count);
             foreach (var file in files)
@@ -245,7 +221,7 @@ namespace id.go.torlator.mhdoc.Tests
             SynchronizationContext.SetSynchronizationContext(context);
             var error = Record.Exception(() =>
             {
-                PumpUntil(() => File.Exists(preview));
+                Ui.PumpUntil(() => File.Exists(preview));
                 Ui.Pump();
             });
             Assert.True(error == null || error is Win32Exception);
@@ -258,8 +234,8 @@ namespace id.go.torlator.mhdoc.Tests
                 Ui.Pump();
                 var grid = Ui.Field<GridGroupingControl>(form, "DataGGC");
                 Assert.True(grid.SelectRecord(1));
-                Click(form, "ButtonHapus");
-                PumpUntil(() => grid.RecordCount == 1);
+                Ui.Click(form, "ButtonHapus");
+                Ui.PumpUntil(() => grid.RecordCount == 1);
             }
             Assert.False(File.Exists(dua));
             Assert.Equal(fileId, Convert.ToInt32(Db.Scalar("SELECT file_id FROM kenpa_file WHERE kenpa_id = @k", ("@k", kenpaId))));

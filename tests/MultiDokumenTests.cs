@@ -84,31 +84,6 @@ namespace id.go.torlator.mhdoc.Tests
             Assert.True(Ui.Wait(controller.SaveFileSurat(suratId, userId, "KET", file, _form)));
         }
 
-        /// <summary>Runs act on the dialog of type T once it shows (dialogs are modal).</summary>
-        private static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        private static void Click(Form form, string button)
-        {
-            Ui.Field<IButtonControl>(form, button).PerformClick();
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            for (var i = 0; i < 300 && !done(); i++) Ui.Pump(50);
-            Assert.True(done());
-        }
-
         [Fact]
         public void Letter_is_made_in_the_dialog_and_an_empty_description_is_refused()
         {
@@ -116,13 +91,13 @@ namespace id.go.torlator.mhdoc.Tests
             using (var form = new InputMultiDokumen())
             {
                 form.Show();
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.Equal(new[] { "Isi keterangan dokumen." }, boxes.Texts);
                 Ui.Field<TextBox>(form, "TextKet").Text = "SK TIM";
                 Ui.Field<DateTimePicker>(form, "DateTanggal").Value = new DateTime(2024, 5, 2);
                 Ui.Field<NumericUpDown>(form, "NumericX").Value = 320;
-                Click(form, "ButtonSimpan");
-                PumpUntil(() => form.IsDataSaved);
+                Ui.Click(form, "ButtonSimpan");
+                Ui.PumpUntil(() => form.IsDataSaved);
             }
             Assert.Equal("2024-05-02 SK TIM 320 150 N", Db.Scalar("SELECT CONCAT_WS(' ', tanggal_surat, ket, sign_xaxis, sign_width, flg) " +
                 "FROM surat_khusus WHERE user_id = @u", ("@u", _pembuat)));
@@ -137,10 +112,10 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 form.Show();
                 Ui.Pump();
-                Click(form, "ButtonKirim");
+                Ui.Click(form, "ButtonKirim");
                 Ui.Field<TextBox>(form, "TextPegawai").Text = "MD PENERIMA";
                 Ui.Field<TextBox>(form, "TextPegawai").Tag = _penerima;
-                Click(form, "ButtonTambah");
+                Ui.Click(form, "ButtonTambah");
                 Assert.Equal(new[] { "Gagal kirim karena daftar Surat Kenpa masih kosong.", "Pilih file surat." }, boxes.Texts);
 
                 // A pegawai has one file per letter: a second one is refused.
@@ -150,21 +125,21 @@ namespace id.go.torlator.mhdoc.Tests
                     Ui.Field<TextBox>(form, "TextPegawai").Tag = user;
                     Ui.Field<TextBox>(form, "TextTautan").Text = file;
                     Ui.Field<TextBox>(form, "TextTautan").Tag = file;
-                    Click(form, "ButtonTambah");
-                    PumpUntil(() => Ui.Field<TextBox>(form, "TextTautan").Text == "" || boxes.Texts.Count > 2);
+                    Ui.Click(form, "ButtonTambah");
+                    Ui.PumpUntil(() => Ui.Field<TextBox>(form, "TextTautan").Text == "" || boxes.Texts.Count > 2);
                 }
                 Assert.Equal(2, Ui.Field<GridGroupingControl>(form, "DataGGC").RecordCount);
-                PumpUntil(() => boxes.Texts.Count == 4);
+                Ui.PumpUntil(() => boxes.Texts.Count == 4);
                 Assert.Equal(new[] { "Nama pegawai sudah ada.", "Gagal simpan Multi Dokumen." }, boxes.Texts.Skip(2));
 
-                OnDialog<PilihDisposisi>(pilih =>
+                Ui.WhenShown<PilihDisposisi>(pilih =>
                 {
                     Ui.Field<RadioButton>(pilih, "RadioLangsung").Checked = true;
                     Ui.Field<ComboBox>(pilih, "ComboLangsung").SelectedValue = _penerima.ToString();
-                    Click(pilih, "ButtonPilih");
+                    Ui.Click(pilih, "ButtonPilih");
                 });
-                Click(form, "ButtonKirim");
-                PumpUntil(() => !form.Visible);
+                Ui.Click(form, "ButtonKirim");
+                Ui.PumpUntil(() => !form.Visible);
             }
             Assert.Equal("P", Db.Scalar("SELECT flg FROM surat_khusus WHERE surat_id = @s", ("@s", suratId)));
             Assert.Equal(_penerima, Convert.ToInt32(Db.Scalar("SELECT penerima_id FROM disposisi WHERE jenis_surat = 'SH' AND surat_id = @s", ("@s", suratId))));
@@ -220,21 +195,21 @@ namespace id.go.torlator.mhdoc.Tests
 
                     void Sign(string nik)
                     {
-                        OnDialog<SignPassphrase>(pass =>
+                        Ui.WhenShown<SignPassphrase>(pass =>
                         {
                             Ui.Field<TextBox>(pass, "TextNik").Text = nik;
                             Ui.Field<TextBox>(pass, "TextPassphrase").Text = "rahasia";
-                            Click(pass, "ButtonSign");
+                            Ui.Click(pass, "ButtonSign");
                         });
-                        Click(form, "ButtonSign");
+                        Ui.Click(form, "ButtonSign");
                     }
 
                     Ui.Field<TextBox>(form, "TextPesan").Text = "SUDAH DITANDATANGANI";
                     Sign("3271010101800001");
-                    PumpUntil(() => boxes.Texts.Count == 1);
+                    Ui.PumpUntil(() => boxes.Texts.Count == 1);
                     Assert.Equal("N,N", FileFlags(suratId));
                     Sign("md-penerima");
-                    PumpUntil(() => !form.Visible);
+                    Ui.PumpUntil(() => !form.Visible);
                     Assert.Equal(new[] { "Gagal tanda tangan dokumen." }, boxes.Texts);
                 }
             }
@@ -274,7 +249,7 @@ namespace id.go.torlator.mhdoc.Tests
             SynchronizationContext.SetSynchronizationContext(context);
             var error = Record.Exception(() =>
             {
-                PumpUntil(() => File.Exists(one));
+                Ui.PumpUntil(() => File.Exists(one));
                 Ui.Pump();
             });
             Assert.True(error == null || error is Win32Exception);
@@ -285,7 +260,7 @@ namespace id.go.torlator.mhdoc.Tests
             var worker = new BackgroundWorker { WorkerReportsProgress = true };
             worker.DoWork += (sender, e) => controller.DownloadFileSurat(suratId, worker, all, out total, _form);
             worker.RunWorkerAsync();
-            PumpUntil(() => !worker.IsBusy);
+            Ui.PumpUntil(() => !worker.IsBusy);
             var today = DateTime.Now.ToString("yyyy-MM-dd");
             Assert.Equal(2, total);
             Assert.Equal(new[] { today + "-Pegawai md-pegawai-2.pdf", today + "-Pegawai md-penerima-1.pdf" },
@@ -308,8 +283,8 @@ namespace id.go.torlator.mhdoc.Tests
                 Ui.Pump();
                 var grid = Ui.Field<GridGroupingControl>(form, "DataGGC");
                 Assert.True(grid.SelectRecord(1));
-                Click(form, "ButtonHapus");
-                PumpUntil(() => grid.RecordCount == 1);
+                Ui.Click(form, "ButtonHapus");
+                Ui.PumpUntil(() => grid.RecordCount == 1);
             }
             Assert.False(File.Exists(dua));
 

@@ -33,26 +33,6 @@ namespace id.go.torlator.mhdoc.Tests
             return list;
         }
 
-        private static void Click(Form form, string button)
-        {
-            Ui.Field<IButtonControl>(form, button).PerformClick();
-            Ui.Pump();
-        }
-
-        /// <summary>Runs act on the dialog of type T once the modal loop that shows it is running.</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
         private static void Fill(Form form, string singkat, string lengkap)
         {
             Ui.Field<TextBox>(form, "TextNamaSingkat").Text = singkat;
@@ -66,7 +46,7 @@ namespace id.go.torlator.mhdoc.Tests
             using (var main = new MainAdmin())
             {
                 var list = OpenList(main, "UJI TAMBAH");
-                WhenShown<InputOpd>(form =>
+                Ui.WhenShown<InputOpd>(form =>
                 {
                     Ui.Field<ComboBox>(form, "ComboJenis").SelectedIndex = 1;
                     Ui.Field<ComboBox>(form, "ComboMapping").SelectedValue = "2";
@@ -75,7 +55,7 @@ namespace id.go.torlator.mhdoc.Tests
                     Ui.Field<TextBox>(form, "TextGpsLat").Text = "-6,25";
                     Ui.Field<IButtonControl>(form, "ButtonSimpan").PerformClick();
                 });
-                Click(list, "ButtonTambah");
+                Ui.Click(list, "ButtonTambah");
 
                 // CONCAT_WS leaves out the empty longitude (NULL).
                 Assert.Equal("UJI-T|1|tambah@pemda.test|-6.25|2", Db.Scalar("SELECT CONCAT_WS('|', nama_singkat, jenis_opd, email, " +
@@ -95,13 +75,13 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 var list = OpenList(main, "UJI UBAH");
                 Ui.Field<GridGroupingControl>(list, "DataGGC").SelectRecord(0);
-                WhenShown<InputOpd>(form =>
+                Ui.WhenShown<InputOpd>(form =>
                 {
                     loaded = Ui.Field<TextBox>(form, "TextNamaLengkap").Text;
                     Fill(form, "UJI-U", "UJI UBAH BARU");
                     Ui.Field<IButtonControl>(form, "ButtonSimpan").PerformClick();
                 });
-                Click(list, "ButtonUbah");
+                Ui.Click(list, "ButtonUbah");
             }
             Assert.Equal("UJI UBAH", loaded);
             Assert.Equal("UJI-U UJI UBAH BARU", Db.Scalar("SELECT CONCAT(nama_singkat, ' ', nama_lengkap) FROM msopd WHERE opd_id = @id", ("@id", id)));
@@ -134,7 +114,7 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 var list = OpenList(main, "UJI HAPUS");
                 Ui.Field<GridGroupingControl>(list, "DataGGC").SelectRecord(0);
-                Click(list, "ButtonHapus");
+                Ui.Click(list, "ButtonHapus");
                 Assert.Equal(new[] { "Hapus data OPD: UJI HAPUS?" }, boxes.Texts);
 
                 // The next selected row can be edited and deleted again.
@@ -153,7 +133,7 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 var list = OpenList(main, "KOMUNIKASI");
                 Ui.Field<GridGroupingControl>(list, "DataGGC").SelectRecord(0);
-                Click(list, "ButtonHapus");
+                Ui.Click(list, "ButtonHapus");
                 Assert.Equal(new[] { "Tidak bisa menghapus OPD yang sudah ada data Pegawai." }, boxes.Texts);
             }
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM msopd WHERE opd_id = 1"));
@@ -167,9 +147,9 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 form.Show();
                 Ui.Pump();
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Fill(form, "UJI-K", "");
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.Equal(new[] { "Masukan nama singkat OPD.", "Masukan nama lengkap OPD." }, boxes.Texts);
                 Assert.True(form.Visible);
             }
@@ -184,7 +164,7 @@ namespace id.go.torlator.mhdoc.Tests
                 form.Show();
                 Ui.Pump();
                 Fill(form, "UJI-D", "KECAMATAN UTARA");
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.Equal(new[] { "Nama OPD sudah ada." }, boxes.Texts);
                 Assert.True(form.Visible);
             }
@@ -197,7 +177,7 @@ namespace id.go.torlator.mhdoc.Tests
             Ui.Pump();
             Ui.Field<TextBox>(form, "TextCari").Text = cari;
             Ui.Field<GridGroupingControl>(form, "DataGGC").SelectRecord(0);
-            Click(form, "ButtonPilih");
+            Ui.Click(form, "ButtonPilih");
             return form;
         }
 

@@ -52,12 +52,6 @@ namespace id.go.torlator.mhdoc.Tests
             Enumerable.Range(0, grid.RecordCount).First(i => grid.SelectRecord(i) && DataGridHelper.GetCellValue<int>(grid, "ticket_id") == ticketId);
         }
 
-        private static void Click(Form form, string button)
-        {
-            Ui.Field<IButtonControl>(form, button).PerformClick();
-            Ui.Pump();
-        }
-
         private static void Invoke(Form form, string handler, params object[] args)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
@@ -73,10 +67,10 @@ namespace id.go.torlator.mhdoc.Tests
                 form.Show();
                 Ui.Pump();
                 Ui.Field<Guna2TextBox>(form, "TextNama").Text = "UJI16 LAYANAN";
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.Equal("", Ui.Field<Guna2TextBox>(form, "TextNama").Text);
                 Ui.Field<Guna2TextBox>(form, "TextNama").Text = "UJI16 LAYANAN";
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.Equal(new[] { "Nama layanan sudah ada." }, boxes.Texts);
             }
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM mslayanan WHERE nama_layanan = 'UJI16 LAYANAN' AND jenis_layanan = 'SDESK'"));
@@ -91,7 +85,7 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 var list = OpenList(main, id);
                 Assert.False(Ui.Field<Guna2Button>(list, "_buttonProses").Enabled);
-                Click(list, "_buttonTerima");
+                Ui.Click(list, "_buttonTerima");
                 Assert.Equal(new[] { "Terima permintaan ini?" }, boxes.Texts);
                 Select(list, id);
                 Assert.True(Ui.Field<Guna2Button>(list, "_buttonProses").Enabled);
@@ -106,12 +100,12 @@ namespace id.go.torlator.mhdoc.Tests
             using (var main = new MainAdmin())
             {
                 var list = OpenList(main, id);
-                WhenShown<ProsesServiceDesk>(form =>
+                Ui.WhenShown<ProsesServiceDesk>(form =>
                 {
                     Ui.Field<HtmlEditor>(form, "HtmlEditor").Html = "<p>Akun <b>sudah dibuat</b></p>";
                     Ui.Field<IButtonControl>(form, "ButtonSimpan").PerformClick();
                 });
-                Click(list, "_buttonProses");
+                Ui.Click(list, "_buttonProses");
             }
             Assert.Equal("<html><body>Akun <b>sudah dibuat</b></body></html>",
                 Db.Scalar("SELECT ket_solusi FROM service_desk WHERE ticket_id = @id", ("@id", id)));
@@ -134,7 +128,7 @@ namespace id.go.torlator.mhdoc.Tests
                 form.Show();
                 Ui.Pump();
                 Ui.Field<HtmlEditor>(form, "HtmlEditor").BodyText = new string('x', 7980);
-                Click(form, "ButtonSimpan");
+                Ui.Click(form, "ButtonSimpan");
                 Assert.False(form.OutIsSaved);
                 Assert.Equal(new[] { "Panjang keterangan melebihi batas yang diizinkan." }, boxes.Texts);
             }
@@ -211,10 +205,10 @@ namespace id.go.torlator.mhdoc.Tests
             using (var main = new MainAdmin())
             {
                 var list = OpenList(main, id);
-                Click(list, "_buttonSelesai");
+                Ui.Click(list, "_buttonSelesai");
                 Assert.Equal("S", Db.Scalar("SELECT flg FROM service_desk WHERE ticket_id = @id", ("@id", id)));
 
-                Click(list, "_buttonRiwayat");
+                Ui.Click(list, "_buttonRiwayat");
                 Select(list, id);
                 Assert.Equal("SELESAI", Ui.Field<GridGroupingControl>(list, "DataGGC").GetCurrentValue("Status"));
 
@@ -223,20 +217,6 @@ namespace id.go.torlator.mhdoc.Tests
                 Ui.Pump();
                 Assert.Equal(0, Ui.Field<GridGroupingControl>(list, "DataGGC").RecordCount);
             }
-        }
-
-        /// <summary>Runs act on the dialog of type T once the modal loop that shows it is running.</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
         }
     }
 }

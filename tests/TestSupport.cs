@@ -68,6 +68,63 @@ namespace id.go.torlator.mhdoc.Tests
         }
     }
 
+    /// <summary>
+    /// Answers the next modal form that matches (a picker, a file dialog) on its own thread while
+    /// the program waits in ShowDialog.
+    /// </summary>
+    internal sealed class Modal : IDisposable
+    {
+        private readonly Thread _thread;
+        private volatile bool _stop;
+
+        public Modal(Func<Form, bool> match, Action<Form> answer)
+        {
+            _thread = new Thread(() =>
+            {
+                while (!_stop)
+                {
+                    try
+                    {
+                        var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
+                        if (form != null)
+                        {
+                            form.BeginInvoke((Action)(() => answer(form)));
+                            return;
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                    Thread.Sleep(50);
+                }
+            }) { IsBackground = true };
+            _thread.Start();
+        }
+
+        public static Modal SaveAs(string title, string path)
+        {
+            // Mono's file dialog does not save while the folder it remembers (~/.mono/mwf_config) is
+            // gone, as an earlier test's temp folder is: the dialog starts afresh instead.
+            System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
+            return new Modal(f => f.Text == title, f =>
+            {
+                Descendants(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                f.AcceptButton.PerformClick();
+            });
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        public void Dispose()
+        {
+            _stop = true;
+            _thread.Join();
+        }
+    }
+
     internal static class Db
     {
         private class Connection : DbConnection
@@ -146,6 +203,34 @@ namespace id.go.torlator.mhdoc.Tests
                 Thread.Sleep(10);
             }
             return task.Result;
+        }
+
+        /// <summary>Clicks a form's button by its designer name and lets the UI work it starts run.</summary>
+        public static void Click(Form form, string button)
+        {
+            Field<IButtonControl>(form, button).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Runs act on the dialog of type T once the modal loop that shows it is running.</summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Pumps the UI until done holds (at most 15 s) and asserts it.</summary>
+        public static void PumpUntil(Func<bool> done)
+        {
+            for (var i = 0; i < 300 && !done(); i++) Pump(50);
+            Assert.True(done());
         }
 
         /// <summary>Lets queued UI work (Load handlers, async continuations) run.</summary>
