@@ -11,7 +11,6 @@ using id.go.torlator.mhdoc.Views.Admin;
 using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Opd.Arsip;
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using UglyToad.PdfPig.Writer;
 using Xunit;
 
 namespace id.go.torlator.mhdoc.Tests
@@ -77,11 +76,7 @@ namespace id.go.torlator.mhdoc.Tests
         private int SuratKeluar(string perihal, bool signed)
         {
             Assert.True(Session.SignIn("ar-staf", "12345"));
-            var pdf = Path.Combine(_dir, Guid.NewGuid().ToString("N") + ".pdf");
-            var builder = new PdfDocumentBuilder();
-            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText(perihal, 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700),
-                builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
-            File.WriteAllBytes(pdf, builder.Build());
+            var pdf = TestFiles.Pdf(Path.Combine(_dir, Guid.NewGuid().ToString("N") + ".pdf"), perihal);
             using (var form = new Form())
             {
                 var controller = new SuratKeluarController { WorkFolder = Path.Combine(_dir, Guid.NewGuid().ToString("N")) };

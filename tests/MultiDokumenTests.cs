@@ -14,11 +14,7 @@ using id.go.torlator.mhdoc.Views.Common;
 using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.MultiDokumen;
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using UglyToad.PdfPig.Core;
-using UglyToad.PdfPig.Fonts.Standard14Fonts;
-using UglyToad.PdfPig.Writer;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace id.go.torlator.mhdoc.Tests
 {
@@ -53,12 +49,7 @@ namespace id.go.torlator.mhdoc.Tests
 
         private string MakePdf(string name)
         {
-            var builder = new PdfDocumentBuilder();
-            var font = builder.AddStandard14Font(Standard14Font.Helvetica);
-            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Surat " + name, 12, new PdfPoint(50, 700), font);
-            var file = Path.Combine(_dir, name + ".pdf");
-            File.WriteAllBytes(file, builder.Build());
-            return file;
+            return TestFiles.Pdf(Path.Combine(_dir, name + ".pdf"), "Surat " + name);
         }
 
         private string MakeDocx(string name)

@@ -222,11 +222,7 @@ namespace id.go.torlator.mhdoc.Tests
         public void Replacing_the_file_keeps_the_letters_qr()
         {
             var id = Surat("800/1/SK");
-            var pdf = Path.Combine(_dir, "baru.pdf");
-            var builder = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
-            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("SURAT PENGGANTI", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700),
-                builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
-            File.WriteAllBytes(pdf, builder.Build());
+            var pdf = TestFiles.Pdf(Path.Combine(_dir, "baru.pdf"), "SURAT PENGGANTI");
             using (var form = new UpdateFileSuratKeluar
             {
                 IdSurat = id, IdTemplate = _template, NomorSurat = "800/1/SK", Perihal = "UNDANGAN",

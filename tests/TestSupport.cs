@@ -169,6 +169,19 @@ namespace id.go.torlator.mhdoc.Tests
         }
     }
 
+    internal static class TestFiles
+    {
+        /// <summary>Writes a one-page A4 PDF holding text to path and returns the path.</summary>
+        public static string Pdf(string path, string text)
+        {
+            var builder = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
+            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText(text, 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
+            System.IO.File.WriteAllBytes(path, builder.Build());
+            return path;
+        }
+    }
+
     internal static class Session
     {
         /// <summary>Signs in through AuthController as the login window does.</summary>
