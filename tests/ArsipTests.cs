@@ -216,7 +216,8 @@ namespace id.go.torlator.mhdoc.Tests
                 Assert.Equal(Disimpan(signed), File.ReadAllBytes(Ui.Wait(controller.VerifikasiSurat(_dir, Kode(signed), form))));
                 Assert.Null(Ui.Wait(controller.VerifikasiSurat(_dir, Kode(proses), form)));
                 Assert.Null(Ui.Wait(controller.VerifikasiSurat(_dir, Guid.NewGuid().ToString("N") + "01", form)));
-                Assert.Empty(boxes.Texts);
+                Assert.Null(Ui.Wait(controller.VerifikasiSurat(_dir, "", form)));
+                Assert.Equal(Enumerable.Repeat("Kode QR tidak menunjuk dokumen yang sudah ditandatangani.", 3), boxes.Texts);
             }
         }
     }

@@ -36,6 +36,26 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
+        public void Second_menu_screen_replaces_the_first_and_closing_it_shows_the_dashboard()
+        {
+            Assert.True(Session.SignIn("admin", "12345"));
+            using (var main = new MainAdmin())
+            {
+                main.Show();
+                Ui.Field<ToolStripMenuItem>(main, "MenuDataOpd").PerformClick();
+                Ui.Pump();
+                Ui.Field<ToolStripMenuItem>(main, "MenuDataPegawai").PerformClick();
+                Ui.Pump();
+                var pegawai = Assert.IsType<DataPegawai>(Assert.Single(main.MdiChildren));
+                Assert.Equal("Pegawai", main.SetTitle);
+                Assert.False(main.ShowPanel);
+                pegawai.Close();
+                Assert.Equal("Dashboard", main.SetTitle);
+                Assert.True(main.ShowPanel);
+            }
+        }
+
+        [Fact]
         public void Wrong_password_is_refused_and_logged_as_a_failed_login()
         {
             var before = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM app_log WHERE event = 'LOGIN' AND result = 'FAILED' AND user_id = 0"));

@@ -13,6 +13,7 @@ using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.SuratKenpa;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Xunit;
+using ZXing;
 
 namespace id.go.torlator.mhdoc.Tests
 {
@@ -66,6 +67,11 @@ namespace id.go.torlator.mhdoc.Tests
         {
             return Path.Combine(Path.GetTempPath(), "mhdoc-api-files", "kenpa", (string)Db.Scalar(
                 "SELECT nama_file FROM kenpa_file WHERE kenpa_id = @k AND user_id = @u", ("@k", kenpaId), ("@u", userId)));
+        }
+
+        private static string Uuid(int kenpaId, int userId)
+        {
+            return (string)Db.Scalar("SELECT uuid FROM kenpa_file WHERE kenpa_id = @k AND user_id = @u", ("@k", kenpaId), ("@u", userId));
         }
 
         [Fact]
@@ -122,6 +128,12 @@ namespace id.go.torlator.mhdoc.Tests
             using (var pdf = UglyToad.PdfPig.PdfDocument.Open(StoredFile(kenpaId, _pegawai)))
             {
                 Assert.Contains("Kenpa dua", pdf.GetPage(1).Text);
+                Assert.True(pdf.GetPage(1).GetImages().Single().TryGetPng(out var png));
+                using (var bitmap = new Bitmap(new MemoryStream(png)))
+                {
+                    Assert.Equal("http://qr.example/v/dokumen?qr=" + Uuid(kenpaId, _pegawai) + "03",
+                        new BarcodeReader { Options = { TryHarder = true } }.Decode(bitmap)?.Text);
+                }
             }
         }
 
@@ -192,8 +204,16 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file))
                 {
-                    Assert.Equal(file.Contains("kp-penerima") ? 1 : 0, pdf.GetPage(1).GetImages().Count());
+                    Assert.Equal(file.Contains("kp-penerima") ? 2 : 1, pdf.GetPage(1).GetImages().Count());
                 }
+            }
+            // The signed file's QR code verifies to that file; the unsigned one's does not.
+            using (new MessageBoxes())
+            {
+                var controller = new SignController();
+                Assert.Equal(File.ReadAllBytes(StoredFile(kenpaId, _penerima)),
+                    File.ReadAllBytes(Ui.Wait(controller.VerifikasiSurat(_dir, Uuid(kenpaId, _penerima) + "03", _form))));
+                Assert.Null(Ui.Wait(controller.VerifikasiSurat(_dir, Uuid(kenpaId, _pegawai) + "03", _form)));
             }
         }
 

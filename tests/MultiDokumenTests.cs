@@ -218,7 +218,10 @@ namespace id.go.torlator.mhdoc.Tests
                 ("@s", suratId), ("@u", user)) + "02";
             var verified = Ui.Wait(new SignController().VerifikasiSurat(_dir, Kode(_penerima), _form));
             Assert.Equal(File.ReadAllBytes(StoredFile(suratId, _penerima)), File.ReadAllBytes(verified));
-            Assert.Null(Ui.Wait(new SignController().VerifikasiSurat(_dir, Kode(_pegawai), _form)));
+            using (new MessageBoxes())
+            {
+                Assert.Null(Ui.Wait(new SignController().VerifikasiSurat(_dir, Kode(_pegawai), _form)));
+            }
         }
 
         [Fact]

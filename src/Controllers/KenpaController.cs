@@ -273,7 +273,7 @@ namespace id.go.torlator.mhdoc.Controllers
 
                     // If the REST save fails after processing succeeded, the processed file stays
                     // in WorkFolder and is not linked to any record.
-                    if (await _rest.SimpanSuratKenpa(idKenpa, idUser, uuid, ket, fileName))
+                    if (await _rest.SimpanSuratKenpa(idKenpa, idUser, uuid, ket, result))
                     {
                         return true;
                     }

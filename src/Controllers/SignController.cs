@@ -108,7 +108,11 @@ namespace id.go.torlator.mhdoc.Controllers
             if (!Directory.Exists(tempFolder)) Directory.CreateDirectory(tempFolder);
 
             var byteArr = await _signRest.VerifikasiSurat(qrCode);
-            if (byteArr is null) return null;
+            if (byteArr is null)
+            {
+                _notifHelper.MsgBoxWarning("Kode QR tidak menunjuk dokumen yang sudah ditandatangani.");
+                return null;
+            }
 
             if (new FileHelper().BytesToFile(byteArr, destFn)) return destFn;
             _notifHelper.MsgBoxWarning("Gagal download file surat.");

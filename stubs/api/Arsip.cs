@@ -59,7 +59,8 @@ namespace MhdocApi
 
         /// <summary>
         /// GET /api/esign/verifikasi/{uuid}{suffix}: the signed PDF the QR code names; 404 for a code
-        /// of no signed document. Suffix 01: an approved surat keluar; 02: a signed surat khusus file.
+        /// of no signed document. Suffix 01: an approved surat keluar; 02: a signed surat khusus file;
+        /// 03: a signed kenpa file.
         /// </summary>
         private void VerifikasiDokumen(Request request)
         {
@@ -73,6 +74,10 @@ namespace MhdocApi
                 case "02":
                     var namaFile = Scalar("SELECT nama_file FROM surat_khusus_files WHERE uuid = @uuid AND flg = 'A'", ("@uuid", uuid)) as string;
                     SendFile(request, namaFile == null ? null : SuratKhususFile(namaFile));
+                    return;
+                case "03":
+                    var kenpaFile = Scalar("SELECT nama_file FROM kenpa_file WHERE uuid = @uuid AND flg = 'S'", ("@uuid", uuid)) as string;
+                    SendFile(request, kenpaFile == null ? null : KenpaFile(kenpaFile));
                     return;
             }
             SendFile(request, null);

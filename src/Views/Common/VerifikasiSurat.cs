@@ -9,7 +9,7 @@ namespace id.go.torlator.mhdoc.Views.Common
 {
     /// <summary>
     /// Verifies a document by the code its QR carries (uuid and type suffix): VERIFIKASI fetches the
-    /// signed PDF the code names and opens it. A code of no signed document gives no file.
+    /// signed PDF the code names and opens it. A code of no signed document gives no file and a warning.
     /// </summary>
     public sealed partial class VerifikasiSurat : Form
     {

@@ -145,8 +145,10 @@ namespace id.go.torlator.mhdoc.Views.Core
             }
         }
 
+        /// <summary>The window holds one screen at a time: the open one closes before the next shows.</summary>
         protected void ShowChildForm(Form form)
         {
+            foreach (var child in MdiChildren) child.Close();
             form.MdiParent = this;
             form.Show();
         }
