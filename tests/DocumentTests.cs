@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -14,7 +13,6 @@ using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 using id.go.torlator.mhdoc.Helper;
 using Xunit;
-using ZXing;
 
 namespace id.go.torlator.mhdoc.Tests
 {
@@ -155,11 +153,7 @@ namespace id.go.torlator.mhdoc.Tests
             Assert.InRange(image.BoundingBox.Left, 49, 51);
             Assert.InRange(image.BoundingBox.Bottom, 59, 61);
             Assert.InRange(image.BoundingBox.Width, 119, 121);
-            Assert.True(image.TryGetPng(out var png));
-            using (var bitmap = new Bitmap(new MemoryStream(png)))
-            {
-                Assert.Equal(expected, new BarcodeReader { Options = { TryHarder = true } }.Decode(bitmap)?.Text);
-            }
+            Assert.Equal(expected, TestFiles.QrText(image));
             return pdf;
         }
     }

@@ -13,7 +13,6 @@ using id.go.torlator.mhdoc.Views.Opd.Disposisi;
 using id.go.torlator.mhdoc.Views.Opd.SuratKenpa;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Xunit;
-using ZXing;
 
 namespace id.go.torlator.mhdoc.Tests
 {
@@ -128,12 +127,8 @@ namespace id.go.torlator.mhdoc.Tests
             using (var pdf = UglyToad.PdfPig.PdfDocument.Open(StoredFile(kenpaId, _pegawai)))
             {
                 Assert.Contains("Kenpa dua", pdf.GetPage(1).Text);
-                Assert.True(pdf.GetPage(1).GetImages().Single().TryGetPng(out var png));
-                using (var bitmap = new Bitmap(new MemoryStream(png)))
-                {
-                    Assert.Equal("http://qr.example/v/dokumen?qr=" + Uuid(kenpaId, _pegawai) + "03",
-                        new BarcodeReader { Options = { TryHarder = true } }.Decode(bitmap)?.Text);
-                }
+                Assert.Equal("http://qr.example/v/dokumen?qr=" + Uuid(kenpaId, _pegawai) + "03",
+                    TestFiles.QrText(pdf.GetPage(1).GetImages().Single()));
             }
         }
 

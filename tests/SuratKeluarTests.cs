@@ -20,7 +20,6 @@ using id.go.torlator.mhdoc.Views.Opd.SuratKeluar;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using UglyToad.PdfPig;
 using Xunit;
-using ZXing;
 
 namespace id.go.torlator.mhdoc.Tests
 {
@@ -198,12 +197,8 @@ namespace id.go.torlator.mhdoc.Tests
             using (var pdf = Pdf(id))
             {
                 Assert.Contains(nomor, pdf.GetPage(1).Text);
-                Assert.True(pdf.GetPage(1).GetImages().Single().TryGetPng(out var png));
                 var uuid = (string)Db.Scalar("SELECT uuid_surat FROM surat_keluar WHERE surat_id = @s", ("@s", id));
-                using (var bitmap = new Bitmap(new MemoryStream(png)))
-                {
-                    Assert.Equal("http://qr.example/v/dokumen?qr=" + uuid + "01", new BarcodeReader { Options = { TryHarder = true } }.Decode(bitmap)?.Text);
-                }
+                Assert.Equal("http://qr.example/v/dokumen?qr=" + uuid + "01", TestFiles.QrText(pdf.GetPage(1).GetImages().Single()));
             }
 
             Assert.True(Session.SignIn("sk-kabid", "12345"));

@@ -180,6 +180,16 @@ namespace id.go.torlator.mhdoc.Tests
             System.IO.File.WriteAllBytes(path, builder.Build());
             return path;
         }
+
+        /// <summary>The text of the QR code a PDF image holds (null when none is read).</summary>
+        public static string QrText(UglyToad.PdfPig.Content.IPdfImage image)
+        {
+            Assert.True(image.TryGetPng(out var png));
+            using (var bitmap = new System.Drawing.Bitmap(new System.IO.MemoryStream(png)))
+            {
+                return new ZXing.BarcodeReader { Options = { TryHarder = true } }.Decode(bitmap)?.Text;
+            }
+        }
     }
 
     internal static class Session
