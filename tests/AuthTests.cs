@@ -17,6 +17,8 @@ namespace id.go.torlator.mhdoc.Tests
             Assert.True(Session.SignIn("admin", "12345"));
             Assert.Equal("0", Globals.UserGrup);
             Assert.False(string.IsNullOrEmpty(Globals.ApiToken));
+            // The sign-in and its token went to the backend over TLS (the stand-in serves HTTPS only).
+            Assert.StartsWith("https://", Globals.ApiAppBaseUrl);
             using (var main = new MainAdmin())
             {
                 Assert.Contains("Administrator Sistem", main.Controls.Find("LabelUser", true)[0].Text);

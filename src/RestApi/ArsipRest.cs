@@ -21,7 +21,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public ArsipRest()
         {
-            _mainUrl = "http://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
         }
 
@@ -57,7 +57,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public byte[] DownloadArsipSuratMasuk(string fileName)
         {
-            return Download($"{_mainUrl}/arsip/surat_masuk?id={Globals.UserId}&fn={fileName}", "DownloadArsipSuratMasuk");
+            return Download($"{_mainUrl}/arsip/surat_masuk?id={Globals.UserId}&fn={Uri.EscapeDataString(fileName)}", "DownloadArsipSuratMasuk");
         }
 
         private static byte[] Download(string url, string method)

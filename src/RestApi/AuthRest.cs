@@ -14,7 +14,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public AuthRest()
         {
-            _mainUrl = "http://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
         }
 

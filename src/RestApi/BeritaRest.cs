@@ -21,8 +21,8 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public BeritaRest()
         {
-            _beritaUrl = "http://" + _db.LoadApiInfo("BERITA")[0] + "/api";
-            _coverUrl = "http://" + _db.LoadApiInfo("BERITACOVER")[0] + "/api";
+            _beritaUrl = "https://" + _db.LoadApiInfo("BERITA")[0] + "/api";
+            _coverUrl = "https://" + _db.LoadApiInfo("BERITACOVER")[0] + "/api";
         }
 
         /// <summary>The first page of the news list; null when the call fails.</summary>

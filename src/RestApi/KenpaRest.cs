@@ -15,7 +15,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public KenpaRest()
         {
-            _mainUrl = "http://" + _dbHelper.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _dbHelper.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
         }
 

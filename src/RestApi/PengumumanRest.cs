@@ -16,7 +16,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public PengumumanRest()
         {
-            _mainUrl = "http://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
         }
 
@@ -26,7 +26,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = _mainUrl + "/pengumuman/hapus_pengumuman";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Post);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -48,8 +48,9 @@ namespace id.go.torlator.mhdoc.RestApi
 
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DebugHelper.ErrorLog("PENGUMUMAN", "HTTP", "PengumumanRest", "HapusPengumuman", ex, true);
                 return false;
             }
         }
@@ -60,7 +61,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = _mainUrl + "/pengumuman/upload_file";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Post);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -82,8 +83,9 @@ namespace id.go.torlator.mhdoc.RestApi
 
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DebugHelper.ErrorLog("PENGUMUMAN", "HTTP", "PengumumanRest", "UploadFile", ex, true);
                 return false;
             }
         }
@@ -94,7 +96,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = _mainUrl + "/pengumuman/download_file";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Post);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -116,8 +118,9 @@ namespace id.go.torlator.mhdoc.RestApi
 
                 return client.DownloadDataAsync(request).Result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DebugHelper.ErrorLog("PENGUMUMAN", "HTTP", "PengumumanRest", "DownloadFile", ex, true);
                 return null;
             }
         }

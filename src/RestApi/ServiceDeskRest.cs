@@ -19,7 +19,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public ServiceDeskRest()
         {
-            _mainUrl = "http://" + _dbHelper.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _dbHelper.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
             Console.WriteLine(@"API URL: " + _mainUrl);
         }
@@ -90,7 +90,7 @@ namespace id.go.torlator.mhdoc.RestApi
         {
             try
             {
-                var url = $"{_mainUrl}/sdesk/download_lampiran?id={ticketId}&fn={fileName}";
+                var url = $"{_mainUrl}/sdesk/download_lampiran?id={ticketId}&fn={Uri.EscapeDataString(fileName)}";
 
                 var client = new RestClient();
                 var request = new RestRequest(url, Method.Get);

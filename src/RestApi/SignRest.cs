@@ -15,7 +15,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public SignRest()
         {
-            _mainUrl = "http://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _db.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
         }
 
@@ -209,7 +209,7 @@ namespace id.go.torlator.mhdoc.RestApi
             }
             catch (Exception ex)
             {
-                DebugHelper.ErrorLog("SIGN", "HTTP", "SignRest", System.Reflection.MethodBase.GetCurrentMethod()?.Name, ex);
+                DebugHelper.ErrorLog("SIGN", "HTTP", "SignRest", nameof(SignSuratKhusus), ex);
                 return ex.Message;
             }
         }
@@ -249,7 +249,7 @@ namespace id.go.torlator.mhdoc.RestApi
             }
             catch (Exception ex)
             {
-                DebugHelper.ErrorLog("SIGN", "HTTP", "SignRest", System.Reflection.MethodBase.GetCurrentMethod()?.Name, ex);
+                DebugHelper.ErrorLog("SIGN", "HTTP", "SignRest", nameof(SignKenpa), ex);
                 return ex.Message;
             }
         }

@@ -16,7 +16,7 @@ namespace id.go.torlator.mhdoc.RestApi
 
         public SuratKhususRest()
         {
-            _mainUrl = "http://" + _dbHelper.LoadApiInfo("MHDOC")[0] + "/api";
+            _mainUrl = "https://" + _dbHelper.LoadApiInfo("MHDOC")[0] + "/api";
             Globals.ApiAppBaseUrl = _mainUrl;
             Console.WriteLine(@"API URL: " + _mainUrl);
         }
@@ -27,7 +27,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = _mainUrl + "/suratkhusus/simpan";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Post);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -67,7 +67,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = $"{_mainUrl}/suratkhusus/download?id={idData}";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Get);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -96,7 +96,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = $"{_mainUrl}/suratkhusus/hapus?id={idData}";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Delete);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -123,7 +123,7 @@ namespace id.go.torlator.mhdoc.RestApi
             {
                 var url = $"{_mainUrl}/suratkhusus/hapus_file?id={idData}";
 
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Delete);
 
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);

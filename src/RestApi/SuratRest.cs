@@ -23,7 +23,7 @@ namespace id.go.torlator.mhdoc.RestApi
         public SuratRest()
         {
             string[] apiInfo = _dbHelper.LoadApiInfo("MHDOC");
-            _mainUrl = $"http://{apiInfo[0]}/api";
+            _mainUrl = $"https://{apiInfo[0]}/api";
             Globals.ApiAppBaseUrl = this._mainUrl;
             Console.WriteLine($"API URL: {_mainUrl}");
         }
@@ -32,7 +32,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratmasuk/hapus";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Delete);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var objReq = new
@@ -62,7 +62,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratmasuk/upload";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Post);
                 request.RequestFormat = RestSharp.DataFormat.None;
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -93,8 +93,8 @@ namespace id.go.torlator.mhdoc.RestApi
         {
             try
             {
-                var url = $"{_mainUrl}/suratmasuk/download?id={Globals.UserId}&fn={fileName}";
-                var client = new RestClient();
+                var url = $"{_mainUrl}/suratmasuk/download?id={Globals.UserId}&fn={Uri.EscapeDataString(fileName)}";
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Get);
                 Console.WriteLine(url);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
@@ -119,7 +119,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratkeluar/simpan";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Post);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 request.RequestFormat = RestSharp.DataFormat.None;
@@ -156,7 +156,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratkeluar/tolak";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Post);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var objReq = new
@@ -187,7 +187,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratkeluar/hapus";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Delete);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var objReq = new
@@ -217,14 +217,14 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 var fUrl = $"{_mainUrl}/suratkeluar/download?id={idData}";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Get);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var response = await client.ExecuteGetAsync(request);
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     var statusCode = (int)response.StatusCode;
-                    if (response.Content.Contains("FILE_NOT_EXSIST"))
+                    if (response.Content?.Contains("FILE_NOT_EXSIST") == true)
                     {
                         _notifHelper.MsgBoxWarning("File Surat Keluar tidak ada.", "");
                     }
@@ -244,7 +244,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratkeluar/update_file";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Post);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 request.RequestFormat = RestSharp.DataFormat.None;
@@ -275,7 +275,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratlangsung/simpan";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Post);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 request.RequestFormat = RestSharp.DataFormat.None;
@@ -292,7 +292,7 @@ namespace id.go.torlator.mhdoc.RestApi
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     var statusCode = (int)response.StatusCode;
-                    var msg = response.Content.Contains("being used by another process") ? "Gagal kirim dokumen karena file yang dipilih sedang dibuka oleh aplikasi yang lain." : "Gagal kirim dokumen. Periksa file yang dikirim atau cek koneksi internet. Jika tetap gagal, mohon hubungi admin.";
+                    var msg = response.Content?.Contains("being used by another process") == true ? "Gagal kirim dokumen karena file yang dipilih sedang dibuka oleh aplikasi yang lain." : "Gagal kirim dokumen. Periksa file yang dikirim atau cek koneksi internet. Jika tetap gagal, mohon hubungi admin.";
                     _notifHelper.MsgBoxWarning(msg, "");
                     throw new Exception($"HttpStatusCode: {statusCode}, Content: {response.Content}");
                 }
@@ -312,7 +312,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/suratlangsung/hapus";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Delete);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var objReq = new
@@ -343,14 +343,14 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 var fUrl = $"{_mainUrl}/suratlangsung/download?id={idData}";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Get);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var response = await client.ExecuteGetAsync(request);
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     var statusCode = (int)response.StatusCode;
-                    if (response.Content.Contains("FILE_NOT_EXSIST"))
+                    if (response.Content?.Contains("FILE_NOT_EXSIST") == true)
                     {
                         _notifHelper.MsgBoxWarning("File Surat Keluar tidak ada.", "");
                     }

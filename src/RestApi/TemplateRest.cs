@@ -20,7 +20,7 @@ namespace id.go.torlator.mhdoc.RestApi
         public TemplateRest()
         {
             var apiInfo = _db.LoadApiInfo("MHDOC");
-            _mainUrl = $"http://{apiInfo[0]}/api";
+            _mainUrl = $"https://{apiInfo[0]}/api";
             Globals.ApiAppBaseUrl = this._mainUrl;
             Console.WriteLine($"API URL: {_mainUrl}");
         }
@@ -30,7 +30,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 var url = $"{_mainUrl}/template/hapus_data?id={idData}";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Delete);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var response = await client.ExecuteAsync(request);
@@ -54,7 +54,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 string fUrl = $"{_mainUrl}/template/upload_file";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Post);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 request.RequestFormat = RestSharp.DataFormat.None;
@@ -85,7 +85,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 var fUrl = $"{_mainUrl}/template/download_file?id={idData}";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(fUrl, Method.Get);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 var response = await client.ExecuteGetAsync(request);
@@ -99,7 +99,7 @@ namespace id.go.torlator.mhdoc.RestApi
             }
             catch (Exception exp)
             {
-                DebugHelper.ErrorLog("TEMPLATE", "HTTP", "TemplateRest", System.Reflection.MethodBase.GetCurrentMethod()?.Name, exp, false);
+                DebugHelper.ErrorLog("TEMPLATE", "HTTP", "TemplateRest", nameof(DownloadFileTemplate), exp, false);
                 return null;
             }
         }
@@ -109,7 +109,7 @@ namespace id.go.torlator.mhdoc.RestApi
             try
             {
                 var url = $"{_mainUrl}/sign/tag_sign";
-                var client = new RestClient();
+                using var client = new RestClient();
                 var request = new RestRequest(url, Method.Post);
                 client.Authenticator = new JwtAuthenticator(Globals.ApiToken);
                 request.RequestFormat = RestSharp.DataFormat.None;
@@ -130,7 +130,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"API says: HttpStatusCode: {statusCode}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception exp)
             {

@@ -1,5 +1,5 @@
 // Stand-in for the program's own REST backend, which is not in this repository: a small
-// HttpListener server on 127.0.0.1 that implements the endpoints the desktop client calls, with
+// HttpListener server on https://127.0.0.1:5080 that implements the endpoints the desktop client calls, with
 // the database effects and file storage the client relies on. Written from the client's calls.
 using System;
 using System.Collections.Generic;
@@ -41,7 +41,7 @@ namespace MhdocApi
 
         public static void Main(string[] args)
         {
-            var prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:5080/";
+            var prefix = args.Length > 0 ? args[0] : "https://127.0.0.1:5080/";
             var db = Environment.GetEnvironmentVariable("MHDOC_DB")
                      ?? "server=127.0.0.1;port=3306;database=mhdoc;uid=mhdoc;pwd=mhdoc;SslMode=None;CharSet=utf8mb4";
             var storage = Environment.GetEnvironmentVariable("MHDOC_API_FILES")
