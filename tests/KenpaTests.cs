@@ -133,6 +133,24 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
+        public void Routing_picker_selects_nothing_until_a_recipient_is_chosen()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var pilih = new PilihDisposisi { Jenis = "KENPA" })
+            {
+                pilih.Show();
+                Ui.Pump();
+                Ui.Click(pilih, "ButtonPilih");
+                // The option's list is filled with no recipient chosen.
+                Ui.Field<RadioButton>(pilih, "RadioBerjenjang").Checked = true;
+                Ui.Click(pilih, "ButtonPilih");
+                Assert.Equal(new[] { "Pilih penerima disposisi.", "Pilih penerima disposisi." }, boxes.Texts);
+                Assert.False(pilih.IsSelected);
+                Assert.True(pilih.Visible);
+            }
+        }
+
+        [Fact]
         public void Recipient_forwards_the_batch_then_signs_his_file_and_the_downloaded_pdf_shows_the_signature()
         {
             var kenpaId = NewBatch("KP UJI SIGN");

@@ -32,6 +32,7 @@ namespace id.go.torlator.mhdoc.Views.Common
         private Guna.UI2.WinForms.Guna2RadioButton RadioBerjenjang = null!;
 
         private readonly PegawaiController _pegawaiController = new();
+        private readonly NotifHelper _notifHelper = new();
 
         public PilihDisposisi()
         {
@@ -88,6 +89,14 @@ namespace id.go.torlator.mhdoc.Views.Common
         }
         private void ButtonSimpan_Click(object sender, EventArgs e)
         {
+            // A recipient must be chosen in the list of the checked option; otherwise the dialog
+            // stays open and nothing is selected.
+            if ((RadioLangsung.Checked ? ComboLangsung.SelectedValue : RadioBerjenjang.Checked ? ComboBerjenjang.SelectedValue : null) == null)
+            {
+                _notifHelper.MsgBoxWarning("Pilih penerima disposisi.", "");
+                return;
+            }
+
             if (RadioLangsung.Checked)
             {
                 // SelectedValue holds the user_id, parsed as an int.
@@ -95,8 +104,6 @@ namespace id.go.torlator.mhdoc.Views.Common
                 TextData = ComboLangsung.Text;
             }
 
-            // If neither option is checked, IdData stays 0 and TextData stays null, yet IsSelected
-            // is still set.
             if (RadioBerjenjang.Checked)
             {
                 IdData = int.Parse(ComboBerjenjang.SelectedValue!.ToString()!);
