@@ -204,6 +204,22 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
+        public void Office_filter_selects_nothing_until_an_office_month_and_year_are_picked()
+        {
+            Assert.True(Session.SignIn("admin", "12345"));
+            using (var boxes = new MessageBoxes())
+            using (var form = new FilterSuratPerOpd { JenisData = "SM" })
+            {
+                form.Show();
+                Ui.Pump();
+                Ui.Click(form, "ButtonPilih");
+                Assert.Equal(new[] { "Pilih OPD, bulan dan tahun." }, boxes.Texts);
+                Assert.False(form.IsSelected);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void Signed_letter_is_verified_by_its_qr_code_and_other_codes_are_refused()
         {
             var signed = SuratKeluar("AR-SAH", true);

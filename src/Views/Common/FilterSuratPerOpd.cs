@@ -38,6 +38,7 @@ namespace id.go.torlator.mhdoc.Views.Common
 
         private readonly DisposisiController _controller = new DisposisiController();
         private readonly OpdController _opdController = new OpdController();
+        private readonly NotifHelper _notifHelper = new NotifHelper();
         public FilterSuratPerOpd()
         {
             InitializeComponent();
@@ -90,18 +91,22 @@ namespace id.go.torlator.mhdoc.Views.Common
 
         private void ButtonSimpan_Click(object sender, EventArgs e)
         {
-            // Set before parsing, so a parse failure leaves IsSelected true while IdOpd, Bulan and
-            // Tahun keep their old values.
-            IsSelected = true;
-            // Throws if nothing is picked in the office list, since SelectedValue is then null;
-            // the value must be an integer id.
+            // An office, a month and a year must be picked; otherwise the dialog stays open and
+            // IsSelected stays false.
+            if (ComboDinas.SelectedValue == null || ComboBulan.SelectedIndex < 0 || !int.TryParse(ComboTahun.Text, out _))
+            {
+                _notifHelper.MsgBoxWarning("Pilih OPD, bulan dan tahun.", "");
+                return;
+            }
+            // The office list's value is the integer id.
             IdOpd = int.Parse(ComboDinas.SelectedValue.ToString());
             // SelectedIndex is zero-based and the month list runs January to December, so JANUARI
-            // gives 1 and DESEMBER gives 12; with no month picked this yields 0.
+            // gives 1 and DESEMBER gives 12.
             Bulan = ComboBulan.SelectedIndex + 1;
-            // Reads the year from the shown text, so the year list must hold only integer text; an
-            // empty list or no selection makes this throw.
+            // Reads the year from the shown text; the year list holds only integer text.
             Tahun = int.Parse(ComboTahun.Text);
+            // Set only once all three values are read.
+            IsSelected = true;
             Close();
         }
 
