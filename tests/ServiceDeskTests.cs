@@ -198,6 +198,21 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
+        public void Chat_stops_refreshing_once_its_window_is_closed()
+        {
+            var id = AddRequest("UJI16 TUTUP", "P");
+            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            {
+                form.Show();
+                Ui.Pump();
+                form.Close();
+                // The refresh loop's next pass, as it wakes after the close, ends instead of polling on.
+                var pass = (System.Threading.Tasks.Task)typeof(ChatWindow).GetMethod("DoRefreshChat", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Ui.PumpUntil(() => pass.IsCompleted);
+            }
+        }
+
+        [Fact]
         public void Request_is_finished_and_found_in_the_history_of_its_month()
         {
             var id = AddRequest("UJI16 SELESAI", "P");

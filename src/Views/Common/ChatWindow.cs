@@ -23,12 +23,14 @@ namespace id.go.torlator.mhdoc.Views.Common
         private readonly ChatController _controller = new ChatController();
         private readonly Font _font = new Font("Segoe UI", 12, FontStyle.Regular);
         private readonly Author _author = new Author(Properties.Resources.user_default, Globals.UserNamaLengkap);
+        private bool _closed;
 
         public ChatWindow()
         {
             InitializeComponent();
             
             BackColor = Globals.PrimaryBgColor;
+            FormClosed += (sender, e) => _closed = true;
         }
 
         private async void InitData()
@@ -47,9 +49,9 @@ namespace id.go.torlator.mhdoc.Views.Common
 
         private async Task DoRefreshChat()
         {
-            // The loop has no exit condition and is not cancelled on close; it runs until the
-            // process ends, calling GetPesan every 60 seconds.
-            while (true)
+            // Calls GetPesan every 60 seconds until the window is closed; a pass that wakes after
+            // the close ends the loop without touching the window.
+            while (!_closed)
             {
                 await _controller.GetPesan(ChannelName, RooomId, RadChatWindow, _author, this);
                 await Task.Delay(TimeSpan.FromSeconds(60));
