@@ -162,7 +162,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         {
             // Caches the selected row's values. Edit, delete and the map item read these fields
             // rather than the grid, so they act on the last selected record.
-            _idData = DataGridHelper.GetCellValue<int>(DataGGC, "opd_id");
+            _idData = DataGridHelper.GetCellValue<int?>(DataGGC, "opd_id");
             _gpsLat = DataGridHelper.GetCellValue<double>(DataGGC, "gps_lat");
             _gpsLng = DataGridHelper.GetCellValue<double>(DataGGC, "gps_lng");
             _namaOpd = DataGridHelper.GetCellValue<string>(DataGGC, "Nama OPD");

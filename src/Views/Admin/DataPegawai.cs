@@ -164,7 +164,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private void DataGGC_SelectedRecordsChanged(object sender, SelectedRecordsChangedEventArgs e)
         {
             // Listen to item row changed
-            _idData = DataGridHelper.GetCellValue<int>(DataGGC, "user_id");
+            _idData = DataGridHelper.GetCellValue<int?>(DataGGC, "user_id");
             // Every row change refreshes all cached fields together, so the guards in the edit and
             // delete handlers always check the row that is actually selected.
             _namaLogin = DataGridHelper.GetCellValue<string>(DataGGC, "N.I.K");

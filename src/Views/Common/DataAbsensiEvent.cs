@@ -143,7 +143,7 @@ namespace id.go.torlator.mhdoc.Views.Common
         {
             // Keeps the selected record's id and display values so the delete call can use them
             // without reading the grid again.
-            _idData = DataGridHelper.GetCellValue<int>(DataGGC, "absen_id");
+            _idData = DataGridHelper.GetCellValue<int?>(DataGGC, "absen_id");
             _namaEvent = DataGridHelper.GetCellValue<string>(DataGGC, "Nama Event");
             _namaPegawai = DataGridHelper.GetCellValue<string>(DataGGC, "Nama Pegawai");
             _tanggalEvent = DataGridHelper.GetCellValue<string>(DataGGC, "Tanggal");
