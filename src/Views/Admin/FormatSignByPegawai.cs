@@ -68,6 +68,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             if (!await _controller.EditTemplateSign(IdData, this))
             {
                 Close();
+                return;
             }
 
             // A stored "1" means shown; any other value leaves the box unchecked.
@@ -97,14 +98,16 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
         private void ButtonPilih_Click(object sender, EventArgs e)
         {
-            var pegawaiDipilih = new PilihPegawai();
-            pegawaiDipilih.ShowDialog(this);
-            // A cancelled picker leaves the earlier selection and its Tag untouched.
-            if (!pegawaiDipilih.IsSelected) return;
-            TextPegawai.Text = pegawaiDipilih.TextData;
-            TextPegawai.Tag = pegawaiDipilih.IdData;
-            LabelNik.Text = pegawaiDipilih.TextNik;
-            LabelJabatan.Text = pegawaiDipilih.TextJabatan;
+            using (var pegawaiDipilih = new PilihPegawai())
+            {
+                pegawaiDipilih.ShowDialog(this);
+                // A cancelled picker leaves the earlier selection and its Tag untouched.
+                if (!pegawaiDipilih.IsSelected) return;
+                TextPegawai.Text = pegawaiDipilih.TextData;
+                TextPegawai.Tag = pegawaiDipilih.IdData;
+                LabelNik.Text = pegawaiDipilih.TextNik;
+                LabelJabatan.Text = pegawaiDipilih.TextJabatan;
+            }
         }
 
         private async void ButtonSimpan_Click(object sender, EventArgs e)
@@ -123,11 +126,13 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
         private void ButtonInfoSign_Click(object sender, EventArgs e)
         {
-            var f = new id.go.torlator.mhdoc.Views.Common.InfoSignQr
+            using (var f = new id.go.torlator.mhdoc.Views.Common.InfoSignQr
             {
                 JenisInfo = "SIGN"
-            };
-            f.ShowDialog(this);
+            })
+            {
+                f.ShowDialog(this);
+            }
         }
 
         protected override void Dispose(bool disposing)

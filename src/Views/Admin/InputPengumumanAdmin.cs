@@ -68,9 +68,8 @@ public sealed class InputPengumumanAdmin : Form
             {
                 throw new Exception("Isi perihal pengumuman.");
             }
-            // A missing document body makes this comparison null == 0, which is false, so the
-            // check passes rather than rejecting the input.
-            if (HtmlEditor.Document.Body?.InnerText.Trim().Length == 0)
+            // A missing document or body, or a body with no text, counts as empty.
+            if (string.IsNullOrWhiteSpace(HtmlEditor.Document?.Body?.InnerText))
             {
                 throw new Exception("Ketik isi pengumuman.");
             }
@@ -128,15 +127,17 @@ public sealed class InputPengumumanAdmin : Form
     }
     private void ButtonOpenFile_Click(object sender, EventArgs e)
     {
-        OpenFileDialog open = new OpenFileDialog
+        using (OpenFileDialog open = new OpenFileDialog
         {
             Title = "Pilih file tautan",
             Filter = "JPEG Image File|*.jpg;*.jpeg|PDF Document|*.pdf"
-        };
-        if (open.ShowDialog() == DialogResult.OK)
+        })
         {
-            TextTautan.Text = System.IO.Path.GetFileName(open.FileName);
-            TextTautan.Tag = open.FileName;
+            if (open.ShowDialog() == DialogResult.OK)
+            {
+                TextTautan.Text = System.IO.Path.GetFileName(open.FileName);
+                TextTautan.Tag = open.FileName;
+            }
         }
     }
     private void ButtonSimpan_Click(object sender, EventArgs e)
