@@ -74,11 +74,13 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
         private void ButtonTambah_Click(object sender, EventArgs e)
         {
-            var form = new InputPegawai();
-            form.ShowDialog(this);
-            // The list is reloaded only when the dialog reports a save. Closing without saving
-            // keeps the current selection.
-            if (!form.IsDataSaved) return;
+            using (var form = new InputPegawai())
+            {
+                form.ShowDialog(this);
+                // The list is reloaded only when the dialog reports a save. Closing without saving
+                // keeps the current selection.
+                if (!form.IsDataSaved) return;
+            }
 
             ResetForm();
             _controller.GetDataPegawai(DataGGC, this);
@@ -100,14 +102,16 @@ namespace id.go.torlator.mhdoc.Views.Admin
                 return;
             }
 
-            var form = new InputPegawai
+            using (var form = new InputPegawai
             {
                 IdPegawai = _idData.Value,
                 IsEdit = true,
                 JenisDinas = _jenisOpd,
-            };
-            form.ShowDialog(this);
-            if (!form.IsDataSaved) return;
+            })
+            {
+                form.ShowDialog(this);
+                if (!form.IsDataSaved) return;
+            }
 
             ResetForm();
             _controller.GetDataPegawai(DataGGC, this);
@@ -212,7 +216,10 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private void TsmInputPlt_Click(object sender, EventArgs e)
         {
             if (_idData == null) return;
-            new InputPltPegawai { IdData = _idData.Value }.ShowDialog();
+            using (var form = new InputPltPegawai { IdData = _idData.Value })
+            {
+                form.ShowDialog();
+            }
         }
 
         private void TsmVerifikasi_Click(object sender, EventArgs e)

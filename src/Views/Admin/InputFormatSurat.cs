@@ -101,14 +101,15 @@ namespace id.go.torlator.mhdoc.Views.Admin {
 
         }
         private void ButtonOpd_Click(object sender, EventArgs e) {
-            PilihData form = new PilihData();
-            form.JenisData = "SHOW_OPD";
-            form.ShowDialog(this);
+            using (PilihData form = new PilihData()) {
+                form.JenisData = "SHOW_OPD";
+                form.ShowDialog(this);
 
-            // A cancelled picker leaves the previous agency in place.
-            if (!form.IsSelected) return;
-            TextOpd.Text = form.TextData;
-            TextOpd.Tag = form.IdData;
+                // A cancelled picker leaves the previous agency in place.
+                if (!form.IsSelected) return;
+                TextOpd.Text = form.TextData;
+                TextOpd.Tag = form.IdData;
+            }
         }
 
         private void ButtonTautan_Click(object sender, EventArgs e) {
@@ -129,13 +130,14 @@ namespace id.go.torlator.mhdoc.Views.Admin {
         }
 
         private void ButtonPegawai_Click(object sender, EventArgs e) {
-            PilihPegawai form = new PilihPegawai();
-            form.ShowDialog(this);
+            using (PilihPegawai form = new PilihPegawai()) {
+                form.ShowDialog(this);
 
-            // A cancelled picker leaves the previous employee in place.
-            if (!form.IsSelected) return;
-            TextPegawai.Text = form.TextData;
-            TextPegawai.Tag = form.IdData;
+                // A cancelled picker leaves the previous employee in place.
+                if (!form.IsSelected) return;
+                TextPegawai.Text = form.TextData;
+                TextPegawai.Tag = form.IdData;
+            }
         }
 
         /// <summary>

@@ -100,6 +100,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ComboPegawai.Text = "";
             // With Tag null, a second click fails validation until a new file is chosen.
             PictureBoxSign.Tag = null;
+            PictureBoxSign.Image?.Dispose();
             PictureBoxSign.Image = Properties.Resources.sign_grey;
 
             LabelNamaPegawai.Visible = false;
@@ -109,19 +110,21 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
         private void PictureBoxSign_Click(object sender, EventArgs e)
         {
-            var fileDialog = new OpenFileDialog
+            using (var fileDialog = new OpenFileDialog
             {
                 Title = @"Pilih file eSign",
                 Filter = @"JPEG file|*.jpg"
-            };
+            })
+            {
+                if (fileDialog.ShowDialog() != DialogResult.OK)
+                    return;
 
-            if (fileDialog.ShowDialog() != DialogResult.OK)
-                return;
-
-            // The path kept in Tag, not the shown image, is what the upload sends and what
-            // validation checks.
-            PictureBoxSign.Tag = fileDialog.FileName;
-            PictureBoxSign.Image = System.Drawing.Image.FromFile(fileDialog.FileName);
+                // The path kept in Tag, not the shown image, is what the upload sends and what
+                // validation checks. A copy is shown, so the file is not kept locked.
+                PictureBoxSign.Tag = fileDialog.FileName;
+                PictureBoxSign.Image?.Dispose();
+                using (var image = System.Drawing.Image.FromFile(fileDialog.FileName)) PictureBoxSign.Image = new System.Drawing.Bitmap(image);
+            }
         }
 
         private void ComboDinas_SelectionChangeCommitted(object sender, EventArgs e)
@@ -143,6 +146,7 @@ namespace id.go.torlator.mhdoc.Views.Admin
             {
                 // Clear the previous file first, so a signature picked for one employee is never
                 // uploaded for another.
+                PictureBoxSign.Image?.Dispose();
                 PictureBoxSign.Image = Properties.Resources.sign_grey;
                 PictureBoxSign.Tag = null;
 

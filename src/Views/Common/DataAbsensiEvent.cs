@@ -92,11 +92,13 @@ namespace id.go.torlator.mhdoc.Views.Common
 
         private void ButtonPilih_Click(object sender, EventArgs e)
         {
-            var dataForm = new PilihData {JenisData = "SHOW_EVENTS", IsAdmin = IsAdmin};
-            dataForm.ShowDialog();
-            // A cancelled dialog leaves the current event and grid as they were.
-            if (!dataForm.IsSelected) return;
-            _idResult = dataForm.IdData;
+            using (var dataForm = new PilihData {JenisData = "SHOW_EVENTS", IsAdmin = IsAdmin})
+            {
+                dataForm.ShowDialog();
+                // A cancelled dialog leaves the current event and grid as they were.
+                if (!dataForm.IsSelected) return;
+                _idResult = dataForm.IdData;
+            }
             _controller.GetDataAbsensiEvent(_idResult.Value, DataGGC, this);
         }
 

@@ -109,6 +109,7 @@ public sealed partial class InputEvent : Form
         // The image is taken before the barcode control is disposed.
         qrBarcode.Dispose();
 
+        PictureBoxQr.Image?.Dispose();
         PictureBoxQr.Image = img;
     }
 
