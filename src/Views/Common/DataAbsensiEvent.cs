@@ -92,11 +92,13 @@ namespace id.go.torlator.mhdoc.Views.Common
 
         private void ButtonPilih_Click(object sender, EventArgs e)
         {
-            var dataForm = new PilihData {JenisData = "SHOW_EVENTS", IsAdmin = IsAdmin};
-            dataForm.ShowDialog();
-            // A cancelled dialog leaves the current event and grid as they were.
-            if (!dataForm.IsSelected) return;
-            _idResult = dataForm.IdData;
+            using (var dataForm = new PilihData {JenisData = "SHOW_EVENTS", IsAdmin = IsAdmin})
+            {
+                dataForm.ShowDialog();
+                // A cancelled dialog leaves the current event and grid as they were.
+                if (!dataForm.IsSelected) return;
+                _idResult = dataForm.IdData;
+            }
             _controller.GetDataAbsensiEvent(_idResult.Value, DataGGC, this);
         }
 
@@ -143,7 +145,7 @@ namespace id.go.torlator.mhdoc.Views.Common
         {
             // Keeps the selected record's id and display values so the delete call can use them
             // without reading the grid again.
-            _idData = DataGridHelper.GetCellValue<int>(DataGGC, "absen_id");
+            _idData = DataGridHelper.GetCellValue<int?>(DataGGC, "absen_id");
             _namaEvent = DataGridHelper.GetCellValue<string>(DataGGC, "Nama Event");
             _namaPegawai = DataGridHelper.GetCellValue<string>(DataGGC, "Nama Pegawai");
             _tanggalEvent = DataGridHelper.GetCellValue<string>(DataGGC, "Tanggal");
