@@ -223,11 +223,17 @@ namespace id.go.torlator.mhdoc.Tests
                     pegawai.Tag = id;
                     simpan.PerformClick();
                     Ui.Field<TextBox>(form, "TextAlasan").Text = "Keperluan keluarga";
+                    var selesai = Ui.Field<DateTimePicker>(form, "DateTimeSelesai");
+                    selesai.Value = selesai.Value.AddDays(-1);
+                    simpan.PerformClick();
+                    Ui.Pump();
+                    Assert.False(form.IsDataSaved);
+                    selesai.Value = selesai.Value.AddDays(3);
                     simpan.PerformClick();
                     Ui.Pump();
                     Assert.True(form.IsDataSaved);
                 }
-                Assert.Equal(new[] { "Isi alasan cuti." }, boxes.Texts);
+                Assert.Equal(new[] { "Isi alasan cuti.", "Tanggal selesai cuti tidak boleh sebelum tanggal mulai." }, boxes.Texts);
 
                 using (var list = new DataCutiPegawai())
                 {

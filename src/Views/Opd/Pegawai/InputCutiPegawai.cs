@@ -70,6 +70,11 @@ public sealed class InputCutiPegawai : Form
             {
                 throw new Exception("Isi alasan cuti.");
             }
+
+            if (DateTimeSelesai.Value.Date < DateTimeMulai.Value.Date)
+            {
+                throw new Exception("Tanggal selesai cuti tidak boleh sebelum tanggal mulai.");
+            }
             
             return true;
         }
@@ -115,7 +120,7 @@ public sealed class InputCutiPegawai : Form
     private void ButtonPenerima_Click(object sender, EventArgs e)
     {
         // The filter limits the list to employees of the user's own department.
-        var frm = new PilihData
+        using var frm = new PilihData
         {
             JenisData = "SHOW_PEGAWAI",
 
