@@ -77,10 +77,15 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKenpa
 
         /// <summary>
         /// Runs whether the work finished, failed or was cancelled, so the window always closes
-        /// itself afterwards.
+        /// itself afterwards; a failure is told to the user first.
         /// </summary>
         private void BWorkerDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                DebugHelper.ErrorLog("KENPA", "DOWNLOAD", nameof(DownloadKenpa), nameof(BWorkerDownload_RunWorkerCompleted), e.Error);
+                _notifHelper.MsgBoxWarning("Gagal download file Kenpa.", "");
+            }
             Close();
         }
 
