@@ -68,9 +68,17 @@ namespace id.go.torlator.mhdoc.Views.Opd.ServiceDesk
         private void LampiranServiceDesk_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Directory.Delete throws if the folder is missing, and it may not exist when nothing
-            // was downloaded.
-            if (Directory.Exists(_tempFolder))
-                Directory.Delete(_tempFolder, true);
+            // was downloaded; a file still open in another program makes it throw too, which must
+            // not end the program, so the folder is then left behind.
+            try
+            {
+                if (Directory.Exists(_tempFolder))
+                    Directory.Delete(_tempFolder, true);
+            }
+            catch (Exception ex)
+            {
+                DebugHelper.ErrorLog("SERVICE DESK", "LAMPIRAN", nameof(LampiranServiceDesk), nameof(LampiranServiceDesk_FormClosed), ex);
+            }
         }
 
         private void DataGGC_TableControlCurrentCellActivating(object sender, GridTableControlCurrentCellActivatingEventArgs e)
