@@ -52,9 +52,12 @@ namespace id.go.torlator.mhdoc.Views.Opd.Disposisi
 
 		private async void LoadData()
 		{
-			// If the detail load fails the form is closed, but execution still continues and fills
-			// the labels from the controller afterwards.
-			if (await _controller.DetailDisposisiSuratKeluar(DisposisiId, IsOut, this) == false) Close();
+			// If the detail load fails the form is closed and nothing more is filled or loaded.
+			if (await _controller.DetailDisposisiSuratKeluar(DisposisiId, IsOut, this) == false)
+			{
+				Close();
+				return;
+			}
 
 			LabelTanggalDisposisi.Text = _controller.DispoTanggal;
 			LabelPengirim.Text = _controller.DispoPengirim;
@@ -150,7 +153,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.Disposisi
 		private async void ButtonSign_Click(object sender, EventArgs e)
 		{
 			if (ValidasiInput() == false) return;
-			var signPassphrase = new SignPassphrase();
+			using var signPassphrase = new SignPassphrase();
 			signPassphrase.ShowDialog(this);
 
 			// Both values are null when the passphrase dialog is dismissed without entering them,

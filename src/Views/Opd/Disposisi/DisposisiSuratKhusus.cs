@@ -31,8 +31,13 @@ namespace id.go.torlator.mhdoc.Views.Opd.Disposisi
 
         private void LoadData()
         {
-            // This fills the controller's Dispo* and Surat fields that the labels below read.
-            if (!_controller.DetailDisposisiSuratKhusus(DisposisiId, IsOut, this)) Close();
+            // This fills the controller's Dispo* and Surat fields that the labels below read; when it
+            // fails the form is closed and nothing more is filled.
+            if (!_controller.DetailDisposisiSuratKhusus(DisposisiId, IsOut, this))
+            {
+                Close();
+                return;
+            }
 
             LabelTanggalDisposisi.Text = _controller.DispoTanggal;
             LabelPengirim.Text = _controller.DispoPengirim;
@@ -96,7 +101,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.Disposisi
 
         private async void ButtonSign_Click(object sender, EventArgs e)
         {
-            var frmPass = new SignPassphrase();
+            using var frmPass = new SignPassphrase();
             frmPass.ShowDialog(this);
 
             // A null value here means the passphrase dialog returned without a NIK or passphrase.
@@ -126,7 +131,10 @@ namespace id.go.torlator.mhdoc.Views.Opd.Disposisi
 
         private void LabelLampiran_Click(object sender, EventArgs e)
         {
-            new LampiranSuratKhusus { SuratId = SuratId }.ShowDialog();
+            using (var form = new LampiranSuratKhusus { SuratId = SuratId })
+            {
+                form.ShowDialog();
+            }
         }
 
 

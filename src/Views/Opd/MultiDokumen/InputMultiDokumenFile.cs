@@ -152,7 +152,7 @@ public sealed class InputMultiDokumenFile : Form
 
     private void ButtonPenerima_Click(object sender, EventArgs e)
     {
-        var f = new Common.PilihData
+        using var f = new Common.PilihData
         {
             JenisData = "SHOW_PEGAWAI",
             CustomSearch = ""
@@ -165,7 +165,7 @@ public sealed class InputMultiDokumenFile : Form
 
     private void ButtonTautan_Click(object sender, EventArgs e)
     {
-        var f = new OpenFileDialog
+        using var f = new OpenFileDialog
         {
             Title = "Pilih lampiran",
             Filter = "File PDF|*.pdf"
@@ -184,7 +184,7 @@ public sealed class InputMultiDokumenFile : Form
             return;
         }
 
-        var f = new Common.PilihDisposisi { Jenis = "SH" };
+        using var f = new Common.PilihDisposisi { Jenis = "SH" };
         f.ShowDialog();
         if (!f.IsSelected) return;
         if (!_controller.SaveKirimSuratKhusus(SuratId, f.IdData, this))
@@ -234,10 +234,11 @@ public sealed class InputMultiDokumenFile : Form
 
     private void TextCari_TextChanged(object sender, EventArgs e)
     {
-        // Quotes are doubled so a name such as O'Neil becomes O''Neil and keeps the filter valid.
-        // Brackets are needed for the spaced column name, and empty text gives '%%', which matches
-        // every row.
-        _controller.BindData.Filter = "[Nama Pegawai] LIKE '%" + TextCari.Text.Trim().Replace("'", "''") + "%'";
+        // Quotes are doubled so a name such as O'Neil becomes O''Neil, and the wildcards * and % and
+        // the brackets are each put in brackets, so any typed text keeps the filter valid and is
+        // matched as it is. Brackets are needed for the spaced column name, and empty text gives
+        // '%%', which matches every row.
+        _controller.BindData.Filter = "[Nama Pegawai] LIKE '%" + System.Text.RegularExpressions.Regex.Replace(TextCari.Text.Trim().Replace("'", "''"), @"[\[\]*%]", "[$0]") + "%'";
     }
 
     protected override void Dispose(bool disposing)

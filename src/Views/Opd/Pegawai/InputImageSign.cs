@@ -73,12 +73,13 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
 
         /// <summary>
         /// A null result means no stored signature exists, so the placeholder image is shown
-        /// instead.
+        /// instead. The image is read into memory, so the downloaded copy and its folder can go.
         /// </summary>
         private async void GetSignImage()
         {
             var result = await _controller.DownloadSignFile(_tempFolder, IdUser, this);
-            PictureBoxSign.Image = result == null ? Resources.no_image : Image.FromFile(result);
+            PictureBoxSign.Image = result == null ? Resources.no_image : Image.FromStream(new MemoryStream(File.ReadAllBytes(result)));
+            if (Directory.Exists(_tempFolder)) Directory.Delete(_tempFolder, true);
         }
 
         private void InitData()
@@ -116,7 +117,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
         /// </summary>
         private void PictureBoxSign_Click(object sender, EventArgs e)
         {
-            var op = new OpenFileDialog
+            using var op = new OpenFileDialog
             {
                 Title = @"Pilih file Sign",
                 Filter = @"JPEG file|*.jpg"
@@ -124,7 +125,10 @@ namespace id.go.torlator.mhdoc.Views.Opd.Pegawai
             // Cancelling keeps any earlier selection and its preview.
             if (op.ShowDialog() != DialogResult.OK) return;
             _fileName = op.FileName;
-            PictureBoxSign.Image = Image.FromFile(op.FileName);
+            // Read into memory so the chosen file stays free; the image shown before is released.
+            var shown = PictureBoxSign.Image;
+            PictureBoxSign.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(op.FileName)));
+            shown?.Dispose();
         }
 
         protected override void Dispose(bool disposing)

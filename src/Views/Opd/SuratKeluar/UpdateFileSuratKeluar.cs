@@ -93,7 +93,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKeluar
 
         private void ButtonTautan_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog()
+            using OpenFileDialog dialog = new OpenFileDialog()
             {
                 Title = "Pilih file surat",
                 Filter = "PDF Documents|*.pdf",
