@@ -131,23 +131,10 @@ namespace id.go.torlator.mhdoc.Tests
             return file;
         }
 
-        // The QR is written without being awaited, so the file is read until an image shows.
+        // The QR is written before the path is returned, so the file is read at once.
         private static PdfDocument Qr(string file, int page, string expected)
         {
-            PdfDocument pdf = null;
-            for (var i = 0; i < 300 && pdf == null; i++, Thread.Sleep(100))
-            {
-                try
-                {
-                    pdf = PdfDocument.Open(File.ReadAllBytes(file));
-                    if (!pdf.GetPages().Any(p => p.GetImages().Any())) pdf = null;
-                }
-                catch (Exception)
-                {
-                    pdf = null;
-                }
-            }
-            Assert.NotNull(pdf);
+            var pdf = PdfDocument.Open(File.ReadAllBytes(file));
             Assert.Equal(new[] { page }, pdf.GetPages().Where(p => p.GetImages().Any()).Select(p => p.Number));
             var image = pdf.GetPage(page).GetImages().Single();
             Assert.InRange(image.BoundingBox.Left, 49, 51);

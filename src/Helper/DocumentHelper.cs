@@ -106,7 +106,7 @@ namespace id.go.torlator.mhdoc.Helper
                 // File.Copy does not overwrite, so a second run whose target file already exists
                 // throws and returns null.
                 File.Copy(file, pdfFile);
-                if (QrFlg == "1") WriteQrPdf(idTemplate, qrText, pdfFile);
+                if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                 return pdfFile;
             }
             catch (Exception e)
@@ -173,7 +173,7 @@ namespace id.go.torlator.mhdoc.Helper
                 // stamp it.
                 pdfDocument.Save(pdfFile);
                 pdfDocument.Close(true);
-                if (QrFlg == "1") WriteQrPdf(idTemplate, qrText, pdfFile);
+                if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                 return pdfFile;
             }
             catch (Exception e)
@@ -219,7 +219,7 @@ namespace id.go.torlator.mhdoc.Helper
                     var pdfDocument = new ExcelToPdfConverter(worksheet).Convert();
                     pdfDocument.Save(pdfFile);
                     pdfDocument.Close(true);
-                    if (QrFlg == "1") WriteQrPdf(idTemplate, qrText, pdfFile);
+                    if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                     return pdfFile;
                 }
             }
@@ -232,10 +232,10 @@ namespace id.go.torlator.mhdoc.Helper
         }
 
         /// <summary>
-        /// Callers do not await this, so they can return the PDF path before the QR is written. Any
-        /// failure is only logged here and never reaches the caller.
+        /// Callers await this, so the PDF path they return already holds the QR. Any failure is only
+        /// logged here and never reaches the caller.
         /// </summary>
-        private async void WriteQrPdf(int idTemplate, string qrText, string pdfFile)
+        private async Task WriteQrPdf(int idTemplate, string qrText, string pdfFile)
         {
             try
             {
