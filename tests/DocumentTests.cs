@@ -90,6 +90,17 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
+        public async Task Xlsx_kenpa_letter_without_template_gets_the_sp_settings_and_its_03_qr()
+        {
+            var file = Path.Combine(_dir, "kenpa.xlsx");
+            var book = new XSSFWorkbook();
+            book.CreateSheet("Kenpa").CreateRow(0).CreateCell(0).SetCellValue("Kenpa");
+            using (var stream = File.Create(file)) book.Write(stream);
+            var result = await _helper.ProsesDokumen(_dir, file, "", 0, _uuid, "SP");
+            Qr(result, 1, "http://qr.example/v/dokumen?qr=" + _uuid + "03", 40, 40, 80).Dispose();
+        }
+
+        [Fact]
         public async Task Pdf_gets_the_qr_on_the_tagged_page()
         {
             (await Letter(MakePdf())).Dispose();
@@ -132,14 +143,14 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         // The QR is written before the path is returned, so the file is read at once.
-        private static PdfDocument Qr(string file, int page, string expected)
+        private static PdfDocument Qr(string file, int page, string expected, int x = 50, int y = 60, int size = 120)
         {
             var pdf = PdfDocument.Open(File.ReadAllBytes(file));
             Assert.Equal(new[] { page }, pdf.GetPages().Where(p => p.GetImages().Any()).Select(p => p.Number));
             var image = pdf.GetPage(page).GetImages().Single();
-            Assert.InRange(image.BoundingBox.Left, 49, 51);
-            Assert.InRange(image.BoundingBox.Bottom, 59, 61);
-            Assert.InRange(image.BoundingBox.Width, 119, 121);
+            Assert.InRange(image.BoundingBox.Left, x - 1, x + 1);
+            Assert.InRange(image.BoundingBox.Bottom, y - 1, y + 1);
+            Assert.InRange(image.BoundingBox.Width, size - 1, size + 1);
             Assert.Equal(expected, TestFiles.QrText(image));
             return pdf;
         }

@@ -190,15 +190,18 @@ namespace id.go.torlator.mhdoc.Helper
             try
             {
                 // QR Flag
-                var getQrSettings = await GetQrCodeSettings(idTemplate);
+                var getQrSettings = idTemplate == 0
+                    ? await GetQrCodeSettingsKhusus(jenisSurat, idTemplate)
+                    : await GetQrCodeSettings(idTemplate);
                 if (!getQrSettings)
                     QrFlg = "0";
 
-                // Only SK and SH get a suffix here. SP and every other type give an empty qrText.
+                // SK, SH and SP get their suffix, as in ProsesPdf. Every other type gives an empty qrText.
                 var qrText = jenisSurat switch
                 {
                     "SK" => uuid + "01",
                     "SH" => uuid + "02",
+                    "SP" => uuid + "03",
                     _ => ""
                 };
 
