@@ -100,9 +100,11 @@ namespace id.go.torlator.mhdoc.Tests
             Qr(result, 1, "http://qr.example/v/dokumen?qr=" + _uuid + "03", 40, 40, 80).Dispose();
         }
 
+        // The update dialog processes the letter again under its uuid when the user retries.
         [Fact]
-        public async Task Pdf_gets_the_qr_on_the_tagged_page()
+        public async Task Pdf_gets_the_qr_on_the_tagged_page_also_when_processed_again()
         {
+            (await Letter(MakePdf())).Dispose();
             (await Letter(MakePdf())).Dispose();
         }
 

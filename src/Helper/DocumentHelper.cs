@@ -103,9 +103,8 @@ namespace id.go.torlator.mhdoc.Helper
                 var pdfFile = Path.Combine(_workFolder, qrText + ".pdf");
                 Console.WriteLine(_workFolder);
                 if (!Directory.Exists(_workFolder)) Directory.CreateDirectory(_workFolder);
-                // File.Copy does not overwrite, so a second run whose target file already exists
-                // throws and returns null.
-                File.Copy(file, pdfFile);
+                // A second run with the same uuid (the update dialog's retry) overwrites the copy.
+                File.Copy(file, pdfFile, true);
                 if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                 return pdfFile;
             }
