@@ -12,6 +12,7 @@ using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 using id.go.torlator.mhdoc.Helper;
+using id.go.torlator.mhdoc.Helper.Extensions;
 using Xunit;
 
 namespace id.go.torlator.mhdoc.Tests
@@ -106,6 +107,23 @@ namespace id.go.torlator.mhdoc.Tests
         {
             (await Letter(MakePdf())).Dispose();
             (await Letter(MakePdf())).Dispose();
+        }
+
+        [Fact]
+        public void Mysql_dates_keep_their_form_under_the_indonesian_and_thai_cultures()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("id-ID");
+                Assert.Equal("2024-03-07 14:05:09", new DateTime(2024, 3, 7, 14, 5, 9).ToMySqlDateTime());
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+                Assert.Equal("2024-03-07", new DateTime(2024, 3, 7).ToMySqlDate());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

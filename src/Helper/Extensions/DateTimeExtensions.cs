@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace id.go.torlator.mhdoc.Helper.Extensions
 {
@@ -6,15 +7,16 @@ namespace id.go.torlator.mhdoc.Helper.Extensions
     {
         public static string ToMySqlDate(this DateTime dateTime)
         {
-            // Invariant-independent pattern gives MySQL's date literal form, for example
-            // 2024-03-07; time of day is dropped.
-            return dateTime.ToString("yyyy-MM-dd");
+            // The invariant culture keeps the Gregorian year in MySQL's date literal form, for
+            // example 2024-03-07; time of day is dropped.
+            return dateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         public static string ToMySqlDateTime(this DateTime dateTime)
         {
-            // 24-hour HH keeps afternoon times unambiguous, for example 2024-03-07 14:05:09.
-            return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
+            // 24-hour HH keeps afternoon times unambiguous and the invariant culture keeps the
+            // colons, for example 2024-03-07 14:05:09.
+            return dateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
     }
 }
