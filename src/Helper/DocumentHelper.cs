@@ -172,6 +172,7 @@ namespace id.go.torlator.mhdoc.Helper
                 // stamp it.
                 pdfDocument.Save(pdfFile);
                 pdfDocument.Close(true);
+                document.Dispose();
                 if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                 return pdfFile;
             }
@@ -439,6 +440,8 @@ namespace id.go.torlator.mhdoc.Helper
                 // PointF(0, 0) is the top-left corner of the page.
                 g.DrawString("FOR TEST ONLY", standardFont, PdfBrushes.Red, new PointF(0, 0));
                 pdfDocument.Save(pdfFile);
+                pdfDocument.Close(true);
+                document.Dispose();
 
                 return Task.FromResult(pdfFile);
             }
@@ -488,6 +491,7 @@ namespace id.go.torlator.mhdoc.Helper
                     var standardFont = new PdfStandardFont(PdfFontFamily.Helvetica, 40);
                     g.DrawString("FOR TEST ONLY", standardFont, PdfBrushes.Red, new PointF(0, 0));
                     pdfDocument.Save(pdfFile);
+                    pdfDocument.Close(true);
 
                     return Task.FromResult(pdfFile);
                 }
