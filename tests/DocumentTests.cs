@@ -12,6 +12,7 @@ using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 using id.go.torlator.mhdoc.Helper;
+using id.go.torlator.mhdoc.Helper.Extensions;
 using Xunit;
 
 namespace id.go.torlator.mhdoc.Tests
@@ -90,9 +91,39 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
-        public async Task Pdf_gets_the_qr_on_the_tagged_page()
+        public async Task Xlsx_kenpa_letter_without_template_gets_the_sp_settings_and_its_03_qr()
+        {
+            var file = Path.Combine(_dir, "kenpa.xlsx");
+            var book = new XSSFWorkbook();
+            book.CreateSheet("Kenpa").CreateRow(0).CreateCell(0).SetCellValue("Kenpa");
+            using (var stream = File.Create(file)) book.Write(stream);
+            var result = await _helper.ProsesDokumen(_dir, file, "", 0, _uuid, "SP");
+            Qr(result, 1, "http://qr.example/v/dokumen?qr=" + _uuid + "03", 40, 40, 80).Dispose();
+        }
+
+        // The update dialog processes the letter again under its uuid when the user retries.
+        [Fact]
+        public async Task Pdf_gets_the_qr_on_the_tagged_page_also_when_processed_again()
         {
             (await Letter(MakePdf())).Dispose();
+            (await Letter(MakePdf())).Dispose();
+        }
+
+        [Fact]
+        public void Mysql_dates_keep_their_form_under_the_indonesian_and_thai_cultures()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("id-ID");
+                Assert.Equal("2024-03-07 14:05:09", new DateTime(2024, 3, 7, 14, 5, 9).ToMySqlDateTime());
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+                Assert.Equal("2024-03-07", new DateTime(2024, 3, 7).ToMySqlDate());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -131,28 +162,15 @@ namespace id.go.torlator.mhdoc.Tests
             return file;
         }
 
-        // The QR is written without being awaited, so the file is read until an image shows.
-        private static PdfDocument Qr(string file, int page, string expected)
+        // The QR is written before the path is returned, so the file is read at once.
+        private static PdfDocument Qr(string file, int page, string expected, int x = 50, int y = 60, int size = 120)
         {
-            PdfDocument pdf = null;
-            for (var i = 0; i < 300 && pdf == null; i++, Thread.Sleep(100))
-            {
-                try
-                {
-                    pdf = PdfDocument.Open(File.ReadAllBytes(file));
-                    if (!pdf.GetPages().Any(p => p.GetImages().Any())) pdf = null;
-                }
-                catch (Exception)
-                {
-                    pdf = null;
-                }
-            }
-            Assert.NotNull(pdf);
+            var pdf = PdfDocument.Open(File.ReadAllBytes(file));
             Assert.Equal(new[] { page }, pdf.GetPages().Where(p => p.GetImages().Any()).Select(p => p.Number));
             var image = pdf.GetPage(page).GetImages().Single();
-            Assert.InRange(image.BoundingBox.Left, 49, 51);
-            Assert.InRange(image.BoundingBox.Bottom, 59, 61);
-            Assert.InRange(image.BoundingBox.Width, 119, 121);
+            Assert.InRange(image.BoundingBox.Left, x - 1, x + 1);
+            Assert.InRange(image.BoundingBox.Bottom, y - 1, y + 1);
+            Assert.InRange(image.BoundingBox.Width, size - 1, size + 1);
             Assert.Equal(expected, TestFiles.QrText(image));
             return pdf;
         }

@@ -103,10 +103,9 @@ namespace id.go.torlator.mhdoc.Helper
                 var pdfFile = Path.Combine(_workFolder, qrText + ".pdf");
                 Console.WriteLine(_workFolder);
                 if (!Directory.Exists(_workFolder)) Directory.CreateDirectory(_workFolder);
-                // File.Copy does not overwrite, so a second run whose target file already exists
-                // throws and returns null.
-                File.Copy(file, pdfFile);
-                if (QrFlg == "1") WriteQrPdf(idTemplate, qrText, pdfFile);
+                // A second run with the same uuid (the update dialog's retry) overwrites the copy.
+                File.Copy(file, pdfFile, true);
+                if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                 return pdfFile;
             }
             catch (Exception e)
@@ -173,7 +172,8 @@ namespace id.go.torlator.mhdoc.Helper
                 // stamp it.
                 pdfDocument.Save(pdfFile);
                 pdfDocument.Close(true);
-                if (QrFlg == "1") WriteQrPdf(idTemplate, qrText, pdfFile);
+                document.Dispose();
+                if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                 return pdfFile;
             }
             catch (Exception e)
@@ -190,15 +190,18 @@ namespace id.go.torlator.mhdoc.Helper
             try
             {
                 // QR Flag
-                var getQrSettings = await GetQrCodeSettings(idTemplate);
+                var getQrSettings = idTemplate == 0
+                    ? await GetQrCodeSettingsKhusus(jenisSurat, idTemplate)
+                    : await GetQrCodeSettings(idTemplate);
                 if (!getQrSettings)
                     QrFlg = "0";
 
-                // Only SK and SH get a suffix here. SP and every other type give an empty qrText.
+                // SK, SH and SP get their suffix, as in ProsesPdf. Every other type gives an empty qrText.
                 var qrText = jenisSurat switch
                 {
                     "SK" => uuid + "01",
                     "SH" => uuid + "02",
+                    "SP" => uuid + "03",
                     _ => ""
                 };
 
@@ -219,7 +222,7 @@ namespace id.go.torlator.mhdoc.Helper
                     var pdfDocument = new ExcelToPdfConverter(worksheet).Convert();
                     pdfDocument.Save(pdfFile);
                     pdfDocument.Close(true);
-                    if (QrFlg == "1") WriteQrPdf(idTemplate, qrText, pdfFile);
+                    if (QrFlg == "1") await WriteQrPdf(idTemplate, qrText, pdfFile);
                     return pdfFile;
                 }
             }
@@ -232,10 +235,10 @@ namespace id.go.torlator.mhdoc.Helper
         }
 
         /// <summary>
-        /// Callers do not await this, so they can return the PDF path before the QR is written. Any
-        /// failure is only logged here and never reaches the caller.
+        /// Callers await this, so the PDF path they return already holds the QR. Any failure is only
+        /// logged here and never reaches the caller.
         /// </summary>
-        private async void WriteQrPdf(int idTemplate, string qrText, string pdfFile)
+        private async Task WriteQrPdf(int idTemplate, string qrText, string pdfFile)
         {
             try
             {
@@ -437,6 +440,8 @@ namespace id.go.torlator.mhdoc.Helper
                 // PointF(0, 0) is the top-left corner of the page.
                 g.DrawString("FOR TEST ONLY", standardFont, PdfBrushes.Red, new PointF(0, 0));
                 pdfDocument.Save(pdfFile);
+                pdfDocument.Close(true);
+                document.Dispose();
 
                 return Task.FromResult(pdfFile);
             }
@@ -486,6 +491,7 @@ namespace id.go.torlator.mhdoc.Helper
                     var standardFont = new PdfStandardFont(PdfFontFamily.Helvetica, 40);
                     g.DrawString("FOR TEST ONLY", standardFont, PdfBrushes.Red, new PointF(0, 0));
                     pdfDocument.Save(pdfFile);
+                    pdfDocument.Close(true);
 
                     return Task.FromResult(pdfFile);
                 }
