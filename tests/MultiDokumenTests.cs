@@ -262,6 +262,28 @@ namespace id.go.torlator.mhdoc.Tests
         }
 
         [Fact]
+        public void Loading_a_letters_files_leaves_the_letter_list_shown_by_the_same_controller()
+        {
+            var suratId = NewLetter("SK DAFTAR");
+            AddFile(suratId, _penerima, MakePdf("satu"));
+            AddFile(suratId, _pegawai, MakePdf("dua"));
+            var controller = new MultiDokumenController();
+            var letters = new GridGroupingControl();
+            var files = new GridGroupingControl();
+            using (var form = new Form())
+            {
+                form.Controls.Add(letters);
+                form.Controls.Add(files);
+                form.Show();
+                controller.GetListSuratKhusus(letters, form);
+                controller.GetListFileSurat(suratId, files, form);
+                Ui.Pump();
+                Assert.Equal(1, letters.RecordCount);
+                Assert.Equal(2, files.RecordCount);
+            }
+        }
+
+        [Fact]
         public void A_file_is_deleted_in_the_files_dialog_and_the_letter_with_all_it_has_after_a_yes()
         {
             var suratId = NewLetter("SK HAPUS");

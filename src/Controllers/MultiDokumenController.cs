@@ -17,14 +17,14 @@ namespace id.go.torlator.mhdoc.Controllers
 
     /// <summary>
     /// Controller for multi-file documents: lists documents and their files, saves and deletes
-    /// them, forwards them to officials, and downloads files one at a time or as a batch. Grids
-    /// bind through the shared BindData, so each list call replaces what the previous one showed.
+    /// them, forwards them to officials, and downloads files one at a time or as a batch. Each list
+    /// call binds its grid to a new BindData, so a grid filled earlier keeps its own list.
     /// </summary>
     public class MultiDokumenController : DbConnection
     {
         /// <summary>
-        /// One BindingSource serves both the document list and the file list, so loading the file
-        /// list rebinds any grid still attached to it.
+        /// The BindingSource of the list loaded last (documents or files); each load makes a new
+        /// one, so a grid bound by an earlier load is not rebound.
         /// </summary>
         public BindingSource BindData = new BindingSource();
         public bool IsDataExist = false;
@@ -148,7 +148,7 @@ namespace id.go.torlator.mhdoc.Controllers
                             using (MySqlDataReader reader = cmd.ExecuteReader())
                             {
                                 table.Load(reader);
-                                BindData.DataSource = table;
+                                BindData = new BindingSource { DataSource = table };
                                 if (table.Rows.Count > 0)
                                 {
                                     dataGrid.DataSource = BindData;
@@ -455,7 +455,7 @@ namespace id.go.torlator.mhdoc.Controllers
                             using (MySqlDataReader reader = cmd.ExecuteReader())
                             {
                                 table.Load(reader);
-                                BindData.DataSource = table;
+                                BindData = new BindingSource { DataSource = table };
                                 if (table.Rows.Count > 0)
                                 {
                                     dataGrid.DataSource = BindData;
