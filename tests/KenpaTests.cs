@@ -42,6 +42,8 @@ namespace id.go.torlator.mhdoc.Tests
             Db.Execute("DELETE FROM kenpa WHERE ket LIKE 'KP UJI%'");
             Db.Execute("DELETE FROM sign_files WHERE user_id = @u", ("@u", _penerima));
             Db.Execute("DELETE FROM pegawai WHERE nik LIKE 'kp-%'");
+            // Ids given after a test's ids above 32767 go on from the highest left.
+            Db.Execute("ALTER TABLE kenpa_file AUTO_INCREMENT = 1");
             _form.Dispose();
             Directory.Delete(_dir, true);
         }
@@ -135,6 +137,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Recipient_forwards_the_batch_then_signs_his_file_and_the_downloaded_pdf_shows_the_signature()
         {
+            // File ids above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE kenpa_file AUTO_INCREMENT = 40000");
             var kenpaId = NewBatch("KP UJI SIGN");
             Assert.True(Ui.Wait(new KenpaController().SaveKirimKenpa(kenpaId, _penerima, _form)));
             Assert.True(Session.SignIn("kp-penerima", "12345"));

@@ -32,6 +32,8 @@ namespace id.go.torlator.mhdoc.Tests
             Db.Execute($"DELETE FROM disposisi WHERE jenis_surat = 'SL' AND surat_id IN ({mine})");
             Db.Execute($"DELETE FROM surat_langsung WHERE surat_id IN ({mine})");
             Db.Execute("DELETE FROM pegawai WHERE nik LIKE 'kd-%'");
+            // Ids given after a test's ids above 32767 go on from the highest left.
+            Db.Execute("ALTER TABLE surat_langsung AUTO_INCREMENT = 1");
             Directory.Delete(_dir, true);
         }
 
@@ -85,6 +87,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Recipient_finds_the_document_in_the_inbox_opens_it_and_downloads_the_same_bytes()
         {
+            // A document id above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE surat_langsung AUTO_INCREMENT = 40000");
             var id = Kirim("KD surat undangan", DateTime.Today.ToString("yyyy-MM-dd"), "undangan rapat");
             var step = Convert.ToInt32(Db.Scalar("SELECT disposisi_id FROM disposisi WHERE jenis_surat = 'SL' AND surat_id = @id", ("@id", id)));
             Assert.True(Session.SignIn("kd-penerima", "x"));
@@ -110,10 +114,12 @@ namespace id.go.torlator.mhdoc.Tests
                     Thread.Sleep(50);
                 }
             }) { IsBackground = true };
+            using (var boxes = new MessageBoxes())
             using (var form = new DisposisiSuratLangsung { DisposisiId = step })
             {
                 form.Show();
                 Ui.Pump();
+                Assert.Empty(boxes.Texts);
                 Assert.Equal("KD surat undangan", Ui.Field<Label>(form, "LabelPerihal").Text);
                 cancel.Start();
                 Ui.Field<IButtonControl>(form, "ButtonDownload").PerformClick();

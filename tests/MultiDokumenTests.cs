@@ -43,6 +43,8 @@ namespace id.go.torlator.mhdoc.Tests
             Db.Execute("DELETE FROM surat_khusus WHERE user_id = @u", ("@u", _pembuat));
             Db.Execute("DELETE FROM sign_files WHERE user_id = @u", ("@u", _penerima));
             Db.Execute("DELETE FROM pegawai WHERE nik LIKE 'md-%'");
+            // Ids given after a test's ids above 32767 go on from the highest left.
+            Db.Execute("ALTER TABLE surat_khusus AUTO_INCREMENT = 1; ALTER TABLE surat_khusus_files AUTO_INCREMENT = 1");
             _form.Dispose();
             Directory.Delete(_dir, true);
         }
@@ -146,6 +148,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Recipient_opens_the_letter_views_its_files_signs_them_and_sends_it_back()
         {
+            // A letter id above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE surat_khusus AUTO_INCREMENT = 40000");
             var suratId = NewLetter("SK PANITIA");
             AddFile(suratId, _penerima, MakePdf("satu"));
             AddFile(suratId, _pegawai, MakePdf("dua"));
@@ -228,6 +232,8 @@ namespace id.go.torlator.mhdoc.Tests
         public void One_file_and_then_all_files_are_downloaded()
         {
             var suratId = NewLetter("SK UNDUH");
+            // File ids above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE surat_khusus_files AUTO_INCREMENT = 40000");
             AddFile(suratId, _penerima, MakePdf("satu"));
             AddFile(suratId, _pegawai, MakeDocx("dua"));
             var controller = new MultiDokumenController();

@@ -239,10 +239,10 @@ namespace id.go.torlator.mhdoc.Controllers
                     Perihal = rdr.GetString(5);
                     AsalSurat = rdr.GetString(6);
                     DispoPesan = rdr.GetString(7);
-                    // GetInt16 requires these columns to hold values within short range.
+                    // GetInt16 requires the attachment count to hold a value within short range.
                     TotalLampiran = rdr.GetInt16(8);
-                    DispoPengirimId = rdr.GetInt16(9);
-                    DispoPenerimaId = rdr.GetInt16(10);
+                    DispoPengirimId = rdr.GetInt32(9);
+                    DispoPenerimaId = rdr.GetInt32(10);
                     // The group columns arrive as text and are parsed here. A non-numeric value
                     // throws, which the catch turns into a warning and a false return, with the
                     // earlier properties already overwritten.
@@ -413,15 +413,15 @@ namespace id.go.torlator.mhdoc.Controllers
                     NomorSurat = reader.GetString(4);
                     Perihal = reader.GetString(5);
                     DispoPesan = reader.GetString(6);
-                    DispoPengirimId = reader.GetInt16(7);
-                    DispoPenerimaId = reader.GetInt16(8);
+                    DispoPengirimId = reader.GetInt32(7);
+                    DispoPenerimaId = reader.GetInt32(8);
                     DispoPengirimGrup = int.Parse(reader.GetString(9));
                     DispoPenerimaGrup = int.Parse(reader.GetString(10));
                     DispoStatus = reader.GetString(11);
                     StatusSurat = reader.GetString(12);
                     // A NULL template becomes -1, so callers can tell there is no template without
                     // checking for null.
-                    IdTemplate = !reader.IsDBNull(13) ? reader.GetInt16(13) : -1;
+                    IdTemplate = !reader.IsDBNull(13) ? reader.GetInt32(13) : -1;
 
                     if (!isOutbox) //Update status baca disposisi
                         _dbHelper.UpdateDataToTableSql($"UPDATE disposisi SET flg = 'R' WHERE disposisi_id = {disposisiId} AND flg = 'N'", false);
@@ -593,7 +593,7 @@ namespace id.go.torlator.mhdoc.Controllers
                     // position, so the column order returned by sp_detail_disposisi_surat must
                     // match the indexes used in each method.
                     FileLampiran = rdr.GetString(8);
-                    SuratId = rdr.GetInt16(9);
+                    SuratId = rdr.GetInt32(9);
 
                     if (!isOutbox) //Update status baca disposisi
                     {

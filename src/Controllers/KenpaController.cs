@@ -328,10 +328,8 @@ namespace id.go.torlator.mhdoc.Controllers
 
                                     // Blocks on the download with .Result inside the reader loop,
                                     // so files are fetched one at a time and the open data reader
-                                    // waits for each download to finish. The file id is read as
-                                    // Int16, so an id above 32767 makes the read fail and the
-                                    // catch ends the whole batch.
-                                    var bytes = _rest.DownloadFile(dataReader.GetInt16(2)).Result;
+                                    // waits for each download to finish.
+                                    var bytes = _rest.DownloadFile(dataReader.GetInt32(2)).Result;
                                     if (!new FileHelper().BytesToFile(bytes, destFile))
                                     {
                                         // A single failed file is only logged and the loop carries
@@ -469,8 +467,8 @@ namespace id.go.torlator.mhdoc.Controllers
                                 TanggalKenpa = dataReader.GetString(3);
                                 KeteranganKenpa = dataReader.GetString(4);
                                 DispoPesan = dataReader.GetString(5);
-                                DispoPengirimId = dataReader.GetInt16(6);
-                                DispoPenerimaId = dataReader.GetInt16(7);
+                                DispoPengirimId = dataReader.GetInt32(6);
+                                DispoPenerimaId = dataReader.GetInt32(7);
                                 // The group columns come back as text and are parsed, so a
                                 // non-numeric value throws and the method reports a load failure.
                                 DispoPengirimGrup = int.Parse(dataReader.GetString(8));
@@ -478,8 +476,7 @@ namespace id.go.torlator.mhdoc.Controllers
                                 DispoStatus = dataReader.GetString(10);
                                 StatusKenpa = dataReader.GetString(11);
 
-                                // Column 12 is skipped. The record id is read as Int32, while the
-                                // user ids above are read as Int16.
+                                // Column 12 is skipped.
                                 KenpaId = dataReader.GetInt32(13);
 
                                 TotalKenpa = _dbHelper.GetRowCount("kenpa_id", "kenpa_file", KenpaId);

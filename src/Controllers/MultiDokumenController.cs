@@ -300,17 +300,15 @@ namespace id.go.torlator.mhdoc.Controllers
                                 TanggalSurat = reader.GetString(3);
                                 KetSurat = reader.GetString(4);
                                 DispoPesan = reader.GetString(5);
-                                // GetInt16 fails for ids above 32767, and the exception is caught
-                                // and reported as a load failure.
-                                DispoPengirimId = reader.GetInt16(6);
-                                DispoPenerimaId = reader.GetInt16(7);
+                                DispoPengirimId = reader.GetInt32(6);
+                                DispoPenerimaId = reader.GetInt32(7);
                                 // Group values arrive as strings and are parsed here, so a
                                 // non-numeric value lands in the catch block.
                                 DispoPengirimGrup = int.Parse(reader.GetString(8));
                                 DispoPenerimaGrup = int.Parse(reader.GetString(9));
                                 DispoStatus = reader.GetString(10);
                                 StatusSurat = reader.GetString(11);
-                                SuratId = reader.GetInt16(13);
+                                SuratId = reader.GetInt32(13);
                                 // Only the recipient marks a record as read. The flg = 'N' guard
                                 // means a record is flipped from N to R just once and other states
                                 // are left untouched.
@@ -558,7 +556,7 @@ namespace id.go.torlator.mhdoc.Controllers
 
                                     // .Result blocks this worker thread until the download
                                     // finishes; the reader stays open for that whole time.
-                                    var f = _suratRest.DownloadFile(reader.GetInt16(2)).Result;
+                                    var f = _suratRest.DownloadFile(reader.GetInt32(2)).Result;
                                     // A failed write is only logged, and the loop moves on to the
                                     // next file, so progress still counts that file.
                                     if (new FileHelper().BytesToFile(f, destFn) == false)

@@ -641,7 +641,7 @@ namespace id.go.torlator.mhdoc.Controllers
                                 }
 
                                 await reader.ReadAsync();
-                                SignId = reader.GetInt16(0);
+                                SignId = reader.GetInt32(0);
                                 SignFlg = reader.GetString(1);
                                 SignVisible = reader.GetString(2);
                                 SignTag = reader.GetString(3);
