@@ -223,18 +223,17 @@ namespace id.go.torlator.mhdoc.Tests
             var fileId = Convert.ToInt32(Db.Scalar("SELECT MIN(file_id) FROM kenpa_file WHERE kenpa_id = @k", ("@k", kenpaId)));
             var uuid = (string)Db.Scalar("SELECT uuid FROM kenpa_file WHERE file_id = @f", ("@f", fileId));
             var preview = Path.Combine(_dir, "lihat", uuid + ".pdf");
-            // Called as on the program's UI thread, where the failure to hand the file to a PDF viewer
-            // (there is none here) goes to the window's message loop after the file is written.
+            // Called as on the program's UI thread; a failure to hand the file to a PDF viewer is
+            // shown as a warning, and nothing reaches the window's message loop.
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            new KenpaController().PreviewFileKenpa(fileId, uuid, Path.GetDirectoryName(preview), _form);
-            SynchronizationContext.SetSynchronizationContext(context);
-            var error = Record.Exception(() =>
+            using (new MessageBoxes())
             {
+                new KenpaController().PreviewFileKenpa(fileId, uuid, Path.GetDirectoryName(preview), _form);
+                SynchronizationContext.SetSynchronizationContext(context);
                 Ui.PumpUntil(() => File.Exists(preview));
                 Ui.Pump();
-            });
-            Assert.True(error == null || error is Win32Exception);
+            }
             Assert.Equal(File.ReadAllBytes(StoredFile(kenpaId, _penerima)), File.ReadAllBytes(preview));
 
             var dua = StoredFile(kenpaId, _pegawai);

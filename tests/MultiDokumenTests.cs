@@ -241,18 +241,17 @@ namespace id.go.torlator.mhdoc.Tests
             var fileId = Convert.ToInt32(Db.Scalar("SELECT MIN(file_id) FROM surat_khusus_files WHERE surat_id = @s", ("@s", suratId)));
             var uuid = (string)Db.Scalar("SELECT uuid FROM surat_khusus_files WHERE file_id = @f", ("@f", fileId));
             var one = Path.Combine(_dir, "satu", uuid + ".pdf");
-            // Called as on the program's UI thread, where the failure to hand the file to a PDF viewer
-            // (there is none here) goes to the window's message loop after the file is written.
+            // Called as on the program's UI thread; a failure to hand the file to a PDF viewer is
+            // shown as a warning, and nothing reaches the window's message loop.
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            controller.DownloadFileDokumen(fileId, uuid, "N", Path.GetDirectoryName(one), _form);
-            SynchronizationContext.SetSynchronizationContext(context);
-            var error = Record.Exception(() =>
+            using (new MessageBoxes())
             {
+                controller.DownloadFileDokumen(fileId, uuid, "N", Path.GetDirectoryName(one), _form);
+                SynchronizationContext.SetSynchronizationContext(context);
                 Ui.PumpUntil(() => File.Exists(one));
                 Ui.Pump();
-            });
-            Assert.True(error == null || error is Win32Exception);
+            }
             Assert.Equal(File.ReadAllBytes(StoredFile(suratId, _penerima)), File.ReadAllBytes(one));
 
             var all = Directory.CreateDirectory(Path.Combine(_dir, "semua")).FullName;

@@ -50,32 +50,40 @@ namespace id.go.torlator.mhdoc.Controllers
         public int TotalKenpa { get; private set; }
 
         /// <summary>
-        /// async void: callers cannot await this method or catch its errors. An exception from the
-        /// download or from Process.Start escapes to the synchronization context.
+        /// async void: callers cannot await this method; a failure to download or open the file is
+        /// logged and shown as a warning.
         /// </summary>
         public async void PreviewFileKenpa(int idFile, string uuid, string tempDir, Form form)
         {
             using (new WaitCursor(form))
             {
-                // The file is named by its uuid, so previewing the same file again overwrites the
-                // earlier copy in tempDir.
-                var destFn = Path.Combine(tempDir, uuid + ".pdf");
-                if (!Directory.Exists(tempDir))
+                try
                 {
-                    Directory.CreateDirectory(tempDir);
+                    // The file is named by its uuid, so previewing the same file again overwrites the
+                    // earlier copy in tempDir.
+                    var destFn = Path.Combine(tempDir, uuid + ".pdf");
+                    if (!Directory.Exists(tempDir))
+                    {
+                        Directory.CreateDirectory(tempDir);
+                    }
+
+                    Console.WriteLine(destFn);
+                    var bytes = await _rest.DownloadFile(idFile);
+
+                    if (!new FileHelper().BytesToFile(bytes, destFn))
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal download file Kenpa.", "");
+                        return;
+                    }
+
+                    // Opens the PDF with whatever program the shell associates with .pdf.
+                    Process.Start(destFn);
                 }
-
-                Console.WriteLine(destFn);
-                var bytes = await _rest.DownloadFile(idFile);
-
-                if (!new FileHelper().BytesToFile(bytes, destFn))
+                catch (Exception ex)
                 {
-                    _notifHelper.MsgBoxWarning("Gagal download file Kenpa.", "");
-                    return;
+                    _notifHelper.MsgBoxWarning("Gagal buka file Kenpa.", "");
+                    DebugHelper.ErrorLog("KENPA", "PREVIEW", nameof(KenpaController), nameof(PreviewFileKenpa), ex, true);
                 }
-
-                // Opens the PDF with whatever program the shell associates with .pdf.
-                Process.Start(destFn);
             }
         }
 

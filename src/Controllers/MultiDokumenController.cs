@@ -373,65 +373,73 @@ namespace id.go.torlator.mhdoc.Controllers
         }
 
         /// <summary>
-        /// async void, so callers cannot await it or see its exceptions. An exception thrown after
-        /// an await goes to the UI synchronization context instead of being caught here.
+        /// async void, so callers cannot await it; a failure to download, copy or open the file is
+        /// logged and shown as a warning.
         /// </summary>
         public async void DownloadFileDokumen(int idFile, string uuid, string status, string tempDir, Form form)
         {
             using (new WaitCursor(form))
             {
-                // The temporary file is always named uuid.pdf, so the save dialog below always
-                // offers PDF.
-                string destFn = Path.Combine(tempDir, uuid + ".pdf");
-                if (Directory.Exists(tempDir) == false)
+                try
                 {
-                    Directory.CreateDirectory(tempDir);
-                }
-
-                var f = await _rest.DownloadFile(idFile);
-                // A null download result returns silently, without any warning.
-                if (f == null)
-                {
-                    return;
-                }
-
-                if (new FileHelper().BytesToFile(f, destFn) == false)
-                {
-                    _notifHelper.MsgBoxWarning("Gagal download file Kenpa.");
-                    return;
-                }
-
-                // Status "A" offers a Save As copy; any other status opens the temporary file in
-                // the default viewer.
-                if (status == "A")
-                {
-                    string ext = Path.GetExtension(destFn).Replace(".", "");
-                    var dlg = new SaveFileDialog()
+                    // The temporary file is always named uuid.pdf, so the save dialog below always
+                    // offers PDF.
+                    string destFn = Path.Combine(tempDir, uuid + ".pdf");
+                    if (Directory.Exists(tempDir) == false)
                     {
-                        Title = "Simpan file surat",
-                        Filter = ext.ToUpper() + " file|*." + ext,
-                        DefaultExt = ext,
-                        AddExtension = true
-                    };
-                    // CheckPathExists is a dialog option that defaults to true, not a check of the
-                    // chosen path.
-                    if (dlg.ShowDialog() != DialogResult.OK || dlg.CheckPathExists == false)
+                        Directory.CreateDirectory(tempDir);
+                    }
+
+                    var f = await _rest.DownloadFile(idFile);
+                    // A null download result returns silently, without any warning.
+                    if (f == null)
                     {
                         return;
                     }
 
-                    File.Copy(destFn, dlg.FileName, true);
+                    if (new FileHelper().BytesToFile(f, destFn) == false)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal download file Kenpa.");
+                        return;
+                    }
+
+                    // Status "A" offers a Save As copy; any other status opens the temporary file in
+                    // the default viewer.
+                    if (status == "A")
+                    {
+                        string ext = Path.GetExtension(destFn).Replace(".", "");
+                        var dlg = new SaveFileDialog()
+                        {
+                            Title = "Simpan file surat",
+                            Filter = ext.ToUpper() + " file|*." + ext,
+                            DefaultExt = ext,
+                            AddExtension = true
+                        };
+                        // CheckPathExists is a dialog option that defaults to true, not a check of the
+                        // chosen path.
+                        if (dlg.ShowDialog() != DialogResult.OK || dlg.CheckPathExists == false)
+                        {
+                            return;
+                        }
+
+                        File.Copy(destFn, dlg.FileName, true);
+                    }
+                    else
+                    {
+                        Process.Start(destFn);
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    Process.Start(destFn);
+                    _notifHelper.MsgBoxWarning("Gagal buka file surat.");
+                    DebugHelper.ErrorLog("MULTI DOKUMEN", "DOWNLOAD FILE", "SuratKhususController", "DownloadFileDokumen", ex, true);
                 }
             }
         }
 
         /// <summary>
-        /// Lists the files belonging to one document into the shared BindData, replacing whatever
-        /// list that binding held before.
+        /// Lists the files belonging to one document into a new BindData, so a grid showing the
+        /// document list keeps it.
         /// </summary>
         public void GetListFileSurat(int idSurat, GridGroupingControl dataGrid, Form form)
         {
