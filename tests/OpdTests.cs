@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using id.go.torlator.mhdoc.Controllers;
 using id.go.torlator.mhdoc.Views.Admin;
 using id.go.torlator.mhdoc.Views.Common;
 using Syncfusion.Windows.Forms.Grid.Grouping;
@@ -85,6 +86,20 @@ namespace id.go.torlator.mhdoc.Tests
             }
             Assert.Equal("UJI UBAH", loaded);
             Assert.Equal("UJI-U UJI UBAH BARU", Db.Scalar("SELECT CONCAT(nama_singkat, ' ', nama_lengkap) FROM msopd WHERE opd_id = @id", ("@id", id)));
+        }
+
+        [Fact]
+        public void Opd_without_a_kelurahan_link_is_saved_back_without_one()
+        {
+            var id = AddOpd("UJI TANPA MAP");
+            var controller = new OpdController();
+            using (var form = new Form())
+            {
+                Assert.True(Ui.Wait(controller.EditDataOpd(id, form)));
+                Assert.True(Ui.Wait(controller.SimpanDataOpd(false, id, "0", controller.NamaSingkat, "UJI TANPA MAP BARU", 0, 0,
+                    controller.Email, controller.MapOpd, form)));
+            }
+            Assert.Equal(DBNull.Value, Db.Scalar("SELECT map_kelurahan FROM msopd WHERE opd_id = @id", ("@id", id)));
         }
 
         [Fact]

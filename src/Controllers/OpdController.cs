@@ -424,10 +424,9 @@ public class OpdController : DbConnection
                 JenisOpd = int.Parse(reader.GetString(3));
                 GpsLat = reader[4] == DBNull.Value ? 0 : reader.GetDouble(4);
                 GpsLng = reader[5] == DBNull.Value ? 0 : reader.GetDouble(5);
-                // A missing sub-district link is read as 0, not null, so the caller receives 0
-                // where SimpanDataOpd would expect null; passing it back unchanged saves 0 instead
-                // of NULL.
-                MapOpd = reader[6] == DBNull.Value ? 0 : reader.GetInt32(6);
+                // A missing sub-district link is read as null, so passing it back unchanged to
+                // SimpanDataOpd saves NULL again.
+                MapOpd = reader[6] == DBNull.Value ? (int?)null : reader.GetInt32(6);
 
                 return true;
             }
