@@ -320,7 +320,8 @@ namespace id.go.torlator.mhdoc.Tests
 
                 Assert.Equal("0005/DISKOMINFO/2026", Ui.Wait(controller.CreateNomorSurat(form)));
                 Surat("0005/DISKOMINFO/2026");
-                Assert.Equal("0012/DISKOMINFO/2026", Ui.Wait(controller.CreateNomorSurat(form)));
+                // Another window's controller numbers with the format saved before.
+                Assert.Equal("0012/DISKOMINFO/2026", Ui.Wait(new SuratKeluarController().CreateNomorSurat(form)));
             }
         }
 

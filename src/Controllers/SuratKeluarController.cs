@@ -593,10 +593,9 @@ namespace id.go.torlator.mhdoc.Controllers
                 // month, roman month and year in the number follow the server's date.
                 DateTime tgl = _dbHelper.GetDataFromTableSql("SELECT SYSDATE() FROM DUAL");
                 if (!GetCounterNomorSurat()) return null;
-                // FormatNomorSurat is set only by SimpanFormatNomorSurat on this instance and
-                // cleared when the counter read fails, so it must already be set here; a null
-                // format makes the StringBuilder start empty and the method returns an empty
-                // string rather than null.
+                // FormatNomorSurat is set by SimpanFormatNomorSurat on this instance and cleared
+                // when the counter read fails; when it is not set, the office's saved format is read.
+                FormatNomorSurat ??= _dbHelper.GetDataFromTable("format_surat", "nomor_surat", "opd_id", Globals.UserOpdId);
                 StringBuilder sb = new StringBuilder(FormatNomorSurat);
                 // The counter is padded to four digits, for example 7 becomes "0007"; a counter of
                 // 12345 keeps all five digits.
@@ -645,7 +644,7 @@ namespace id.go.torlator.mhdoc.Controllers
                 catch (Exception)
                 {
                     // On failure the format is cleared as well as the counter, so a later
-                    // CreateNomorSurat needs the format saved again before it can build a number.
+                    // CreateNomorSurat reads the saved format again.
                     FormatNomorSurat = null;
                     CounterNomorSurat = -1;
                     return false;
