@@ -59,7 +59,9 @@ namespace id.go.torlator.mhdoc.Controllers
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine(e);
+                    // The count is forgotten so that the next poll loads the whole chat again.
+                    _chatCount = 0;
+                    DebugHelper.ErrorLog("CHAT", "LOAD DATA", nameof(ChatController), nameof(GetPesan), e, true);
                 }
                 finally
                 {
