@@ -188,6 +188,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Main_window_shows_the_city_news_and_a_cover()
         {
+            // Handing the cover to a picture viewer (there is none here) fails with a warning.
+            using (new MessageBoxes())
             using (var main = new MainAdmin())
             {
                 main.Show();

@@ -97,7 +97,11 @@ namespace id.go.torlator.mhdoc.Controllers
                     DataTable dt = new DataTable();
                     var lampirans = await _rest.LampiranSuratMasuk(uuidSurat);
 
-                    if (lampirans == null) return;
+                    if (lampirans == null)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal load data lampiran.");
+                        return;
+                    }
 
                     if (dt.Rows.Count > 0)
                     {
@@ -126,7 +130,8 @@ namespace id.go.torlator.mhdoc.Controllers
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex);
+                    _notifHelper.MsgBoxWarning("Gagal load data lampiran.");
+                    DebugHelper.ErrorLog("ARSIP", "LAMPIRAN", nameof(ArsipController), nameof(GetDataLampiran), ex, true);
                 }
             }
         }

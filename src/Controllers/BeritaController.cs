@@ -24,8 +24,7 @@ namespace id.go.torlator.mhdoc.Controllers
         public string WorkFolder { private get; set; }
 
         /// <summary>
-        /// async void, so callers cannot await it; errors are written to the console and never
-        /// reach the caller.
+        /// async void, so callers cannot await it; errors are logged and shown as a warning.
         /// </summary>
         public async void GetBeritaKotaFromApi(
             GridGroupingControl dataGrid, Form form)
@@ -41,9 +40,8 @@ namespace id.go.torlator.mhdoc.Controllers
                         return;
                     }
 
-                    // Reads the first item, so an empty list throws here and goes to the catch,
-                    // leaving the grid as it was.
-                    Console.WriteLine(data.data[0].judul_berita);
+                    // Prints the first item, if there is one; an empty list hides the grid below.
+                    if (data.data.Count > 0) Console.WriteLine(data.data[0].judul_berita);
                     var dataTable = new DataTable();
                     dataTable = ConvertListToDataTable(data.data);
 
@@ -68,7 +66,8 @@ namespace id.go.torlator.mhdoc.Controllers
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine(e);
+                    _notif.MsgBoxWarning("Gagal ambil data berita", "");
+                    DebugHelper.ErrorLog("BERITA", "LOAD DATA", nameof(BeritaController), nameof(GetBeritaKotaFromApi), e, true);
                 }
             }
         }
@@ -109,8 +108,10 @@ namespace id.go.torlator.mhdoc.Controllers
                 //--- Buka file foto cover berita
                 Process.Start(sourcePath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _notif.MsgBoxWarning("Gagal buka foto cover berita.", "");
+                DebugHelper.ErrorLog("BERITA", "DOWNLOAD", nameof(BeritaController), nameof(DownloadFile), ex, true);
             }
         }
 

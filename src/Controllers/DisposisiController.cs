@@ -555,7 +555,11 @@ namespace id.go.torlator.mhdoc.Controllers
                         IsDataExist = dataTable.Rows.Count > 0;
                         dataGrid.Visible = IsDataExist;
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal load data disposisi surat.");
+                        DebugHelper.ErrorLog("DISPOSISI", "SURAT LANGSUNG", nameof(DisposisiController), nameof(GetDisposisiSuratLangsung), ex, true);
+                    }
                 }
             }
         }
@@ -649,7 +653,11 @@ namespace id.go.torlator.mhdoc.Controllers
                         IsDataExist = dataTable.Rows.Count > 0;
                         dataGrid.Visible = IsDataExist;
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal load riwayat disposisi surat.");
+                        DebugHelper.ErrorLog("DISPOSISI", "RIWAYAT", nameof(DisposisiController), nameof(GetRiwayatDisposisiSurat), ex, true);
+                    }
                 }
             }
         }
@@ -688,7 +696,11 @@ namespace id.go.torlator.mhdoc.Controllers
                         IsDataExist = dataTable.Rows.Count > 0;
                         dataGrid.Visible = IsDataExist;
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal load data surat OPD.");
+                        DebugHelper.ErrorLog("DISPOSISI", "SURAT OPD", nameof(DisposisiController), nameof(GetDataSuratByOpd), ex, true);
+                    }
                 }
             }
         }

@@ -431,9 +431,10 @@ namespace id.go.torlator.mhdoc.Controllers
                                 dataGrid.Visible = IsDataExist;
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            _notifHelper.MsgBoxWarning("Gagal load data disposisi Kenpa.", "");
+                            DebugHelper.ErrorLog("KENPA", "LOAD DISPOSISI", nameof(KenpaController), nameof(GetDisposisiKenpa), ex, true);
                         }
                     }
                 }

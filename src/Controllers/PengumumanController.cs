@@ -64,9 +64,10 @@ namespace id.go.torlator.mhdoc.Controllers
                             dataGrid.Visible = IsDataExist;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // ignored
+                        _notif.MsgBoxWarning("Gagal load data pengumuman.", "");
+                        DebugHelper.ErrorLog("PENGUMUMAN", "LOAD DATA", nameof(PengumumanController), nameof(GetDataPengumuman), ex, true);
                     }
                 }
             }

@@ -135,7 +135,11 @@ namespace id.go.torlator.mhdoc.Controllers
                     var dt = new DataTable();
                     var lsLampiran = await _rest.LampiranPermintaan(ticketId, jenis);
 
-                    if (lsLampiran is null) return;
+                    if (lsLampiran is null)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal load data lampiran.");
+                        return;
+                    }
 
                     if (dt.Rows.Count > 0) dt.Clear();
 
@@ -160,7 +164,8 @@ namespace id.go.torlator.mhdoc.Controllers
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine(e);
+                    _notifHelper.MsgBoxWarning("Gagal load data lampiran.");
+                    DebugHelper.ErrorLog("SERVICE DESK", "LAMPIRAN", nameof(ServiceDeskController), nameof(GetDataLampiran), e, true);
                 }
             }
         }
