@@ -220,15 +220,15 @@ namespace id.go.torlator.mhdoc.Controllers
                 {
                     var response = await _signRest.SignSuratKhusus(idUser, idData, signNik, signPasskey);
 
-                    if (response != "OK")
-                    {
-                        _notifHelper.MsgBoxError("Gagal tanda tangan dokumen.");
-                        return false;
-                    }
-
                     if (response.Contains("sign_files"))
                     {
                         _notifHelper.MsgBoxWarning("File tanda tangan digital anda belum ada. Hubungi Admin untuk upload file tanda tangan digital anda.");
+                        return false;
+                    }
+
+                    if (response != "OK")
+                    {
+                        _notifHelper.MsgBoxError("Gagal tanda tangan dokumen.");
                         return false;
                     }
 

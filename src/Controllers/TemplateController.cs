@@ -169,14 +169,14 @@ namespace id.go.torlator.mhdoc.Controllers
                             if (!await UploadFile(newData ? rowId : idData.Value, opdId, namaFile))
                             {
                                 DebugHelper.EventLog("TEMPLATE", newData ? "TAMBAH" : "UPDATE",
-                                    "SUCCESS", $"[TAMBAH] ID: #{rowId}, Nama: '{namaTemplate}', Ket: Berhasil simpan tapi gagal upload file.");
+                                    "SUCCESS", $"[{(newData ? "TAMBAH" : "UPDATE")}] ID: #{(newData ? rowId : idData)}, Nama: '{namaTemplate}', Ket: Berhasil simpan tapi gagal upload file.");
 
                                 _notifHelper.MsgBoxWarning("Gagal Upload File Template.", "");
                             }
                             else
                             {
                                 DebugHelper.EventLog("TEMPLATE", newData ? "TAMBAH" : "UPDATE",
-                                    "SUCCESS", $"[TAMBAH] ID: #{rowId}, Nama: '{namaTemplate}'");
+                                    "SUCCESS", $"[{(newData ? "TAMBAH" : "UPDATE")}] ID: #{(newData ? rowId : idData)}, Nama: '{namaTemplate}'");
                             }
 
                             return true;
