@@ -42,6 +42,8 @@ namespace id.go.torlator.mhdoc.Tests
             Db.Execute("DELETE FROM kenpa WHERE ket LIKE 'KP UJI%'");
             Db.Execute("DELETE FROM sign_files WHERE user_id = @u", ("@u", _penerima));
             Db.Execute("DELETE FROM pegawai WHERE nik LIKE 'kp-%'");
+            // Ids given after a test's ids above 32767 go on from the highest left.
+            Db.Execute("ALTER TABLE kenpa_file AUTO_INCREMENT = 1");
             _form.Dispose();
             Directory.Delete(_dir, true);
         }
@@ -153,6 +155,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Recipient_forwards_the_batch_then_signs_his_file_and_the_downloaded_pdf_shows_the_signature()
         {
+            // File ids above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE kenpa_file AUTO_INCREMENT = 40000");
             var kenpaId = NewBatch("KP UJI SIGN");
             Assert.True(Ui.Wait(new KenpaController().SaveKirimKenpa(kenpaId, _penerima, _form)));
             Assert.True(Session.SignIn("kp-penerima", "12345"));
@@ -237,18 +241,17 @@ namespace id.go.torlator.mhdoc.Tests
             var fileId = Convert.ToInt32(Db.Scalar("SELECT MIN(file_id) FROM kenpa_file WHERE kenpa_id = @k", ("@k", kenpaId)));
             var uuid = (string)Db.Scalar("SELECT uuid FROM kenpa_file WHERE file_id = @f", ("@f", fileId));
             var preview = Path.Combine(_dir, "lihat", uuid + ".pdf");
-            // Called as on the program's UI thread, where the failure to hand the file to a PDF viewer
-            // (there is none here) goes to the window's message loop after the file is written.
+            // Called as on the program's UI thread; a failure to hand the file to a PDF viewer is
+            // shown as a warning, and nothing reaches the window's message loop.
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            new KenpaController().PreviewFileKenpa(fileId, uuid, Path.GetDirectoryName(preview), _form);
-            SynchronizationContext.SetSynchronizationContext(context);
-            var error = Record.Exception(() =>
+            using (new MessageBoxes())
             {
+                new KenpaController().PreviewFileKenpa(fileId, uuid, Path.GetDirectoryName(preview), _form);
+                SynchronizationContext.SetSynchronizationContext(context);
                 Ui.PumpUntil(() => File.Exists(preview));
                 Ui.Pump();
-            });
-            Assert.True(error == null || error is Win32Exception);
+            }
             Assert.Equal(File.ReadAllBytes(StoredFile(kenpaId, _penerima)), File.ReadAllBytes(preview));
 
             var dua = StoredFile(kenpaId, _pegawai);

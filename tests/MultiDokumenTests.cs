@@ -43,6 +43,8 @@ namespace id.go.torlator.mhdoc.Tests
             Db.Execute("DELETE FROM surat_khusus WHERE user_id = @u", ("@u", _pembuat));
             Db.Execute("DELETE FROM sign_files WHERE user_id = @u", ("@u", _penerima));
             Db.Execute("DELETE FROM pegawai WHERE nik LIKE 'md-%'");
+            // Ids given after a test's ids above 32767 go on from the highest left.
+            Db.Execute("ALTER TABLE surat_khusus AUTO_INCREMENT = 1; ALTER TABLE surat_khusus_files AUTO_INCREMENT = 1");
             _form.Dispose();
             Directory.Delete(_dir, true);
         }
@@ -146,6 +148,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Recipient_opens_the_letter_views_its_files_signs_them_and_sends_it_back()
         {
+            // A letter id above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE surat_khusus AUTO_INCREMENT = 40000");
             var suratId = NewLetter("SK PANITIA");
             AddFile(suratId, _penerima, MakePdf("satu"));
             AddFile(suratId, _pegawai, MakePdf("dua"));
@@ -228,6 +232,8 @@ namespace id.go.torlator.mhdoc.Tests
         public void One_file_and_then_all_files_are_downloaded()
         {
             var suratId = NewLetter("SK UNDUH");
+            // File ids above 32767, as a long-used database gives.
+            Db.Execute("ALTER TABLE surat_khusus_files AUTO_INCREMENT = 40000");
             AddFile(suratId, _penerima, MakePdf("satu"));
             AddFile(suratId, _pegawai, MakeDocx("dua"));
             var controller = new MultiDokumenController();
@@ -235,18 +241,17 @@ namespace id.go.torlator.mhdoc.Tests
             var fileId = Convert.ToInt32(Db.Scalar("SELECT MIN(file_id) FROM surat_khusus_files WHERE surat_id = @s", ("@s", suratId)));
             var uuid = (string)Db.Scalar("SELECT uuid FROM surat_khusus_files WHERE file_id = @f", ("@f", fileId));
             var one = Path.Combine(_dir, "satu", uuid + ".pdf");
-            // Called as on the program's UI thread, where the failure to hand the file to a PDF viewer
-            // (there is none here) goes to the window's message loop after the file is written.
+            // Called as on the program's UI thread; a failure to hand the file to a PDF viewer is
+            // shown as a warning, and nothing reaches the window's message loop.
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            controller.DownloadFileDokumen(fileId, uuid, "N", Path.GetDirectoryName(one), _form);
-            SynchronizationContext.SetSynchronizationContext(context);
-            var error = Record.Exception(() =>
+            using (new MessageBoxes())
             {
+                controller.DownloadFileDokumen(fileId, uuid, "N", Path.GetDirectoryName(one), _form);
+                SynchronizationContext.SetSynchronizationContext(context);
                 Ui.PumpUntil(() => File.Exists(one));
                 Ui.Pump();
-            });
-            Assert.True(error == null || error is Win32Exception);
+            }
             Assert.Equal(File.ReadAllBytes(StoredFile(suratId, _penerima)), File.ReadAllBytes(one));
 
             var all = Directory.CreateDirectory(Path.Combine(_dir, "semua")).FullName;
@@ -259,6 +264,28 @@ namespace id.go.torlator.mhdoc.Tests
             Assert.Equal(2, total);
             Assert.Equal(new[] { today + "-Pegawai md-pegawai-2.pdf", today + "-Pegawai md-penerima-1.pdf" },
                 Directory.GetFiles(all).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void Loading_a_letters_files_leaves_the_letter_list_shown_by_the_same_controller()
+        {
+            var suratId = NewLetter("SK DAFTAR");
+            AddFile(suratId, _penerima, MakePdf("satu"));
+            AddFile(suratId, _pegawai, MakePdf("dua"));
+            var controller = new MultiDokumenController();
+            var letters = new GridGroupingControl();
+            var files = new GridGroupingControl();
+            using (var form = new Form())
+            {
+                form.Controls.Add(letters);
+                form.Controls.Add(files);
+                form.Show();
+                controller.GetListSuratKhusus(letters, form);
+                controller.GetListFileSurat(suratId, files, form);
+                Ui.Pump();
+                Assert.Equal(1, letters.RecordCount);
+                Assert.Equal(2, files.RecordCount);
+            }
         }
 
         [Fact]

@@ -50,32 +50,40 @@ namespace id.go.torlator.mhdoc.Controllers
         public int TotalKenpa { get; private set; }
 
         /// <summary>
-        /// async void: callers cannot await this method or catch its errors. An exception from the
-        /// download or from Process.Start escapes to the synchronization context.
+        /// async void: callers cannot await this method; a failure to download or open the file is
+        /// logged and shown as a warning.
         /// </summary>
         public async void PreviewFileKenpa(int idFile, string uuid, string tempDir, Form form)
         {
             using (new WaitCursor(form))
             {
-                // The file is named by its uuid, so previewing the same file again overwrites the
-                // earlier copy in tempDir.
-                var destFn = Path.Combine(tempDir, uuid + ".pdf");
-                if (!Directory.Exists(tempDir))
+                try
                 {
-                    Directory.CreateDirectory(tempDir);
+                    // The file is named by its uuid, so previewing the same file again overwrites the
+                    // earlier copy in tempDir.
+                    var destFn = Path.Combine(tempDir, uuid + ".pdf");
+                    if (!Directory.Exists(tempDir))
+                    {
+                        Directory.CreateDirectory(tempDir);
+                    }
+
+                    Console.WriteLine(destFn);
+                    var bytes = await _rest.DownloadFile(idFile);
+
+                    if (!new FileHelper().BytesToFile(bytes, destFn))
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal download file Kenpa.", "");
+                        return;
+                    }
+
+                    // Opens the PDF with whatever program the shell associates with .pdf.
+                    Process.Start(destFn);
                 }
-
-                Console.WriteLine(destFn);
-                var bytes = await _rest.DownloadFile(idFile);
-
-                if (!new FileHelper().BytesToFile(bytes, destFn))
+                catch (Exception ex)
                 {
-                    _notifHelper.MsgBoxWarning("Gagal download file Kenpa.", "");
-                    return;
+                    _notifHelper.MsgBoxWarning("Gagal buka file Kenpa.", "");
+                    DebugHelper.ErrorLog("KENPA", "PREVIEW", nameof(KenpaController), nameof(PreviewFileKenpa), ex, true);
                 }
-
-                // Opens the PDF with whatever program the shell associates with .pdf.
-                Process.Start(destFn);
             }
         }
 
@@ -328,10 +336,8 @@ namespace id.go.torlator.mhdoc.Controllers
 
                                     // Blocks on the download with .Result inside the reader loop,
                                     // so files are fetched one at a time and the open data reader
-                                    // waits for each download to finish. The file id is read as
-                                    // Int16, so an id above 32767 makes the read fail and the
-                                    // catch ends the whole batch.
-                                    var bytes = _rest.DownloadFile(dataReader.GetInt16(2)).Result;
+                                    // waits for each download to finish.
+                                    var bytes = _rest.DownloadFile(dataReader.GetInt32(2)).Result;
                                     if (!new FileHelper().BytesToFile(bytes, destFile))
                                     {
                                         // A single failed file is only logged and the loop carries
@@ -425,9 +431,10 @@ namespace id.go.torlator.mhdoc.Controllers
                                 dataGrid.Visible = IsDataExist;
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            _notifHelper.MsgBoxWarning("Gagal load data disposisi Kenpa.", "");
+                            DebugHelper.ErrorLog("KENPA", "LOAD DISPOSISI", nameof(KenpaController), nameof(GetDisposisiKenpa), ex, true);
                         }
                     }
                 }
@@ -469,8 +476,8 @@ namespace id.go.torlator.mhdoc.Controllers
                                 TanggalKenpa = dataReader.GetString(3);
                                 KeteranganKenpa = dataReader.GetString(4);
                                 DispoPesan = dataReader.GetString(5);
-                                DispoPengirimId = dataReader.GetInt16(6);
-                                DispoPenerimaId = dataReader.GetInt16(7);
+                                DispoPengirimId = dataReader.GetInt32(6);
+                                DispoPenerimaId = dataReader.GetInt32(7);
                                 // The group columns come back as text and are parsed, so a
                                 // non-numeric value throws and the method reports a load failure.
                                 DispoPengirimGrup = int.Parse(dataReader.GetString(8));
@@ -478,8 +485,7 @@ namespace id.go.torlator.mhdoc.Controllers
                                 DispoStatus = dataReader.GetString(10);
                                 StatusKenpa = dataReader.GetString(11);
 
-                                // Column 12 is skipped. The record id is read as Int32, while the
-                                // user ids above are read as Int16.
+                                // Column 12 is skipped.
                                 KenpaId = dataReader.GetInt32(13);
 
                                 TotalKenpa = _dbHelper.GetRowCount("kenpa_id", "kenpa_file", KenpaId);

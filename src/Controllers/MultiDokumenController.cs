@@ -17,14 +17,14 @@ namespace id.go.torlator.mhdoc.Controllers
 
     /// <summary>
     /// Controller for multi-file documents: lists documents and their files, saves and deletes
-    /// them, forwards them to officials, and downloads files one at a time or as a batch. Grids
-    /// bind through the shared BindData, so each list call replaces what the previous one showed.
+    /// them, forwards them to officials, and downloads files one at a time or as a batch. Each list
+    /// call binds its grid to a new BindData, so a grid filled earlier keeps its own list.
     /// </summary>
     public class MultiDokumenController : DbConnection
     {
         /// <summary>
-        /// One BindingSource serves both the document list and the file list, so loading the file
-        /// list rebinds any grid still attached to it.
+        /// The BindingSource of the list loaded last (documents or files); each load makes a new
+        /// one, so a grid bound by an earlier load is not rebound.
         /// </summary>
         public BindingSource BindData = new BindingSource();
         public bool IsDataExist = false;
@@ -148,7 +148,7 @@ namespace id.go.torlator.mhdoc.Controllers
                             using (MySqlDataReader reader = cmd.ExecuteReader())
                             {
                                 table.Load(reader);
-                                BindData.DataSource = table;
+                                BindData = new BindingSource { DataSource = table };
                                 if (table.Rows.Count > 0)
                                 {
                                     dataGrid.DataSource = BindData;
@@ -300,17 +300,15 @@ namespace id.go.torlator.mhdoc.Controllers
                                 TanggalSurat = reader.GetString(3);
                                 KetSurat = reader.GetString(4);
                                 DispoPesan = reader.GetString(5);
-                                // GetInt16 fails for ids above 32767, and the exception is caught
-                                // and reported as a load failure.
-                                DispoPengirimId = reader.GetInt16(6);
-                                DispoPenerimaId = reader.GetInt16(7);
+                                DispoPengirimId = reader.GetInt32(6);
+                                DispoPenerimaId = reader.GetInt32(7);
                                 // Group values arrive as strings and are parsed here, so a
                                 // non-numeric value lands in the catch block.
                                 DispoPengirimGrup = int.Parse(reader.GetString(8));
                                 DispoPenerimaGrup = int.Parse(reader.GetString(9));
                                 DispoStatus = reader.GetString(10);
                                 StatusSurat = reader.GetString(11);
-                                SuratId = reader.GetInt16(13);
+                                SuratId = reader.GetInt32(13);
                                 // Only the recipient marks a record as read. The flg = 'N' guard
                                 // means a record is flipped from N to R just once and other states
                                 // are left untouched.
@@ -375,65 +373,73 @@ namespace id.go.torlator.mhdoc.Controllers
         }
 
         /// <summary>
-        /// async void, so callers cannot await it or see its exceptions. An exception thrown after
-        /// an await goes to the UI synchronization context instead of being caught here.
+        /// async void, so callers cannot await it; a failure to download, copy or open the file is
+        /// logged and shown as a warning.
         /// </summary>
         public async void DownloadFileDokumen(int idFile, string uuid, string status, string tempDir, Form form)
         {
             using (new WaitCursor(form))
             {
-                // The temporary file is always named uuid.pdf, so the save dialog below always
-                // offers PDF.
-                string destFn = Path.Combine(tempDir, uuid + ".pdf");
-                if (Directory.Exists(tempDir) == false)
+                try
                 {
-                    Directory.CreateDirectory(tempDir);
-                }
-
-                var f = await _rest.DownloadFile(idFile);
-                // A null download result returns silently, without any warning.
-                if (f == null)
-                {
-                    return;
-                }
-
-                if (new FileHelper().BytesToFile(f, destFn) == false)
-                {
-                    _notifHelper.MsgBoxWarning("Gagal download file Kenpa.");
-                    return;
-                }
-
-                // Status "A" offers a Save As copy; any other status opens the temporary file in
-                // the default viewer.
-                if (status == "A")
-                {
-                    string ext = Path.GetExtension(destFn).Replace(".", "");
-                    var dlg = new SaveFileDialog()
+                    // The temporary file is always named uuid.pdf, so the save dialog below always
+                    // offers PDF.
+                    string destFn = Path.Combine(tempDir, uuid + ".pdf");
+                    if (Directory.Exists(tempDir) == false)
                     {
-                        Title = "Simpan file surat",
-                        Filter = ext.ToUpper() + " file|*." + ext,
-                        DefaultExt = ext,
-                        AddExtension = true
-                    };
-                    // CheckPathExists is a dialog option that defaults to true, not a check of the
-                    // chosen path.
-                    if (dlg.ShowDialog() != DialogResult.OK || dlg.CheckPathExists == false)
+                        Directory.CreateDirectory(tempDir);
+                    }
+
+                    var f = await _rest.DownloadFile(idFile);
+                    // A null download result returns silently, without any warning.
+                    if (f == null)
                     {
                         return;
                     }
 
-                    File.Copy(destFn, dlg.FileName, true);
+                    if (new FileHelper().BytesToFile(f, destFn) == false)
+                    {
+                        _notifHelper.MsgBoxWarning("Gagal download file Kenpa.");
+                        return;
+                    }
+
+                    // Status "A" offers a Save As copy; any other status opens the temporary file in
+                    // the default viewer.
+                    if (status == "A")
+                    {
+                        string ext = Path.GetExtension(destFn).Replace(".", "");
+                        var dlg = new SaveFileDialog()
+                        {
+                            Title = "Simpan file surat",
+                            Filter = ext.ToUpper() + " file|*." + ext,
+                            DefaultExt = ext,
+                            AddExtension = true
+                        };
+                        // CheckPathExists is a dialog option that defaults to true, not a check of the
+                        // chosen path.
+                        if (dlg.ShowDialog() != DialogResult.OK || dlg.CheckPathExists == false)
+                        {
+                            return;
+                        }
+
+                        File.Copy(destFn, dlg.FileName, true);
+                    }
+                    else
+                    {
+                        Process.Start(destFn);
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    Process.Start(destFn);
+                    _notifHelper.MsgBoxWarning("Gagal buka file surat.");
+                    DebugHelper.ErrorLog("MULTI DOKUMEN", "DOWNLOAD FILE", "SuratKhususController", "DownloadFileDokumen", ex, true);
                 }
             }
         }
 
         /// <summary>
-        /// Lists the files belonging to one document into the shared BindData, replacing whatever
-        /// list that binding held before.
+        /// Lists the files belonging to one document into a new BindData, so a grid showing the
+        /// document list keeps it.
         /// </summary>
         public void GetListFileSurat(int idSurat, GridGroupingControl dataGrid, Form form)
         {
@@ -455,7 +461,7 @@ namespace id.go.torlator.mhdoc.Controllers
                             using (MySqlDataReader reader = cmd.ExecuteReader())
                             {
                                 table.Load(reader);
-                                BindData.DataSource = table;
+                                BindData = new BindingSource { DataSource = table };
                                 if (table.Rows.Count > 0)
                                 {
                                     dataGrid.DataSource = BindData;
@@ -558,7 +564,7 @@ namespace id.go.torlator.mhdoc.Controllers
 
                                     // .Result blocks this worker thread until the download
                                     // finishes; the reader stays open for that whole time.
-                                    var f = _suratRest.DownloadFile(reader.GetInt16(2)).Result;
+                                    var f = _suratRest.DownloadFile(reader.GetInt32(2)).Result;
                                     // A failed write is only logged, and the loop moves on to the
                                     // next file, so progress still counts that file.
                                     if (new FileHelper().BytesToFile(f, destFn) == false)
