@@ -189,8 +189,9 @@ namespace id.go.torlator.mhdoc.Tests
             using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
             {
                 form.Show();
-                Ui.Pump(1000);
-                var items = Ui.Field<RadChat>(form, "RadChatWindow").ChatElement.MessagesViewElement.Items.Cast<ChatMessageItemElement>().ToList();
+                var view = Ui.Field<RadChat>(form, "RadChatWindow").ChatElement.MessagesViewElement;
+                Ui.PumpUntil(() => view.Items.Count > 0);
+                var items = view.Items.Cast<ChatMessageItemElement>().ToList();
                 Assert.Equal(new[] { "Administrator Sistem: Teknisi menuju lokasi.", "Budi Santoso: Terima kasih." },
                     items.Select(m => m.Message.Author.Name + ": " + ((ChatTextMessage)m.Message).Message));
                 Assert.Equal(new[] { true, false }, items.Select(m => m.IsOwnMessage));

@@ -282,7 +282,7 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 Ui.Field<TextBox>(form, "TextPesan").Text = "PERBAIKI PERIHAL";
                 Ui.Field<IButtonControl>(form, "ButtonTolak").PerformClick();
-                Ui.Pump();
+                Ui.PumpUntil(() => !form.Visible);
             }
             Assert.Equal("B", Flg(id));
             Assert.Equal("PERBAIKI PERIHAL", Db.Scalar("SELECT pesan FROM disposisi WHERE disposisi_id = @d", ("@d", Langkah(id, _staf))));

@@ -256,6 +256,8 @@ namespace MhdocApi
         {
             var response = _context.Response;
             response.StatusCode = status;
+            // One request a connection: Mono's client stalls on kept-alive TLS connections to this listener.
+            response.KeepAlive = false;
             response.ContentType = contentType;
             response.ContentLength64 = data.Length;
             response.OutputStream.Write(data, 0, data.Length);
