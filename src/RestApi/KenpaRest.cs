@@ -67,7 +67,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {(int)response.StatusCode}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception ex)
             {

@@ -116,7 +116,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {status}, Content: {response.Content}");
                 }
 
-                return client.DownloadDataAsync(request).Result;
+                return response.RawBytes;
             }
             catch (Exception ex)
             {

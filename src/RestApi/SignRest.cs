@@ -71,7 +71,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"API says: HttpStatusCode: {status}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"API says: HttpStatusCode: {status}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception ex)
             {

@@ -81,7 +81,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {status}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception ex)
             {

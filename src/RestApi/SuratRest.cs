@@ -105,7 +105,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {statusCode}, Content: {response.Content}");
                 }
 
-                return client.DownloadDataAsync(request).Result;
+                return response.RawBytes;
             }
             catch (Exception exp)
             {
@@ -231,7 +231,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {statusCode}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception exp)
             {
@@ -357,7 +357,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {statusCode}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception exp)
             {

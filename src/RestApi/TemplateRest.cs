@@ -95,7 +95,7 @@ namespace id.go.torlator.mhdoc.RestApi
                     throw new Exception($"HttpStatusCode: {statusCode}, Content: {response.Content}");
                 }
 
-                return await client.DownloadDataAsync(request);
+                return response.RawBytes;
             }
             catch (Exception exp)
             {
