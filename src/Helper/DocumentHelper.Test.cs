@@ -36,7 +36,7 @@ namespace id.go.torlator.mhdoc.Helper
                 var graphics = pdfDocument.Pages[qrPage - 1].Graphics;
                 var resizedImage = new ImageHelper().ScaleImage(image, qrSize, qrSize, true);
                 var pageHeight = (int)graphics.ClientSize.Height;
-                graphics.DrawImage(new PdfBitmap(resizedImage), qrX, (float)(pageHeight - resizedImage.Height - qrY),
+                graphics.DrawImage(new PdfBitmap(resizedImage), qrX, pageHeight - resizedImage.Height - qrY,
                     resizedImage.Width, resizedImage.Height);
                 pdfDocument.Pages[0].Graphics.DrawString("FOR TEST ONLY", new PdfStandardFont(PdfFontFamily.Helvetica, 40),
                     PdfBrushes.Red, new PointF(0, 0));

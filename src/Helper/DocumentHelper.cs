@@ -252,7 +252,7 @@ namespace id.go.torlator.mhdoc.Helper
                     Text = QrUrl + qrText,
                     Symbology = Syncfusion.Windows.Forms.Barcode.BarcodeSymbolType.QRBarcode,
                     SymbologySettings = new Syncfusion.Windows.Forms.Barcode.QRBarcodeSetting()
-                        {XDimension = 12.0} as Syncfusion.Windows.Forms.Barcode.Settings
+                        {XDimension = 12.0}
                 };
                 var image = code.ToImage();
                 code.Dispose();
@@ -266,7 +266,7 @@ namespace id.go.torlator.mhdoc.Helper
                 // an image height of 100 and QrY of 50 put the top of the image at 842 - 100 - 50
                 // = 692.
                 var pageHeight = (int) pdfPage.Graphics.ClientSize.Height;
-                graphics.DrawImage(pdfImg, QrX, (float) (pageHeight - resizedImage.Height - QrY), resizedImage.Width,
+                graphics.DrawImage(pdfImg, QrX, pageHeight - resizedImage.Height - QrY, resizedImage.Width,
                     resizedImage.Height);
                 // The stamped document is saved over the file it was loaded from.
                 doc.Save(pdfFile);
@@ -419,7 +419,7 @@ namespace id.go.torlator.mhdoc.Helper
                     Text = qrText,
                     Symbology = Syncfusion.Windows.Forms.Barcode.BarcodeSymbolType.QRBarcode,
                     SymbologySettings = new Syncfusion.Windows.Forms.Barcode.QRBarcodeSetting()
-                        {XDimension = 12.0} as Syncfusion.Windows.Forms.Barcode.Settings
+                        {XDimension = 12.0}
                 };
                 var image = code.ToImage();
                 code.Dispose();
@@ -432,7 +432,7 @@ namespace id.go.torlator.mhdoc.Helper
                 var resizedImage = new ImageHelper().ScaleImage(image, qrSize, qrSize, true);
                 PdfImage pdfImg = new PdfBitmap(resizedImage);
                 var pageHeight = (int) pdfPage.Graphics.ClientSize.Height;
-                graphics.DrawImage(pdfImg, qrX, (float) (pageHeight - resizedImage.Height - qrY), resizedImage.Width,
+                graphics.DrawImage(pdfImg, qrX, pageHeight - resizedImage.Height - qrY, resizedImage.Width,
                     resizedImage.Height);
                 // The banner is always drawn on the first page, whatever page holds the QR.
                 PdfGraphics g = pdfDocument.Pages[0].Graphics;
@@ -474,7 +474,7 @@ namespace id.go.torlator.mhdoc.Helper
                         Text = qrText,
                         Symbology = Syncfusion.Windows.Forms.Barcode.BarcodeSymbolType.QRBarcode,
                         SymbologySettings = new Syncfusion.Windows.Forms.Barcode.QRBarcodeSetting()
-                            {XDimension = 12.0} as Syncfusion.Windows.Forms.Barcode.Settings
+                            {XDimension = 12.0}
                     };
                     var image = code.ToImage();
                     code.Dispose();
@@ -484,7 +484,7 @@ namespace id.go.torlator.mhdoc.Helper
                     var resizedImage = new ImageHelper().ScaleImage(image, qrSize, qrSize, true);
                     PdfImage pdfImg = new PdfBitmap(resizedImage);
                     var pageHeight = (int) pdfPage.Graphics.ClientSize.Height;
-                    graphics.DrawImage(pdfImg, qrX, (float) (pageHeight - resizedImage.Height - qrY),
+                    graphics.DrawImage(pdfImg, qrX, pageHeight - resizedImage.Height - qrY,
                         resizedImage.Width,
                         resizedImage.Height);
                     PdfGraphics g = pdfDocument.Pages[0].Graphics;
