@@ -207,14 +207,14 @@ namespace id.go.torlator.mhdoc.Helper
 
                 var extensi = Path.GetExtension(file).Replace(".", "");
 
-                var docxFile = Path.Combine(_workFolder, uuid + "." + extensi);
+                var xlsFile = Path.Combine(_workFolder, uuid + "." + extensi);
                 if (!Directory.Exists(_workFolder)) Directory.CreateDirectory(_workFolder);
-                File.Copy(file, docxFile);
+                File.Copy(file, xlsFile);
 
                 using (var excelEngine = new ExcelEngine())
                 {
                     var xlsIo = excelEngine.Excel;
-                    var workbook = xlsIo.Workbooks.Open(docxFile, ExcelOpenType.Automatic);
+                    var workbook = xlsIo.Workbooks.Open(xlsFile, ExcelOpenType.Automatic);
                     // Only the first worksheet gets the letter number and is converted to PDF.
                     var worksheet = workbook.Worksheets[0];
                     worksheet.Replace("${NOMORSURAT}", nomorSurat);
@@ -459,13 +459,13 @@ namespace id.go.torlator.mhdoc.Helper
             {
                 var qrText = $"TEST_SIGN_{DateTimeOffset.Now.ToUnixTimeMilliseconds()}";
                 var extensi = Path.GetExtension(file).Replace(".", "");
-                var docxFile = Path.Combine(_workFolder, qrText + "." + extensi);
+                var xlsFile = Path.Combine(_workFolder, qrText + "." + extensi);
                 if (!Directory.Exists(_workFolder)) Directory.CreateDirectory(_workFolder);
-                File.Copy(file, docxFile);
+                File.Copy(file, xlsFile);
                 using (var excelEngine = new ExcelEngine())
                 {
                     var xlsIo = excelEngine.Excel;
-                    var workbook = xlsIo.Workbooks.Open(docxFile, ExcelOpenType.Automatic);
+                    var workbook = xlsIo.Workbooks.Open(xlsFile, ExcelOpenType.Automatic);
                     var worksheet = workbook.Worksheets[0];
                     var pdfFile = Path.Combine(_workFolder, qrText + ".pdf");
                     var pdfDocument = new ExcelToPdfConverter(worksheet).Convert();
