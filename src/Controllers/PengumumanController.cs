@@ -73,7 +73,7 @@ namespace id.go.torlator.mhdoc.Controllers
             }
         }
 
-        public bool GetDeailPengumuman(int idData, Form form)
+        public bool GetDetailPengumuman(int idData, Form form)
         {
             using (new WaitCursor(form))
             {

@@ -72,7 +72,7 @@ public sealed class DataPengumuman : ListWindow
         _idData = DataGridHelper.GetCellValue<int?>(DataGGC, "info_id");
         _ownerId = DataGridHelper.GetCellValue<int>(DataGGC, "user_id");
         ButtonHapus.Enabled = _idData.HasValue;
-        if (!_idData.HasValue || !_controller.GetDeailPengumuman(_idData.Value, this)) return;
+        if (!_idData.HasValue || !_controller.GetDetailPengumuman(_idData.Value, this)) return;
 
         _labelInfo.Text = $"{_controller.Perihal}\n{_controller.JenisInfo} - {_controller.NamaOpd}\n" +
                           $"{_controller.NamaPembuat}, {_controller.TanggalBuat} (sampai {_controller.TanggalAkhir})";
