@@ -183,7 +183,7 @@ namespace id.go.torlator.mhdoc.Controllers
         /// (page, x, y, size). Returns false after logging any error, and the form is re-enabled in
         /// every case.
         /// </summary>
-        public async Task<bool> SimpanSuratKhusus(string tanggalSurat, string ket, int signPage, int signX, int signY, int sighW, int signH
+        public async Task<bool> SimpanSuratKhusus(string tanggalSurat, string ket, int signPage, int signX, int signY, int signW, int signH
                                                     , int qrPage, int qrX, int qrY, int qrSize, Form form)
         {
             using (new WaitCursor(form))
@@ -206,9 +206,8 @@ namespace id.go.torlator.mhdoc.Controllers
                             cmd.Parameters.AddWithValue("@p_sign_page", signPage);
                             cmd.Parameters.AddWithValue("@p_sign_xaxis", signX);
                             cmd.Parameters.AddWithValue("@p_sign_yaxis", signY);
-                            // The misspelled parameter name sighW is what gets passed as the
-                            // signature width.
-                            cmd.Parameters.AddWithValue("@p_sign_width", sighW);
+                            // signW is what gets passed as the signature width.
+                            cmd.Parameters.AddWithValue("@p_sign_width", signW);
                             cmd.Parameters.AddWithValue("@p_sign_height", signH);
                             cmd.Parameters.AddWithValue("@p_qr_page", qrPage);
                             cmd.Parameters.AddWithValue("@p_qr_xaxis", qrX);
