@@ -30,15 +30,15 @@ namespace id.go.torlator.mhdoc.Controllers
                     if (dataString == null) return;
                     // Row columns are used by position: 0 time, 1 sender id, 2 sender name, 3
                     // text.
-                    var dataDatable = (DataTable)JsonConvert.DeserializeObject(dataString, (typeof(DataTable)));
-                    if (_chatCount == dataDatable.Rows.Count) return;
-                    _chatCount = dataDatable.Rows?.Count ?? 0;
+                    var dataTable = (DataTable)JsonConvert.DeserializeObject(dataString, (typeof(DataTable)));
+                    if (_chatCount == dataTable.Rows.Count) return;
+                    _chatCount = dataTable.Rows?.Count ?? 0;
 
                     //--- Clear isi chat
                     chatUi.ChatElement.MessagesViewElement.Items.Clear();
 
                     //--- Masukkan data chat ke radschat
-                    foreach (DataRow dRow in dataDatable.Rows)
+                    foreach (DataRow dRow in dataTable.Rows)
                     {
                         ChatTextMessage chatMessage;
                         //--- cek id / owner chat

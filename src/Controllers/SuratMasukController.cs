@@ -440,17 +440,17 @@ namespace id.go.torlator.mhdoc.Controllers
                     // The save filter is built from the downloaded file's own extension. For
                     // example, "a1b2.pdf" gives "PDF file|*.pdf".
                     var ext = Path.GetExtension(filePath).Replace(".", "");
-                    var saveFiledLg = new SaveFileDialog
+                    var saveFileDialog = new SaveFileDialog
                     {
                         Title = "Simpan file lampiran",
                         Filter = $"{ext.ToUpper()} file|*.{ext}",
                         DefaultExt = ext,
                         AddExtension = true
                     };
-                    if (saveFiledLg.ShowDialog() != DialogResult.OK || !saveFiledLg.CheckPathExists) return;
+                    if (saveFileDialog.ShowDialog() != DialogResult.OK || !saveFileDialog.CheckPathExists) return;
                     // Overwrite is allowed because the save dialog already handles replacing an
                     // existing file with the user.
-                    File.Copy(filePath, saveFiledLg.FileName, true);
+                    File.Copy(filePath, saveFileDialog.FileName, true);
                 }
                 catch (Exception e)
                 {
