@@ -44,10 +44,10 @@ namespace id.go.torlator.mhdoc.Controllers
                         //--- cek id / owner chat
                         if (int.Parse(dRow[1].ToString()) != Globals.UserId)
                         {
-                            var authorLawcase
+                            var otherAuthor
                                 = new Author(Resources.user_default, dRow[2].ToString()); //ini berawarna hijau (bukan diri sendiri)
 
-                            chatMessage = new ChatTextMessage(dRow[3].ToString(), authorLawcase, DateTime.Parse(dRow[0].ToString()));
+                            chatMessage = new ChatTextMessage(dRow[3].ToString(), otherAuthor, DateTime.Parse(dRow[0].ToString()));
                         }
                         else
                         {

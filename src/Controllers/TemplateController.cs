@@ -671,8 +671,8 @@ namespace id.go.torlator.mhdoc.Controllers
         /// </summary>
         private async Task<bool> UploadFile(int idData, int idOpd, string namaFile)
         {
-            string t = Guid.NewGuid().ToString("N"); //REMOVE DASH '-'
-            return await _rest.UploadFileTemplateSurat(idData, idOpd, t, namaFile);
+            string uuid = Guid.NewGuid().ToString("N"); //REMOVE DASH '-'
+            return await _rest.UploadFileTemplateSurat(idData, idOpd, uuid, namaFile);
         }
 
         #endregion
