@@ -91,7 +91,7 @@ namespace id.go.torlator.mhdoc.Controllers
         {
             using (new WaitCursor(form))
             {
-                var passwordMd5 = SimpleDecrypt(pwd);
+                var passwordEncoded = SimpleDecrypt(pwd);
 
                 try
                 {
@@ -105,7 +105,7 @@ namespace id.go.torlator.mhdoc.Controllers
                         throw new Exception("Gagal simpan nama pengguna eSign.");
                     }
                     
-                    if (!_dbHelper.ExecuteSqlString("UPDATE mstbl SET TBTXT1 = '" + EscapeSql(passwordMd5) + "' WHERE TBCOD = 'APP' AND TBKEY = 'SIGNUSR'"))
+                    if (!_dbHelper.ExecuteSqlString("UPDATE mstbl SET TBTXT1 = '" + EscapeSql(passwordEncoded) + "' WHERE TBCOD = 'APP' AND TBKEY = 'SIGNUSR'"))
                     {
                         throw new Exception("Gagal simpan password pengguna eSign.");
                     }

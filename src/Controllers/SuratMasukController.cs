@@ -472,10 +472,10 @@ namespace id.go.torlator.mhdoc.Controllers
                     $"[UPLOAD] Item: {item.Text}, Tag: {item.Tag}");
                 // Each upload gets a fresh 32-character hex name without dashes, so different
                 // attachments with the same local name do not collide on the server.
-                var path = Guid.NewGuid().ToString("N");
+                var uuidFile = Guid.NewGuid().ToString("N");
                 // Tag must be a local path here. Items loaded by GetSuratMasukFiles hold stored
                 // names instead, so the list must contain only newly picked files when saving.
-                var uploaded = await _suratRest.UploadLampiranSuratMasuk(idSurat, path, item.Tag.ToString());
+                var uploaded = await _suratRest.UploadLampiranSuratMasuk(idSurat, uuidFile, item.Tag.ToString());
                 if (!uploaded)
                 {
                     DebugHelper.ShowDebug($"[{nameof(SuratMasukController)}] {MethodBase.GetCurrentMethod()?.Name}",
