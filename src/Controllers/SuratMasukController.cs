@@ -440,17 +440,17 @@ namespace id.go.torlator.mhdoc.Controllers
                     // The save filter is built from the downloaded file's own extension. For
                     // example, "a1b2.pdf" gives "PDF file|*.pdf".
                     var ext = Path.GetExtension(filePath).Replace(".", "");
-                    var saveFiledLg = new SaveFileDialog
+                    var saveFileDialog = new SaveFileDialog
                     {
                         Title = "Simpan file lampiran",
                         Filter = $"{ext.ToUpper()} file|*.{ext}",
                         DefaultExt = ext,
                         AddExtension = true
                     };
-                    if (saveFiledLg.ShowDialog() != DialogResult.OK || !saveFiledLg.CheckPathExists) return;
+                    if (saveFileDialog.ShowDialog() != DialogResult.OK || !saveFileDialog.CheckPathExists) return;
                     // Overwrite is allowed because the save dialog already handles replacing an
                     // existing file with the user.
-                    File.Copy(filePath, saveFiledLg.FileName, true);
+                    File.Copy(filePath, saveFileDialog.FileName, true);
                 }
                 catch (Exception e)
                 {
@@ -472,10 +472,10 @@ namespace id.go.torlator.mhdoc.Controllers
                     $"[UPLOAD] Item: {item.Text}, Tag: {item.Tag}");
                 // Each upload gets a fresh 32-character hex name without dashes, so different
                 // attachments with the same local name do not collide on the server.
-                var path = Guid.NewGuid().ToString("N");
+                var uuidFile = Guid.NewGuid().ToString("N");
                 // Tag must be a local path here. Items loaded by GetSuratMasukFiles hold stored
                 // names instead, so the list must contain only newly picked files when saving.
-                var uploaded = await _suratRest.UploadLampiranSuratMasuk(idSurat, path, item.Tag.ToString());
+                var uploaded = await _suratRest.UploadLampiranSuratMasuk(idSurat, uuidFile, item.Tag.ToString());
                 if (!uploaded)
                 {
                     DebugHelper.ShowDebug($"[{nameof(SuratMasukController)}] {MethodBase.GetCurrentMethod()?.Name}",
