@@ -415,7 +415,7 @@ namespace id.go.torlator.mhdoc.Controllers
 
                 // An exception here leaves the form disabled because nothing catches it in this
                 // method.
-                var hasil = await _suratRest.HapusSuratKelaur(idData);
+                var hasil = await _suratRest.HapusSuratKeluar(idData);
                 form.Enabled = true;
                 
                 if (hasil)

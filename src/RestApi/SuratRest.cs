@@ -182,7 +182,7 @@ namespace id.go.torlator.mhdoc.RestApi
                 return false;
             }
         }
-        public async Task<bool> HapusSuratKelaur(int idData)
+        public async Task<bool> HapusSuratKeluar(int idData)
         {
             try
             {
@@ -208,7 +208,7 @@ namespace id.go.torlator.mhdoc.RestApi
             }
             catch (Exception exp)
             {
-                DebugHelper.ErrorLog("SURAT KELUAR", "HTTP", "SuratRest", $"HapusSuratKelaur::{idData}", exp);
+                DebugHelper.ErrorLog("SURAT KELUAR", "HTTP", "SuratRest", $"HapusSuratKeluar::{idData}", exp);
                 return false;
             }
         }
