@@ -44,7 +44,7 @@ namespace id.go.torlator.mhdoc.RestApi
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     var status = (int)response.StatusCode;
-                    if (status == 401)
+                    if (response.StatusCode == HttpStatusCode.Unauthorized)
                     {
                         _notifHelper.MsgBoxWarning("Nama pegawai sudah ada.", "");
                     }
