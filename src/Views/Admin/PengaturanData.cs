@@ -48,10 +48,10 @@ namespace id.go.torlator.mhdoc.Views.Admin
         {
             // Comparing against the stored values disables saving again once the user reverts both
             // fields.
-            bool test1 = int.Parse(_controller.DataUrut) != ComboUrut.SelectedIndex;
-            bool test2 = _controller.DataHari != UpDownHari.Value;
-            Console.WriteLine($"{test1}, {test2}");
-            ButtonSimpan.Enabled = test1 || test2;
+            bool urutChanged = int.Parse(_controller.DataUrut) != ComboUrut.SelectedIndex;
+            bool hariChanged = _controller.DataHari != UpDownHari.Value;
+            Console.WriteLine($"{urutChanged}, {hariChanged}");
+            ButtonSimpan.Enabled = urutChanged || hariChanged;
         }
 
         private void PengaturanData_Load(object sender, EventArgs e)
