@@ -169,7 +169,7 @@ namespace id.go.torlator.mhdoc.Tests
         public void Chat_messages_of_both_sides_appear_in_order_after_reopening()
         {
             var id = AddRequest("UJI16 CHAT", "P");
-            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            using (var form = new ChatWindow { ChannelName = "sdesk", RoomId = id, Title = "UJI16" })
             {
                 form.Show();
                 Ui.Pump();
@@ -186,7 +186,7 @@ namespace id.go.torlator.mhdoc.Tests
             }
 
             Assert.True(Session.SignIn("admin", "12345"));
-            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            using (var form = new ChatWindow { ChannelName = "sdesk", RoomId = id, Title = "UJI16" })
             {
                 form.Show();
                 var view = Ui.Field<RadChat>(form, "RadChatWindow").ChatElement.MessagesViewElement;
@@ -202,7 +202,7 @@ namespace id.go.torlator.mhdoc.Tests
         public void Chat_stops_refreshing_once_its_window_is_closed()
         {
             var id = AddRequest("UJI16 TUTUP", "P");
-            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            using (var form = new ChatWindow { ChannelName = "sdesk", RoomId = id, Title = "UJI16" })
             {
                 form.Show();
                 Ui.Pump();

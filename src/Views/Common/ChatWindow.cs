@@ -15,7 +15,7 @@ namespace id.go.torlator.mhdoc.Views.Common
         /// assigned afterwards are not picked up.
         /// </summary>
         public string ChannelName;
-        public int RooomId;
+        public int RoomId;
         public string Title;
         public string InfoMain;
         public string InfoSub;
@@ -44,7 +44,7 @@ namespace id.go.torlator.mhdoc.Views.Common
             RadChatWindow.AutoAddUserMessages = false;
             RadChatWindow.Author = _author;
 
-            await _controller.GetPesan(ChannelName, RooomId, RadChatWindow, _author, this);
+            await _controller.GetPesan(ChannelName, RoomId, RadChatWindow, _author, this);
         }
 
         private async Task DoRefreshChat()
@@ -53,7 +53,7 @@ namespace id.go.torlator.mhdoc.Views.Common
             // the close ends the loop without touching the window.
             while (!_closed)
             {
-                await _controller.GetPesan(ChannelName, RooomId, RadChatWindow, _author, this);
+                await _controller.GetPesan(ChannelName, RoomId, RadChatWindow, _author, this);
                 await Task.Delay(TimeSpan.FromSeconds(60));
             }
         }
@@ -81,7 +81,7 @@ namespace id.go.torlator.mhdoc.Views.Common
             Console.WriteLine("SEND: " + msg.Message);
 
             // On a failed send the message is dropped and never shown.
-            if (!(await _controller.KirimChat(ChannelName, RooomId, msg.Message, this)))
+            if (!(await _controller.KirimChat(ChannelName, RoomId, msg.Message, this)))
             {
                 return;
             }

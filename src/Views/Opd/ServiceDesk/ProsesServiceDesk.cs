@@ -119,7 +119,7 @@ namespace id.go.torlator.mhdoc.Views.Opd.ServiceDesk
             var frmChat = new ChatWindow();
             frmChat.Title = LabelLayanan.Text;
             frmChat.ChannelName = "sdesk";
-            frmChat.RooomId = InTicketId;
+            frmChat.RoomId = InTicketId;
             frmChat.InfoMain = _pengirim;
             frmChat.InfoSub = LabelOpd.Text;
             frmChat.ShowDialog();
