@@ -54,9 +54,9 @@ namespace id.go.torlator.mhdoc.Views.Opd.ServiceDesk
                 
                 return true;
             }
-            catch (Exception v)
+            catch (Exception ex)
             {
-                _notifHelper.MsgBoxWarning(v.Message, "");
+                _notifHelper.MsgBoxWarning(ex.Message, "");
                 return false;
             }
         }
