@@ -104,7 +104,7 @@ INSERT INTO pegawai (user_id, nik, nip, nama_lengkap, opd_id, grup, jabatan, ema
      'A');
 
 -- ---------------------------------------------------------------------------------------------
--- Offices and staff: OPD, pegawai, acting posts, mutation, leave (issue #3)
+-- Offices and staff: OPD, pegawai, acting posts, mutation, leave
 -- ---------------------------------------------------------------------------------------------
 
 CREATE TABLE mutasi_pegawai (
@@ -267,7 +267,7 @@ INSERT INTO pegawai (user_id, nik, nama_lengkap, opd_id, grup, email, pwd_hash, 
 SELECT 3, '3271010202900002', 'Siti Rahma', 1, '4', 'siti@pemda.test', pwd_hash, pwd_salt, 'N' FROM pegawai WHERE user_id = 2;
 
 -- ---------------------------------------------------------------------------------------------
--- Documents: letter templates and sign settings (issue #4)
+-- Documents: letter templates and sign settings
 -- ---------------------------------------------------------------------------------------------
 
 -- qr_flg '1' stamps the QR; x/y are points from the page's left and bottom edges, size the QR's side.
@@ -396,7 +396,7 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
 -- Surat masuk: incoming letters of an office, their attachments (stored by the API) and their
--- routing (disposisi 'SM') (issue #8)
+-- routing (disposisi 'SM')
 -- ---------------------------------------------------------------------------------------------
 
 CREATE TABLE surat_masuk (
@@ -548,7 +548,7 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
 -- Surat langsung (kirim dokumen): a document sent straight to one pegawai, its file kept by the
--- API, its one routing step in disposisi ('SL') (issue #12)
+-- API, its one routing step in disposisi ('SL')
 -- ---------------------------------------------------------------------------------------------
 
 -- nama_file: the name the file had on the sender's disk (the API stores it as suratlangsung/{surat_id}.{ext}).
@@ -628,7 +628,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Letter templates: list, save, copy and sign layouts (issue #7); the files go through the API
+-- Letter templates: list, save, copy and sign layouts; the files go through the API
 -- (template/upload_file stores them by nama_file).
 -- ---------------------------------------------------------------------------------------------
 
@@ -731,7 +731,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Surat keluar: outgoing letters, their numbers, signatures and routing (issue #9)
+-- Surat keluar: outgoing letters, their numbers, signatures and routing
 -- flg: 'P' in process, 'A' approved (every signer of the template signed), 'B' rejected.
 -- The API writes the letter rows (suratkeluar/simpan, tolak, hapus, update_file, sign).
 -- ---------------------------------------------------------------------------------------------
@@ -912,7 +912,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Events and QR attendance (issue #14)
+-- Events and QR attendance
 -- jenis_event '1' UMUM (every OPD) / '2' KHUSUS DINAS (the creator's OPD); jenis_absen '1' at the
 -- event's location / '2' at the office; qr_absensi is the code the attendance QR carries. The
 -- attendance rows are written by the scanning side; deleting an event deletes them.
@@ -991,7 +991,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- CCTV locations, SIMAK (issue #17)
+-- CCTV locations, SIMAK
 -- kelurahan_id / kecamatan_id are msopd rows named KELURAHAN% / KECAMATAN%; user_id is the city
 -- official (grup 10-12) the camera is reserved for, 0 for none.
 -- ---------------------------------------------------------------------------------------------
@@ -1047,7 +1047,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Announcements (pengumuman) (issue #15): jenis '0' city-wide (opd_id 0), '1' one OPD; the
+-- Announcements (pengumuman): jenis '0' city-wide (opd_id 0), '1' one OPD; the
 -- attachment is stored by the API, which sets tautan (stored file name) and status_tautan '1'.
 -- ---------------------------------------------------------------------------------------------
 
@@ -1106,7 +1106,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Service desk and chat (issue #16): requests (created by another channel) are handled by the
+-- Service desk and chat: requests (created by another channel) are handled by the
 -- KOMINFO office; flg 'N' new, 'P' accepted, 'S' finished. Attachments (jenis '1' of the request,
 -- '2' of the reply) and chat messages are written by the API. A reply (ket_solusi, HTML) must
 -- hold some text.
@@ -1209,7 +1209,7 @@ INSERT INTO service_desk (pembuat_id, opd_id, layanan_id, ket_permintaan, tangga
     (2, 1, 1, 'Mohon dibuatkan akun email dinas untuk staf baru bagian umum.', NOW(), 'N');
 
 -- ---------------------------------------------------------------------------------------------
--- Surat khusus / multi dokumen: one header, many PDFs, each to be signed by its pegawai (issue #10)
+-- Surat khusus / multi dokumen: one header, many PDFs, each to be signed by its pegawai
 -- surat_khusus.flg: 'N' new, 'P' sent, 'S' every file signed; surat_khusus_files.flg: 'N' unsigned,
 -- 'A' signed. Sign box: page (0 = first) and x, y points from the page's left and bottom edges.
 -- ---------------------------------------------------------------------------------------------
@@ -1329,7 +1329,7 @@ END //
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Archive and per-office monitoring (issue #13). The archive of an office holds its incoming
+-- Archive and per-office monitoring. The archive of an office holds its incoming
 -- letters and its approved outgoing letters; their files are the ones the API keeps for them.
 -- ---------------------------------------------------------------------------------------------
 
@@ -1393,7 +1393,7 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
 -- Kenpa (promotion letters): a batch of PDFs, each to be signed by its pegawai, routed in
--- disposisi_kenpa (issue #11). Signed at the 'SP' box of sign_settings.
+-- disposisi_kenpa. Signed at the 'SP' box of sign_settings.
 -- kenpa.flg: 'N' new, 'P' sent, 'S' every file signed; kenpa_file.flg: 'N' unsigned, 'S' signed.
 -- ---------------------------------------------------------------------------------------------
 
