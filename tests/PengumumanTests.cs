@@ -21,7 +21,7 @@ namespace id.go.torlator.mhdoc.Tests
 
         public PengumumanTests()
         {
-            Db.Execute("DELETE FROM pengumuman WHERE perihal LIKE 'UJI15%'");
+            Db.Execute("DELETE FROM pengumuman WHERE perihal LIKE 'UJI INFO%'");
             Assert.True(Session.SignIn("admin", "12345"));
         }
 
@@ -103,9 +103,9 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Admin_writes_an_announcement_for_one_office_and_a_user_there_reads_it_and_its_attachment()
         {
-            var lampiran = Path.Combine(Path.GetTempPath(), "uji15-undangan.pdf");
+            var lampiran = Path.Combine(Path.GetTempPath(), "uji-info-undangan.pdf");
             File.WriteAllText(lampiran, "%PDF-1.4 undangan rapat");
-            var id = AddPengumuman("UJI15 RAPAT", lampiran);
+            var id = AddPengumuman("UJI INFO RAPAT", lampiran);
             Assert.Contains("<b>koordinasi</b>", Convert.ToString(Db.Scalar("SELECT isi_info FROM pengumuman WHERE info_id = @id", ("@id", id))));
             Assert.Equal("1-1", Db.Scalar("SELECT CONCAT(jenis, '-', opd_id) FROM pengumuman WHERE info_id = @id", ("@id", id)));
 
@@ -115,7 +115,7 @@ namespace id.go.torlator.mhdoc.Tests
                 var list = OpenList(main, id);
                 var isi = Ui.Field<HtmlEditor>(list, "_htmlIsi");
                 Assert.Contains("<b>koordinasi</b>", isi.BodyHtml);
-                Assert.StartsWith("UJI15 RAPAT", Ui.Field<Label>(list, "_labelInfo").Text);
+                Assert.StartsWith("UJI INFO RAPAT", Ui.Field<Label>(list, "_labelInfo").Text);
 
                 var tautan = Convert.ToString(Db.Scalar("SELECT tautan FROM pengumuman WHERE info_id = @id", ("@id", id)));
                 Copies(tautan, false).ForEach(File.Delete);
@@ -125,9 +125,9 @@ namespace id.go.torlator.mhdoc.Tests
             }
 
             // An office the announcement is not for does not see it.
-            Db.AddPegawai("uji15lain", "12345");
-            Db.Execute("UPDATE pegawai SET opd_id = 2 WHERE nik = 'uji15lain'");
-            Assert.True(Session.SignIn("uji15lain", "12345"));
+            Db.AddPegawai("uji-info-lain", "12345");
+            Db.Execute("UPDATE pegawai SET opd_id = 2 WHERE nik = 'uji-info-lain'");
+            Assert.True(Session.SignIn("uji-info-lain", "12345"));
             using (var form = new Form())
             using (var grid = new GridGroupingControl())
             {
@@ -136,15 +136,15 @@ namespace id.go.torlator.mhdoc.Tests
                 Assert.DoesNotContain(((System.Data.DataTable)controller.BindData.DataSource).Rows.Cast<System.Data.DataRow>(),
                     r => Convert.ToInt32(r["info_id"]) == id);
             }
-            Db.Execute("DELETE FROM pegawai WHERE nik = 'uji15lain'");
+            Db.Execute("DELETE FROM pegawai WHERE nik = 'uji-info-lain'");
         }
 
         [Fact]
         public void Only_the_owner_or_the_administrator_deletes_an_announcement()
         {
-            var lampiran = Path.Combine(Path.GetTempPath(), "uji15-hapus.jpg");
+            var lampiran = Path.Combine(Path.GetTempPath(), "uji-info-hapus.jpg");
             File.WriteAllText(lampiran, "jpeg");
-            var id = AddPengumuman("UJI15 HAPUS", lampiran);
+            var id = AddPengumuman("UJI INFO HAPUS", lampiran);
             var tautan = Convert.ToString(Db.Scalar("SELECT tautan FROM pengumuman WHERE info_id = @id", ("@id", id)));
             var stored = Copies(tautan, true).Single();
 
@@ -178,11 +178,11 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 form.Show();
                 Ui.Pump();
-                Simpan(form, "UJI15 KOSONG", "<p>  </p>");
-                Simpan(form, "UJI15 PANJANG", "<p>" + new string('x', 2480) + "</p>");
+                Simpan(form, "UJI INFO KOSONG", "<p>  </p>");
+                Simpan(form, "UJI INFO PANJANG", "<p>" + new string('x', 2480) + "</p>");
                 Assert.Equal(new[] { "Ketik isi pengumuman.", "Panjang isi pengumuman melebihi panjang yang diizinkan." }, boxes.Texts);
             }
-            Assert.Null(Db.Scalar("SELECT info_id FROM pengumuman WHERE perihal LIKE 'UJI15%'"));
+            Assert.Null(Db.Scalar("SELECT info_id FROM pengumuman WHERE perihal LIKE 'UJI INFO%'"));
         }
 
         [Fact]

@@ -20,10 +20,10 @@ namespace id.go.torlator.mhdoc.Tests
     {
         public ServiceDeskTests()
         {
-            Db.Execute("DELETE FROM chat_pesan WHERE room_id IN (SELECT ticket_id FROM service_desk WHERE ket_permintaan LIKE 'UJI16%')");
-            Db.Execute("DELETE FROM sdesk_lampiran WHERE ticket_id IN (SELECT ticket_id FROM service_desk WHERE ket_permintaan LIKE 'UJI16%')");
-            Db.Execute("DELETE FROM service_desk WHERE ket_permintaan LIKE 'UJI16%'");
-            Db.Execute("DELETE FROM mslayanan WHERE nama_layanan LIKE 'UJI16%'");
+            Db.Execute("DELETE FROM chat_pesan WHERE room_id IN (SELECT ticket_id FROM service_desk WHERE ket_permintaan LIKE 'UJI SDESK%')");
+            Db.Execute("DELETE FROM sdesk_lampiran WHERE ticket_id IN (SELECT ticket_id FROM service_desk WHERE ket_permintaan LIKE 'UJI SDESK%')");
+            Db.Execute("DELETE FROM service_desk WHERE ket_permintaan LIKE 'UJI SDESK%'");
+            Db.Execute("DELETE FROM mslayanan WHERE nama_layanan LIKE 'UJI SDESK%'");
             Assert.True(Session.SignIn("admin", "12345"));
         }
 
@@ -66,20 +66,20 @@ namespace id.go.torlator.mhdoc.Tests
             {
                 form.Show();
                 Ui.Pump();
-                Ui.Field<Guna2TextBox>(form, "TextNama").Text = "UJI16 LAYANAN";
+                Ui.Field<Guna2TextBox>(form, "TextNama").Text = "UJI SDESK LAYANAN";
                 Ui.Click(form, "ButtonSimpan");
                 Assert.Equal("", Ui.Field<Guna2TextBox>(form, "TextNama").Text);
-                Ui.Field<Guna2TextBox>(form, "TextNama").Text = "UJI16 LAYANAN";
+                Ui.Field<Guna2TextBox>(form, "TextNama").Text = "UJI SDESK LAYANAN";
                 Ui.Click(form, "ButtonSimpan");
                 Assert.Equal(new[] { "Nama layanan sudah ada." }, boxes.Texts);
             }
-            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM mslayanan WHERE nama_layanan = 'UJI16 LAYANAN' AND jenis_layanan = 'SDESK'"));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM mslayanan WHERE nama_layanan = 'UJI SDESK LAYANAN' AND jenis_layanan = 'SDESK'"));
         }
 
         [Fact]
         public void New_request_is_accepted_from_the_list()
         {
-            var id = AddRequest("UJI16 TERIMA");
+            var id = AddRequest("UJI SDESK TERIMA");
             using (var boxes = new MessageBoxes(DialogResult.Yes))
             using (var main = new MainAdmin())
             {
@@ -96,7 +96,7 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Reply_is_saved_from_the_process_dialog_and_shown_again()
         {
-            var id = AddRequest("UJI16 TANGGAPAN", "P");
+            var id = AddRequest("UJI SDESK TANGGAPAN", "P");
             using (var main = new MainAdmin())
             {
                 var list = OpenList(main, id);
@@ -121,7 +121,7 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Reply_over_the_limit_is_refused()
         {
-            var id = AddRequest("UJI16 PANJANG", "P");
+            var id = AddRequest("UJI SDESK PANJANG", "P");
             using (var boxes = new MessageBoxes())
             using (var form = new ProsesServiceDesk { InTicketId = id })
             {
@@ -138,8 +138,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Reply_attachment_is_listed_downloaded_and_deleted()
         {
-            var id = AddRequest("UJI16 LAMPIRAN", "P");
-            var file = Path.Combine(Path.GetTempPath(), "uji16-laporan.pdf");
+            var id = AddRequest("UJI SDESK LAMPIRAN", "P");
+            var file = Path.Combine(Path.GetTempPath(), "uji-sdesk-laporan.pdf");
             File.WriteAllText(file, "%PDF-1.4 laporan");
             Assert.True(Ui.Wait(new ServiceDeskRest().UploadLampiran(id, "2", file)));
 
@@ -150,7 +150,7 @@ namespace id.go.torlator.mhdoc.Tests
                 Ui.Pump();
                 var grid = Ui.Field<GridGroupingControl>(form, "DataGGC");
                 Assert.True(grid.SelectRecord(0));
-                Assert.Equal("uji16-laporan.pdf", grid.GetCurrentValue("KetFile"));
+                Assert.Equal("uji-sdesk-laporan.pdf", grid.GetCurrentValue("KetFile"));
                 var stored = (string)grid.GetCurrentValue("NamaFile");
 
                 Invoke(form, "DataGGC_TableControlCellDoubleClick", null, null);
@@ -168,8 +168,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Chat_messages_of_both_sides_appear_in_order_after_reopening()
         {
-            var id = AddRequest("UJI16 CHAT", "P");
-            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            var id = AddRequest("UJI SDESK CHAT", "P");
+            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI SDESK" })
             {
                 form.Show();
                 Ui.Pump();
@@ -186,7 +186,7 @@ namespace id.go.torlator.mhdoc.Tests
             }
 
             Assert.True(Session.SignIn("admin", "12345"));
-            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI SDESK" })
             {
                 form.Show();
                 var view = Ui.Field<RadChat>(form, "RadChatWindow").ChatElement.MessagesViewElement;
@@ -201,8 +201,8 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Chat_stops_refreshing_once_its_window_is_closed()
         {
-            var id = AddRequest("UJI16 TUTUP", "P");
-            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI16" })
+            var id = AddRequest("UJI SDESK TUTUP", "P");
+            using (var form = new ChatWindow { ChannelName = "sdesk", RooomId = id, Title = "UJI SDESK" })
             {
                 form.Show();
                 Ui.Pump();
@@ -216,7 +216,7 @@ namespace id.go.torlator.mhdoc.Tests
         [Fact]
         public void Request_is_finished_and_found_in_the_history_of_its_month()
         {
-            var id = AddRequest("UJI16 SELESAI", "P");
+            var id = AddRequest("UJI SDESK SELESAI", "P");
             using (new MessageBoxes(DialogResult.Yes))
             using (var main = new MainAdmin())
             {
