@@ -15,9 +15,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
             ButtonHapus.Visible = false;
             ButtonTambah.Click += (sender, e) =>
             {
-                var form = new InputMutasiPegawai();
-                form.ShowDialog(this);
-                if (form.IsDataSaved) LoadData();
+                using (var form = new InputMutasiPegawai())
+                {
+                    form.ShowDialog(this);
+                    if (form.IsDataSaved) LoadData();
+                }
             };
         }
 

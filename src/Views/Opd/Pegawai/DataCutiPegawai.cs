@@ -20,9 +20,11 @@ public sealed class DataCutiPegawai : ListWindow
         ButtonHapus.Enabled = false;
         ButtonTambah.Click += (sender, e) =>
         {
-            var form = new InputCutiPegawai();
-            form.ShowDialog(this);
-            if (form.IsDataSaved) LoadData();
+            using (var form = new InputCutiPegawai())
+            {
+                form.ShowDialog(this);
+                if (form.IsDataSaved) LoadData();
+            }
         };
         ButtonHapus.Click += async (sender, e) =>
         {
