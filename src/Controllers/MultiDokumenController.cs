@@ -206,7 +206,6 @@ namespace id.go.torlator.mhdoc.Controllers
                             cmd.Parameters.AddWithValue("@p_sign_page", signPage);
                             cmd.Parameters.AddWithValue("@p_sign_xaxis", signX);
                             cmd.Parameters.AddWithValue("@p_sign_yaxis", signY);
-                            // signW is what gets passed as the signature width.
                             cmd.Parameters.AddWithValue("@p_sign_width", signW);
                             cmd.Parameters.AddWithValue("@p_sign_height", signH);
                             cmd.Parameters.AddWithValue("@p_qr_page", qrPage);
