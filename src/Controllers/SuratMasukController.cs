@@ -274,18 +274,20 @@ namespace id.go.torlator.mhdoc.Controllers
         /// </summary>
         public void PickScanSuratMasuk(string tempFolder, ListView listView, IWin32Window form)
         {
-            var scanDokumen = new ScanDokumen { LokasiFile = tempFolder };
-            scanDokumen.ShowDialog(form);
-            // Nothing is added if the scan was cancelled or produced no file name.
-            if ((scanDokumen.Scanned == false) | (scanDokumen.FileName == string.Empty)) return;
-            var item = new ListViewItem
+            using (var scanDokumen = new ScanDokumen { LokasiFile = tempFolder })
             {
-                Text = Path.GetFileName(scanDokumen.FileName),
-                Tag = scanDokumen.FileName,
-                ImageIndex = 3
-            };
-            listView.Items.Add(item);
-            listView.Visible = true;
+                scanDokumen.ShowDialog(form);
+                // Nothing is added if the scan was cancelled or produced no file name.
+                if ((scanDokumen.Scanned == false) | (scanDokumen.FileName == string.Empty)) return;
+                var item = new ListViewItem
+                {
+                    Text = Path.GetFileName(scanDokumen.FileName),
+                    Tag = scanDokumen.FileName,
+                    ImageIndex = 3
+                };
+                listView.Items.Add(item);
+                listView.Visible = true;
+            }
         }
 
         /// <summary>

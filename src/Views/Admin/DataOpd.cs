@@ -89,8 +89,10 @@ namespace id.go.torlator.mhdoc.Views.Admin
 
         private void ButtonTambah_Click(object sender, EventArgs e)
         {
-            InputOpd inputOpd = new InputOpd();
-            inputOpd.ShowDialog(this);
+            using (InputOpd inputOpd = new InputOpd())
+            {
+                inputOpd.ShowDialog(this);
+            }
             // ShowDialog blocks until the dialog closes, so the reload runs afterwards whether or
             // not anything was saved.
             _controller.GetDataOpd(DataGGC, this);
@@ -103,8 +105,10 @@ namespace id.go.torlator.mhdoc.Views.Admin
                 _notifHelper.MsgBoxWarning("Pilih data yang akan diedit.","");
                 return;
             }
-            InputOpd inputOpd = new InputOpd { IdOpd = (int)_idData, IsEdit = true };
-            inputOpd.ShowDialog(this);
+            using (InputOpd inputOpd = new InputOpd { IdOpd = (int)_idData, IsEdit = true })
+            {
+                inputOpd.ShowDialog(this);
+            }
             _controller.GetDataOpd(DataGGC, this);
         }
 

@@ -225,9 +225,11 @@ namespace id.go.torlator.mhdoc.Views.Admin
         private void TsmVerifikasi_Click(object sender, EventArgs e)
         {
             if (_idData == null) return;
-            var form = new VerifikasiPegawai { IdData = _idData.Value, NamaPegawai = _namaPegawai };
-            form.ShowDialog(this);
-            if (!form.IsDataSaved) return;
+            using (var form = new VerifikasiPegawai { IdData = _idData.Value, NamaPegawai = _namaPegawai })
+            {
+                form.ShowDialog(this);
+                if (!form.IsDataSaved) return;
+            }
 
             ResetForm();
             _controller.GetDataPegawai(DataGGC, this);

@@ -124,9 +124,10 @@ namespace id.go.torlator.mhdoc.Views.Admin {
         }
 
         private void ButtonInfoQr_Click(object sender, EventArgs e) {
-            InfoSignQr form = new InfoSignQr();
-            form.JenisInfo = "QR";
-            form.ShowDialog();
+            using (InfoSignQr form = new InfoSignQr()) {
+                form.JenisInfo = "QR";
+                form.ShowDialog();
+            }
         }
 
         private void ButtonPegawai_Click(object sender, EventArgs e) {

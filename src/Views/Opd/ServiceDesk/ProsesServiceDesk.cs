@@ -116,31 +116,37 @@ namespace id.go.torlator.mhdoc.Views.Opd.ServiceDesk
 
         private void PictureChat_Click(object sender, EventArgs e)
         {
-            var frmChat = new ChatWindow();
-            frmChat.Title = LabelLayanan.Text;
-            frmChat.ChannelName = "sdesk";
-            frmChat.RoomId = InTicketId;
-            frmChat.InfoMain = _pengirim;
-            frmChat.InfoSub = LabelOpd.Text;
-            frmChat.ShowDialog();
+            using (var frmChat = new ChatWindow())
+            {
+                frmChat.Title = LabelLayanan.Text;
+                frmChat.ChannelName = "sdesk";
+                frmChat.RoomId = InTicketId;
+                frmChat.InfoMain = _pengirim;
+                frmChat.InfoSub = LabelOpd.Text;
+                frmChat.ShowDialog();
+            }
         }
 
         private void PictureLampiran_Click(object sender, EventArgs e)
         {
-            var frmLampiran = new LampiranServiceDesk();
-            frmLampiran.InTicketId = InTicketId;
-            // InJenis "1" opens the request's attachments; the reply's attachments use "2".
-            frmLampiran.InJenis = "1";
-            frmLampiran.ShowDialog();
+            using (var frmLampiran = new LampiranServiceDesk())
+            {
+                frmLampiran.InTicketId = InTicketId;
+                // InJenis "1" opens the request's attachments; the reply's attachments use "2".
+                frmLampiran.InJenis = "1";
+                frmLampiran.ShowDialog();
+            }
         }
 
 
         private void ButtonOpenFile_Click(object sender, EventArgs e)
         {
-            var frmLampiran = new LampiranServiceDesk();
-            frmLampiran.InTicketId = InTicketId;
-            frmLampiran.InJenis = "2";
-            frmLampiran.ShowDialog();
+            using (var frmLampiran = new LampiranServiceDesk())
+            {
+                frmLampiran.InTicketId = InTicketId;
+                frmLampiran.InJenis = "2";
+                frmLampiran.ShowDialog();
+            }
         }
 
 

@@ -112,16 +112,18 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKenpa
 
         private void ButtonPenerima_Click(object sender, EventArgs e)
         {
-            var pil = new PilihData
+            using (var pil = new PilihData
             {
                 JenisData = "SHOW_PEGAWAI",
                 CustomSearch = ""
-            };
-            pil.ShowDialog(this);
-            // A cancelled picker keeps the previous recipient.
-            if(!pil.IsSelected) return;
-            TextPegawai.Text = pil.TextData;
-            TextPegawai.Tag = pil.IdData;
+            })
+            {
+                pil.ShowDialog(this);
+                // A cancelled picker keeps the previous recipient.
+                if(!pil.IsSelected) return;
+                TextPegawai.Text = pil.TextData;
+                TextPegawai.Tag = pil.IdData;
+            }
         }
 
         private void ButtonTautan_Click(object sender, EventArgs e)
@@ -146,14 +148,16 @@ namespace id.go.torlator.mhdoc.Views.Opd.SuratKenpa
                 return;
             }
 
-            var pil = new PilihDisposisi{Jenis = "KENPA"};
-            pil.ShowDialog();
-            if (!pil.IsSelected) return;
-
-            if (!await _controller.SaveKirimKenpa(KenpaId, pil.IdData, this))
+            using (var pil = new PilihDisposisi{Jenis = "KENPA"})
             {
-                _notifHelper.MsgBoxWarning("Gagal kirim daftar Kenpa untuk di periksa/sign.", "");
-                return;
+                pil.ShowDialog();
+                if (!pil.IsSelected) return;
+
+                if (!await _controller.SaveKirimKenpa(KenpaId, pil.IdData, this))
+                {
+                    _notifHelper.MsgBoxWarning("Gagal kirim daftar Kenpa untuk di periksa/sign.", "");
+                    return;
+                }
             }
             // The form closes only after a successful send; any failure leaves it open.
             Close();
